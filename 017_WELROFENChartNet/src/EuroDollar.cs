@@ -1,0 +1,106 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.IO;
+using System.Net.Http;
+using System.Windows.Forms;
+using System.Globalization;
+
+
+namespace WELROFEN.ChartNet
+{
+    [ComVisible(false)]
+    public class EuroDollar
+    {
+        /// <summary>
+        /// startDate and endDate are integers in yyyyMMdd form, e.g. 20240131. The result is a 2×n
+        /// array: row 0 holds each date as a yyyyMMdd number and row 1 the euro-to-dollar rate. A
+        /// date that is not a valid yyyyMMdd value makes ParseExact throw.
+        /// </summary>
+        public double[,] GetEuroToUSDRates(int startDate, int endDate)
+        {
+            string frmDate = DateTime.ParseExact(startDate.ToString(), "yyyyMMdd", new CultureInfo("en-US"), DateTimeStyles.None).ToString("yyyy-MM-dd");
+            string toDate  = DateTime.ParseExact(endDate.ToString(), "yyyyMMdd", new CultureInfo("en-US"), DateTimeStyles.None).ToString("yyyy-MM-dd");
+            // Each non-empty line of the response is read as a date and a rate separated by one
+            // space.
+            string[] asStr = ((string)GetWebPage("http://currencies.apps.grandtrunk.net/getrange/" + frmDate + "/" + toDate + "/eur/usd")).Split(new char[1] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+
+            List<EuroRate> lastRates = new List<EuroRate>();
+
+            for (int i = 0; i < asStr.Length; i++)
+            {
+                string[] asVal = asStr[i].Trim().Split(' ');
+                EuroRate eRate = null;
+                try
+                {
+                    eRate = new EuroRate() { Date = DateTime.ParseExact(asVal[0], "yyyy-MM-dd", new CultureInfo("en-US"), DateTimeStyles.None), Rate = double.Parse(asVal[1], NumberStyles.Any, new CultureInfo("en-US")) };
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message + "\nDate=\t" + asVal[0] + "\nValue=\t" + asVal[1]);
+                    // The first line that fails to parse stops the loop, and the rates read before
+                    // it are still returned.
+                    break;
+                }
+                lastRates.Add(eRate);
+            }
+
+            double[,] dEUSD = new double[2, lastRates.Count];
+            for (int i = 0; i < lastRates.Count; i++)
+            {
+                // Turns a date back into the caller's integer form, e.g. 2024-01-31 becomes
+                // 20240131.0.
+                dEUSD[0, i] = double.Parse(lastRates[i].Date.ToString("yyyyMMdd"));
+                dEUSD[1, i] = lastRates[i].Rate;
+            }
+
+            return dEUSD;
+        }
+
+        [ComVisible(false)]
+        public class EuroRate
+        {
+            public DateTime Date { get; set; }
+            public double Rate { get; set; }
+        }
+
+        /// <summary>
+        /// On success this returns the response body as a string. On any failure it returns a 1×1×1
+        /// string array holding the exception message, so callers must check the runtime type.
+        /// </summary>
+        public object GetWebPage(string webPage)
+        {
+            string strBuffer = "";
+            try
+            {
+                using (HttpClientHandler httpClientHandler = new HttpClientHandler())
+                {
+                    // Sends the current Windows logon credentials to servers or proxies that ask
+                    // for them.
+                    httpClientHandler.UseDefaultCredentials = true;
+
+                    using (HttpClient httpClient = new HttpClient(httpClientHandler))
+                    {
+                        using (HttpRequestMessage httpRequestMessage = new HttpRequestMessage(HttpMethod.Get, webPage))
+                        {
+                            using (HttpResponseMessage httpResponseMessage = httpClient.Send(httpRequestMessage))
+                            {
+                                // A status outside 2xx throws here and ends up in the catch below.
+                                httpResponseMessage.EnsureSuccessStatusCode();
+                                StreamReader file = new StreamReader(httpResponseMessage.Content.ReadAsStream());
+                                strBuffer = file.ReadToEnd();
+                                file.Close();
+                            }
+                        }
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                return new string[1, 1, 1] { { { ex.Message } } };
+            }
+            return strBuffer;
+        }
+    }
+}
