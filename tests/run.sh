@@ -12,7 +12,7 @@ dlls=$(ls tests/*/bin/Debug/*.Tests.dll 2>/dev/null)
 log=$(mktemp)
 xvfb-run -a mono "$runner" $dlls -parallel none -noshadow 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
-read total bad <<<"$(grep -oE 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$log" |
+read total bad <<<"$(grep -oE 'Total: +[0-9]+, Errors: +[0-9]+, Failed: +[0-9]+, Skipped: +[0-9]+' "$log" |
   awk -F'[:,] *' '{t+=$2; e+=$4; f+=$6; s+=$8} END {print t-e-f-s, e+f}')"
 rm -f "$log"
 echo "${total:-0} passed, ${bad:-1} failed"

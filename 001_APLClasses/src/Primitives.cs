@@ -9,14 +9,21 @@ namespace APLClasses
     {
         static ToTelsalin ToTelsalin = new ToTelsalin(Assembly.GetExecutingAssembly(), "aplclasses5", "APLClasses.Primitives", 1, typeof(Primitives), null, null);
         int surrogate = 0;
+        public Primitives(int IO)
+        {
+            surrogate = (int)ToTelsalin.Call(".ctor", null, 0, IO, typeof(int));
+        }
+        public Primitives(int IO, int ML)
+        {
+            surrogate = (int)ToTelsalin.Call(".ctor", null, 0, new object[] { IO, ML }, typeof(int));
+        }
         int GetSurrogate()
         {
             return this.surrogate;
         }
         public int[] GetIOML()
         {
-            // The surrogate is always 0 here because nothing assigns it, so GetSurrogate returns
-            // the same 0 and every call passes 0.
+            // The surrogate is the instance number that the constructor got from the bridge.
             return (int[])ToTelsalin.Call("GetIOML", null, (surrogate == 0 ? GetSurrogate() : surrogate), null, typeof(int[]));
         }
         public int[] IndexGen(int N)

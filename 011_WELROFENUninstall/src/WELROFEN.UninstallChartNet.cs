@@ -16,7 +16,7 @@ namespace WELROFEN.Uninstall
     {
         const string Product = "WELROFEN.ChartNet";
         const string MainDll = "WELROFEN.ChartNet.dll";
-        const string ProgId = "WELROFEN.ChartNet.ChartNet";
+        const string ProgId = "LC.ChartNet.ChartNet";
         const string RegisterTool = "WELROFEN.ComRegister.exe";
         const string RememberKey = @"Software\GalnobexConsulting\WELROFEN.ChartNet";
         const string Title = "WELROFEN.ChartNet Uninstall";

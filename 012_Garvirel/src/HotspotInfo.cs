@@ -117,7 +117,7 @@ namespace Garvirel
             // Adding 0.5 before Floor rounds halves upward, so -1.25 becomes -12.5, then -12, then
             // -1.2.
             dt = SharpArrays.Plus(0.5, dt);
-            dt = SharpArrays.Floor(dt);
+            dt = SharpArrays.Promote(SharpArrays.Floor(dt));
             dt = SharpArrays.Times(0.1, dt);
             return SharpArrays.Format(dt);
         }

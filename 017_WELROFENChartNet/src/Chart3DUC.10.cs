@@ -5,16 +5,11 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using System.Runtime.Loader;
 using WELROFEN.ChartNet;
 using System.Reflection;
 
 namespace WELROFEN.ChartNet
 {
-    [Guid("AC681E54-28AF-47D7-8630-6DAEB77C9B53")]
-    [ComVisible(true), ProgId("LC.ChartNet.Chart3DUC"), ClassInterface(ClassInterfaceType.None)]
-    [ComDefaultInterface(typeof(IChart3DUC))]
-    [ComSourceInterfaces(typeof(IChart3DUCEvents))]
     public partial class Chart3DUC : EmbeddableUserControl, IChart3DUC, IProvideClassInfo
     {
         /// <summary>

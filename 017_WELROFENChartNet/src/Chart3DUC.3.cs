@@ -157,14 +157,16 @@ namespace WELROFEN.ChartNet {
             // Graphics for the zero window handle reads the screen's device context, not this
             // control's.
             Graphics graphics = Graphics.FromHwnd(IntPtr.Zero);
+            IntPtr desktop = IntPtr.Zero;
             try
             {
-                IntPtr desktop = graphics.GetHdc();
+                desktop = graphics.GetHdc();
                 dpiX = Chart3DUC.GetDeviceCaps(desktop, Chart3DUC.LOGPIXELSX);
                 dpiY = Chart3DUC.GetDeviceCaps(desktop, Chart3DUC.LOGPIXELSY);
             }
             finally
             {
+                if (desktop != IntPtr.Zero) graphics.ReleaseHdc(desktop);
                 graphics.Dispose();
             }
             return new int[] { Convert.ToInt32(dpiX), Convert.ToInt32(dpiY) };
@@ -174,9 +176,10 @@ namespace WELROFEN.ChartNet {
             double height, scale;
 
             Graphics graphics = Graphics.FromHwnd(IntPtr.Zero);
+            IntPtr desktop = IntPtr.Zero;
             try
             {
-                IntPtr desktop = graphics.GetHdc();
+                desktop = graphics.GetHdc();
                 height = Chart3DUC.GetDeviceCaps(desktop, Chart3DUC.VERTRES);
                 // GetDeviceCaps returns whole numbers, but height is a double, so this divides in
                 // floating point. For example, a physical height of 2160 against a logical 1440
@@ -185,6 +188,7 @@ namespace WELROFEN.ChartNet {
             }
             finally
             {
+                if (desktop != IntPtr.Zero) graphics.ReleaseHdc(desktop);
                 graphics.Dispose();
             }
             return scale;

@@ -1,8 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 using ZedGraph;
-using SharpPlot;
-using static WELROFEN.ChartNet.ChartUCData;
 
 namespace WELROFEN.ChartNet
 {

@@ -103,6 +103,8 @@ namespace WELROFEN.ChartNet
         public double zMajorStep;
         public double zMin;
         public double zMax;
+        // The value that marks an unset bound (and an unset margin): ¯999.25 in APL.
+        private const double cfgNullDouble = -999.25;
         private object oldLegend;
         private object lineStyle;
         private LineStyle[] cLineStyle;

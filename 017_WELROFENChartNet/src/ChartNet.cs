@@ -84,10 +84,12 @@ namespace WELROFEN.ChartNet
             // IntPtr.Zero gives a Graphics for the whole desktop, so the DC queried belongs to the
             // screen, not to this form.
             Graphics g = Graphics.FromHwnd(IntPtr.Zero);
-            // g is disposed in the finally even when GetHdc or a GetDeviceCaps call throws.
+            // The device context is released and g disposed in the finally even when GetHdc or a
+            // GetDeviceCaps call throws.
+            IntPtr desktop = IntPtr.Zero;
             try
             {
-                IntPtr desktop = g.GetHdc();
+                desktop = g.GetHdc();
                 int LogicalScreenHeight = GetDeviceCaps(desktop, (int)VERTRES);
                 int PhysicalScreenHeight = GetDeviceCaps(desktop, (int)DESKTOPVERTRES);
                 // Both heights are cast to double first, because integer division would turn 2160
@@ -96,6 +98,7 @@ namespace WELROFEN.ChartNet
             }
             finally
             {
+                if (desktop != IntPtr.Zero) g.ReleaseHdc(desktop);
                 g.Dispose();
             }
 

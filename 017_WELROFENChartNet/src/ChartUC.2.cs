@@ -380,8 +380,9 @@ namespace WELROFEN.ChartNet
                                 if ( PointLabels == true )
                                 {
                                     // Text labels are used only when there is exactly one per
-                                    // point. Otherwise ShowPointLabels is called without them.
-                                    if ( textLabels.Length == y0.Length )
+                                    // point (ForceLengthTo pads missing ones with null).
+                                    // Otherwise ShowPointLabels is called without them.
+                                    if ( Array.IndexOf( textLabels, null ) < 0 )
                                     { ShowPointLabels( curve, textLabels ); }
                                     else
                                     { ShowPointLabels( curve ); }
@@ -669,7 +670,7 @@ namespace WELROFEN.ChartNet
                                 curve.Line.IsVisible = false;
                                 if ( PointLabels == true )
                                 {
-                                    if ( textLabels.Length == pointPairLists[ii].Count )
+                                    if ( textLabels.Length == pointPairLists[ii].Count && Array.IndexOf( textLabels, null ) < 0 )
                                     { ShowPointLabels( curve, textLabels ); }
                                     else
                                     { ShowPointLabels( curve ); }

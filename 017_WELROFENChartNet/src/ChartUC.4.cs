@@ -21,11 +21,18 @@ namespace WELROFEN.ChartNet
             using (Graphics g = Graphics.FromHwnd(IntPtr.Zero))
             {
                 IntPtr desktop = g.GetHdc();
-                int LogicalScreenHeight = GetDeviceCaps(desktop, VERTRES);
-                int PhysicalScreenHeight = GetDeviceCaps(desktop, DESKTOPVERTRES);
+                try
+                {
+                    int LogicalScreenHeight = GetDeviceCaps(desktop, VERTRES);
+                    int PhysicalScreenHeight = GetDeviceCaps(desktop, DESKTOPVERTRES);
 
-                // Physical over logical height gives the scale. For example, 2160 / 1440 = 1.5.
-                scalingFactor =  PhysicalScreenHeight / (double)LogicalScreenHeight;
+                    // Physical over logical height gives the scale. For example, 2160 / 1440 = 1.5.
+                    scalingFactor =  PhysicalScreenHeight / (double)LogicalScreenHeight;
+                }
+                finally
+                {
+                    g.ReleaseHdc(desktop);
+                }
             }
             // This blocks until the user closes the message box.
             MessageBox.Show(string.Format("ScreenScalingFactor=\t{0}", scalingFactor));
@@ -471,6 +478,16 @@ namespace WELROFEN.ChartNet
             // and a negative n throws ArgumentOutOfRangeException.
             return ConvertToDoubleVec(Enumerable.Range(1, n).ToArray());
         }
+        private void ShowPointLabels(LineItem curve)
+        {
+            // Without labels of their own the points show their Y values, in PointLabelsFormat.
+            string[] labels = new string[curve.Points.Count];
+            for (int i = 0; i < labels.Length; i++)
+            {
+                labels[i] = curve.Points[i].Y.ToString(PointLabelsFormat);
+            }
+            ShowPointLabels(curve, labels);
+        }
         private void ShowPointLabels(LineItem curve, string[] labels)
         {
             // Labels are not drawn while a curve fill is active.
@@ -837,7 +854,7 @@ bar curve pie scatter
             {
                 bool isFirstColumnAllInt = true;
                 double[,] arry = (double[,])data;
-                for (int r = 0; r < arry.GetLength(0); r++)
+                for (int r = 0; r < arry.GetLength(1); r++)
                 {
                     if (arry[0, r] != Math.Floor(arry[0, r]))
                     {

@@ -24,7 +24,7 @@ namespace WELROFEN.ChartNet
             string toDate  = DateTime.ParseExact(endDate.ToString(), "yyyyMMdd", new CultureInfo("en-US"), DateTimeStyles.None).ToString("yyyy-MM-dd");
             // Each non-empty line of the response is read as a date and a rate separated by one
             // space.
-            string[] asStr = ((string)GetWebPage("http://currencies.apps.grandtrunk.net/getrange/" + frmDate + "/" + toDate + "/eur/usd")).Split(new char[1] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] asStr = ((string)GetWebPage(RateServer + "/getrange/" + frmDate + "/" + toDate + "/eur/usd")).Split(new char[1] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
 
             List<EuroRate> lastRates = new List<EuroRate>();
 
@@ -58,6 +58,15 @@ namespace WELROFEN.ChartNet
             return dEUSD;
         }
 
+        /// <summary>
+        /// The rate server: the environment variable WELROFEN_RATES_URL when it is set, else the
+        /// public one.
+        /// </summary>
+        private static string RateServer
+        {
+            get { return Environment.GetEnvironmentVariable("WELROFEN_RATES_URL") ?? "http://currencies.apps.grandtrunk.net"; }
+        }
+
         [ComVisible(false)]
         public class EuroRate
         {
@@ -84,11 +93,11 @@ namespace WELROFEN.ChartNet
                     {
                         using (HttpRequestMessage httpRequestMessage = new HttpRequestMessage(HttpMethod.Get, webPage))
                         {
-                            using (HttpResponseMessage httpResponseMessage = httpClient.Send(httpRequestMessage))
+                            using (HttpResponseMessage httpResponseMessage = httpClient.SendAsync(httpRequestMessage).GetAwaiter().GetResult())
                             {
                                 // A status outside 2xx throws here and ends up in the catch below.
                                 httpResponseMessage.EnsureSuccessStatusCode();
-                                StreamReader file = new StreamReader(httpResponseMessage.Content.ReadAsStream());
+                                StreamReader file = new StreamReader(httpResponseMessage.Content.ReadAsStreamAsync().GetAwaiter().GetResult());
                                 strBuffer = file.ReadToEnd();
                                 file.Close();
                             }

@@ -603,10 +603,6 @@ namespace WELROFEN.ChartNet
         {
             try
             {
-                // On .NET the code-page encodings, including 1252 and the system ANSI page behind
-                // code page 0, only become available once this provider is registered.
-                Encoding.RegisterProvider(System.Text.CodePagesEncodingProvider.Instance);
-
                 Encoding ret = Encoding.GetEncoding((int)0);
 
                 // A multi-byte system code page is swapped for 1252 so that each byte decodes to
@@ -617,7 +613,7 @@ namespace WELROFEN.ChartNet
             }
             catch (Exception)
             {
-                return Encoding.Latin1;
+                return Encoding.GetEncoding(28591);
             }
         }
 

@@ -185,6 +185,7 @@ public interface IChartNet
     double Y2Max { get; set; }
     string Y2MaxDoc();
     string YMaxDoc();
+    double YMaxFactor { get; set; }
     double YMin { get; set; }
     double Y2Min { get; set; }
     string Y2MinDoc();

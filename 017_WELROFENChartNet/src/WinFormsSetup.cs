@@ -3,7 +3,6 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using System.Runtime.Loader;
 
 namespace WELROFEN.ChartNet;
 
@@ -70,32 +69,32 @@ internal static class WinFormsSetup
         }
     }
 
-    //When this assembly is loaded into a context other than the Default one, lets the Default context resolve this assembly's
-    //own dependencies: first from the assemblies already loaded in this assembly's context, then from this assembly's folder.
+    //When this assembly is loaded into a context other than the Default one (the LoadFrom context of a COM
+    //registration with /codebase), lets the Default context resolve this assembly's own dependencies: first from the
+    //assemblies already loaded in the domain, then from this assembly's folder.
     //Satellite (culture-specific) assemblies and anything not found fall through unchanged.
     private static void ShareOwnDllsWithMainContext()
     {
         Assembly assembly = typeof(WinFormsSetup).Assembly;
-        AssemblyLoadContext? own = AssemblyLoadContext.GetLoadContext(assembly);
-        // No hook is needed in the Default context, and without a Location there is no folder to
-        // probe.
-        if (own == null || own == AssemblyLoadContext.Default || string.IsNullOrEmpty(assembly.Location))
+        // No hook is needed without a Location: there is no folder to probe.
+        if (string.IsNullOrEmpty(assembly.Location))
         {
             return;
         }
 
         string? folder = Path.GetDirectoryName(assembly.Location);
-        // Resolving fires only after the Default context's own probing has failed.
-        AssemblyLoadContext.Default.Resolving += (context, name) =>
+        // AssemblyResolve fires only after the Default context's own probing has failed.
+        AppDomain.CurrentDomain.AssemblyResolve += (sender, args) =>
         {
             try
             {
+                AssemblyName name = new AssemblyName(args.Name);
                 if (!string.IsNullOrEmpty(name.CultureName))
                 {
                     return null;
                 }
 
-                foreach (Assembly loaded in own.Assemblies)
+                foreach (Assembly loaded in AppDomain.CurrentDomain.GetAssemblies())
                 {
                     // Matches by simple name only, ignoring version and case.
                     if (string.Equals(loaded.GetName().Name, name.Name, StringComparison.OrdinalIgnoreCase))
@@ -105,9 +104,8 @@ internal static class WinFormsSetup
                 }
 
                 string file = Path.Combine(folder!, name.Name + ".dll");
-                // Loads into this assembly's own context, so later lookups in the loop above find
-                // it too.
-                return File.Exists(file) ? own.LoadFromAssemblyPath(file) : null;
+                // Loads into the LoadFrom context, so later lookups in the loop above find it too.
+                return File.Exists(file) ? Assembly.LoadFrom(file) : null;
             }
             catch (Exception)
             {

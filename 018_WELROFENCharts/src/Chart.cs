@@ -10,6 +10,7 @@ using System.Runtime.Serialization.Formatters.Soap;
 using System.Globalization;
 
 using ZedGraph;
+using ChartUC = WELROFEN.ChartNet.ChartUC;
 
 namespace WELROFEN.Charts
 {
@@ -934,6 +935,7 @@ namespace WELROFEN.Charts
                 IntPtr desktop = g.GetHdc();
                 int LogicalScreenHeight = GetDeviceCaps(desktop, VERTRES);
                 int PhysicalScreenHeight = GetDeviceCaps(desktop, DESKTOPVERTRES);
+                g.ReleaseHdc(desktop);
                 // Both counts are cast to double before dividing, so a zero logical height yields
                 // infinity rather than a DivideByZeroException.
                 ScrnScalingFactor = (double)PhysicalScreenHeight / (double)LogicalScreenHeight;

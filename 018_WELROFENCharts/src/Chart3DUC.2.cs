@@ -37,8 +37,8 @@ namespace WELROFEN.Charts
             get
             {
 
-                if (legend is string) return ((string)legend).ANSI2AV();
-                else if (legend is string[]) return ((string[])legend).ANSI2AV();
+                if (legend is string) return ((string)legend).ANSI2AV(CalledByApl);
+                else if (legend is string[]) return ((string[])legend).ANSI2AV(CalledByApl);
                 else return legend;
             }
             set
@@ -49,8 +49,8 @@ namespace WELROFEN.Charts
                 if (legend is string && ((string)legend).Trim() != "" || legend is string[] && ((string[])legend).Length != 0) oldLegend = legend;
                 legend = value;
                 if (value != null)
-                    if (value is string && ((string)value).Trim() != "") legend = ((string)value).Trim().AV2ANSI();
-                    else if (value is string[] && ((string[])value).Length != 0) legend = ((string[])value).AV2ANSI();
+                    if (value is string && ((string)value).Trim() != "") legend = ((string)value).Trim().AV2ANSI(CalledByApl);
+                    else if (value is string[] && ((string[])value).Length != 0) legend = ((string[])value).AV2ANSI(CalledByApl);
                 if (Reflect) Redraw();
             }
         }
@@ -294,9 +294,9 @@ namespace WELROFEN.Charts
         }
 
 		public string SubTitle {
-			get { return subTitle.ANSI2AV(); }
+			get { return subTitle.ANSI2AV(CalledByApl); }
 			// Titles are stored trimmed and in ANSI form; the getter converts back with ANSI2AV.
-			set { subTitle = value.Trim().AV2ANSI(); if (Reflect) Redraw(); }
+			set { subTitle = value.Trim().AV2ANSI(CalledByApl); if (Reflect) Redraw(); }
 		}
 
 		public object Symbol
@@ -377,8 +377,8 @@ namespace WELROFEN.Charts
         }
 
         public string Title {
-			get { return title.ANSI2AV(); }
-			set { title = value.Trim().AV2ANSI(); if (Reflect) Redraw(); }
+			get { return title.ANSI2AV(CalledByApl); }
+			set { title = value.Trim().AV2ANSI(CalledByApl); if (Reflect) Redraw(); }
 		}
 
 		public double TopMargin
@@ -541,25 +541,25 @@ namespace WELROFEN.Charts
         }
 
         public string XAxisTitle {
-			get { return xAxisTitle.ANSI2AV(); }
-			set { xAxisTitle = value.Trim().AV2ANSI(); if (Reflect) Redraw(); }
+			get { return xAxisTitle.ANSI2AV(CalledByApl); }
+			set { xAxisTitle = value.Trim().AV2ANSI(CalledByApl); if (Reflect) Redraw(); }
 		}
 
 		public string XLabelFormat {
-			get { return xLabelFormat.ANSI2AV(); }
-			set { xLabelFormat = value.Trim().AV2ANSI(); if (Reflect) Redraw(); }
+			get { return xLabelFormat.ANSI2AV(CalledByApl); }
+			set { xLabelFormat = value.Trim().AV2ANSI(CalledByApl); if (Reflect) Redraw(); }
 		}
 
 		public object XLabels
         {
-			get { return xLabels.ANSI2AV(); }
+			get { return xLabels.ANSI2AV(CalledByApl); }
 			set
             {
 				// Cleared first, so any value that is neither a string nor a string[] leaves no
 				// labels.
 				xLabels = new string[] { };
-				if (value is string) xLabels = new string[] { ((string)value).AV2ANSI() };
-				else if (value is string[]) xLabels = ((string[])value).AV2ANSI();
+				if (value is string) xLabels = new string[] { ((string)value).AV2ANSI(CalledByApl) };
+				else if (value is string[]) xLabels = ((string[])value).AV2ANSI(CalledByApl);
 				if (Reflect) Redraw();
 			}
 		}
@@ -606,23 +606,23 @@ namespace WELROFEN.Charts
         }
 
         public string YAxisTitle {
-			get { return yAxisTitle.ANSI2AV(); }
-			set { yAxisTitle = value.Trim().AV2ANSI(); if (Reflect) Redraw(); }
+			get { return yAxisTitle.ANSI2AV(CalledByApl); }
+			set { yAxisTitle = value.Trim().AV2ANSI(CalledByApl); if (Reflect) Redraw(); }
 		}
 
 		public string YLabelFormat {
-			get { return yLabelFormat.ANSI2AV(); }
-			set { yLabelFormat = value.Trim().AV2ANSI(); if (Reflect) Redraw(); }
+			get { return yLabelFormat.ANSI2AV(CalledByApl); }
+			set { yLabelFormat = value.Trim().AV2ANSI(CalledByApl); if (Reflect) Redraw(); }
 		}
 
 		public object YLabels {
-			get { return yLabels.ANSI2AV(); }
+			get { return yLabels.ANSI2AV(CalledByApl); }
 			set {
 				// Cleared first, so any value that is neither a string nor a string[] leaves no
 				// labels.
 				yLabels = new string[] { };
-				if (value is string) yLabels = new string[] { ((string)value).AV2ANSI() };
-				else if (value is string[]) yLabels = ((string[])value).AV2ANSI();
+				if (value is string) yLabels = new string[] { ((string)value).AV2ANSI(CalledByApl) };
+				else if (value is string[]) yLabels = ((string[])value).AV2ANSI(CalledByApl);
 				if (Reflect) Redraw();
 			}
 		}
@@ -659,13 +659,13 @@ namespace WELROFEN.Charts
         }
 
         public string ZAxisTitle {
-			get { return zAxisTitle.ANSI2AV(); }
-			set { zAxisTitle = value.Trim().AV2ANSI(); if (Reflect) Redraw(); }
+			get { return zAxisTitle.ANSI2AV(CalledByApl); }
+			set { zAxisTitle = value.Trim().AV2ANSI(CalledByApl); if (Reflect) Redraw(); }
 		}
 
 		public string ZLabelFormat {
-			get { return zLabelFormat.ANSI2AV(); }
-			set { zLabelFormat = value.Trim().AV2ANSI(); if (Reflect) Redraw(); }
+			get { return zLabelFormat.ANSI2AV(CalledByApl); }
+			set { zLabelFormat = value.Trim().AV2ANSI(CalledByApl); if (Reflect) Redraw(); }
 		}
 
 		public double ZMajorStep {
@@ -696,7 +696,7 @@ namespace WELROFEN.Charts
         public void AddFootnote(string content, string style, object font)
         {
 			// Replaces any earlier footnote, since only one is kept.
-			footNote = new object[] { content.AV2ANSI(), style, font };
+			footNote = new object[] { content.AV2ANSI(CalledByApl), style, font };
 			if (Reflect) Redraw();
 		}
 
@@ -713,7 +713,7 @@ namespace WELROFEN.Charts
         public void AddNote(string content, double x, double y, double angle, double width, string style, object font, object backColor)
         {
             // Notes accumulate: each call adds another note to the list.
-            notes.Add(new object[] { content.AV2ANSI(), x, y, angle, width, style, font, backColor });
+            notes.Add(new object[] { content.AV2ANSI(CalledByApl), x, y, angle, width, style, font, backColor });
 			if (Reflect) Redraw();
 		}
 
@@ -744,6 +744,7 @@ namespace WELROFEN.Charts
                 IntPtr device_handle = graphicsObject.GetHdc();
                 dpix = GetDeviceCaps(device_handle, LOGPIXELSX);
                 dpiy = GetDeviceCaps(device_handle, LOGPIXELSY);
+                graphicsObject.ReleaseHdc(device_handle);
             }
             finally
             {
@@ -769,6 +770,7 @@ namespace WELROFEN.Charts
                 int actualH = GetDeviceCaps(device_handle, VERTRES);
                 // Vertical height of entire desktop in pixels.
                 int logicalH = GetDeviceCaps(device_handle, DESKTOPVERTRES);
+                graphicsObject.ReleaseHdc(device_handle);
                 // For example, a desktop height of 1620 with a device resolution of 1080 gives
                 // 1.5.
                 factor = (double)logicalH / (double)actualH;

@@ -723,8 +723,8 @@ namespace WELROFEN.Charts
                 return GetFontSpec(((AxisLabel)graphObject).FontSpec);
             else if (graphObject is Legend)
                 return GetFontSpec(((Legend)graphObject).FontSpec);
-            else if (graphObject is Label)
-                return GetFontSpec(((Label)graphObject).FontSpec);
+            else if (graphObject is ZedGraph.Label)
+                return GetFontSpec(((ZedGraph.Label)graphObject).FontSpec);
             else if (graphObject is TextObj)
                 return GetFontSpec(((TextObj)graphObject).FontSpec);
             else

@@ -178,6 +178,15 @@ namespace WELROFEN.zObjects
         }
 
         /// <summary>
+        /// APL grade up: the indices (from 0) that put the vector in ascending order; equal
+        /// values keep their order. values.AIndex(values.AGradeUp()) is the sorted vector.
+        /// </summary>
+        public static int[] AGradeUp<T>(this T[] values)
+        {
+            return Enumerable.Range(0, values.Length).OrderBy(i => values[i], Comparer<T>.Default).ToArray();
+        }
+
+        /// <summary>
         /// Index a vector and returns its specified members.
         /// </summary>
         /// <typeparam name="T">T is either string, int or double.</typeparam>
@@ -932,6 +941,28 @@ namespace WELROFEN.zObjects
                 }
             }
             return norms;
+        }
+
+        /// <summary>
+        /// Splits a hierarchical element name such as "Home_Clipboard_~Paste§Ctrl+V" at its last
+        /// separator and returns the parent part ("Home_Clipboard"; "" when there is none).
+        /// childCaption is the last part without its shortcut ("~Paste"); a leading "~", "<" or
+        /// ">" in it is the workingLevel; caption is the last part without both ("Paste"); name is
+        /// parent, separator and caption ("Home_Clipboard_Paste"); shortcut is the text after "§"
+        /// ("Ctrl+V"; "" when there is none).
+        /// </summary>
+        public static string ParentChildCaption(this string fullName, string separator, out string childCaption, out string workingLevel, out string caption, out string name, out string shortcut)
+        {
+            int last = fullName.LastIndexOf(separator, StringComparison.Ordinal);
+            string parent = last < 0 ? "" : fullName.Substring(0, last);
+            string child = last < 0 ? fullName : fullName.Substring(last + separator.Length);
+            int sc = child.IndexOf('§');
+            shortcut = sc < 0 ? "" : child.Substring(sc + 1).Trim();
+            childCaption = sc < 0 ? child : child.Substring(0, sc);
+            workingLevel = childCaption.Length > 0 && "~<>".IndexOf(childCaption[0]) >= 0 ? childCaption.Substring(0, 1) : "";
+            caption = childCaption.Substring(workingLevel.Length);
+            name = last < 0 ? caption : parent + separator + caption;
+            return parent;
         }
 
         /// <summary>

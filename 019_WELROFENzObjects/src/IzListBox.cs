@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Windows.Forms.Design;
 using System.Drawing.Design;
-using System.Data.SQLite;
 using System.Windows;
 using System.Data.SqlClient;
 using Convert = System.Convert;

@@ -1,5 +1,4 @@
 using System;
-using Microsoft.InteropFormTools;
 using System.Net.Mail;
 using System.Collections.Specialized;
 using System.Text;

@@ -1,5 +1,4 @@
 using System;
-using Microsoft.InteropFormTools;
 using System.Runtime.InteropServices;
 
 namespace WELROFEN.zObjects

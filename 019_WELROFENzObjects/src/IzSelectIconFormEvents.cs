@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Drawing.Text;
 using System.Management;
-using LCClasses;
 
 namespace WELROFEN.zObjects
 {

@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using WELROFEN.VisualGenerator;
 using System.Drawing.Imaging;
 using System.Linq;
 using System.Drawing.Drawing2D;

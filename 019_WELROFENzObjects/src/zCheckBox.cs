@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using WELROFEN;
 using Microsoft.Win32;
-using System.Management.Automation.Runspaces;
-using System.Management.Automation;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using System.ComponentModel;

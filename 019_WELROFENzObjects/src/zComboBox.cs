@@ -10,6 +10,7 @@ using System.ComponentModel.DataAnnotations;
 
 namespace WELROFEN.zObjects
 {
+#if false // repeat of IzComboBox in IzComboBox.cs (fuller): out of the build
     /// <summary>The ActiveX interface for this class defines all the member methods and properties that will be exposed in ActiveX.</summary>
     /// <remarks> These interface definitions make it possible for any ActiveX consumer to use reflection via the System.Type.InvokeMember method.
     ///  This new method is somewhat slower, but provides a much greater degree of flexibility.</remarks>
@@ -56,6 +57,7 @@ namespace WELROFEN.zObjects
         /// <summary>Retrieves a reference to the current object - needed for 32/64 bit compatilbility</summary>
         zComboBox zPointer { get; }
     }
+#endif
     /// <summary>
     /// Hosts a standard ComboBox (obj) inside a panel (panel3) and exposes it to COM. The
     /// z-prefixed members forward to obj, not to this UserControl. obj's events are re-raised as
@@ -1690,7 +1692,7 @@ namespace WELROFEN.zObjects
         private void Obj_Layout(object sender, System.Windows.Forms.LayoutEventArgs e)
         {
             if (Layout != null)
-                Layout((String)e.AffectedComponent.ToString(), (String)e.AffectedControl.ToString(), (String)e.AffectedProperty);
+                Layout((String)e.AffectedComponent?.ToString(), (String)e.AffectedControl?.ToString(), (String)e.AffectedProperty);
         }
         private void Obj_Leave(object sender, System.EventArgs e)
         {
@@ -2069,6 +2071,7 @@ documentation:  an nested vector of strings containing the element documentation
         }
         #endregion
     }
+#if false // repeat of IzComboBoxEvents in IzComboBox.cs (fuller): out of the build
     #region IzComboBoxEvents Interface
     /// <summary>The ActiveX interface for this class defines all the events that this class will fire (callbacks to the parent COM container)</summary>
     /// <remarks> The event method defnitinitions in this interface are parsed when class is registered for COM interop (i.e. ActiveX) to generate
@@ -2250,5 +2253,6 @@ documentation:  an nested vector of strings containing the element documentation
         void VisibleChanged();
     }
     #endregion
+#endif
 
 }

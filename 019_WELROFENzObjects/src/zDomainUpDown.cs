@@ -1229,7 +1229,7 @@ namespace WELROFEN.zObjects
         {
             // Components and controls reach the host as their ToString text. AffectedProperty is
             // already a string.
-            if (Layout != null) Layout(e.AffectedComponent.ToString(),e.AffectedControl.ToString(),e.AffectedProperty);
+            if (Layout != null) Layout(e.AffectedComponent?.ToString(),e.AffectedControl?.ToString(),e.AffectedProperty);
         }
         private void Obj_Leave(object sender, EventArgs e)
         {

@@ -591,8 +591,8 @@ namespace WELROFEN.zObjects {
         private void Obj_ControlAdded(object sender,ControlEventArgs e) { if(ControlAdded != null) ControlAdded(e.Control.ToString()); }
         private void Obj_ControlRemoved(object sender,ControlEventArgs e) { if(ControlRemoved != null) ControlRemoved(e.Control.ToString()); }
         private void Obj_CursorChanged(object sender,EventArgs e) { if(CursorChanged != null) CursorChanged(); }
-        private void Obj_Deselected(object sender,TabControlEventArgs e) { if(Deselected != null) Deselected(e.TabPage.ToString(),e.TabPageIndex,(int)e.Action); }
-        private void Obj_Deselecting(object sender,TabControlCancelEventArgs e) { if(Deselecting != null) Deselecting(e.TabPage.ToString(),e.TabPageIndex,(int)e.Action,e.Cancel); }
+        private void Obj_Deselected(object sender,TabControlEventArgs e) { if(Deselected != null) Deselected(e.TabPage?.ToString(),e.TabPageIndex,(int)e.Action); }
+        private void Obj_Deselecting(object sender,TabControlCancelEventArgs e) { if(Deselecting != null) Deselecting(e.TabPage?.ToString(),e.TabPageIndex,(int)e.Action,e.Cancel); }
         private void Obj_Disposed(object sender,EventArgs e) { if(Disposed != null) Disposed(); }
         private void Obj_DockChanged(object sender,EventArgs e) { if(DockChanged != null) DockChanged(); }
         private void Obj_DoubleClick(object sender,EventArgs e) { if(DoubleClick != null) DoubleClick(); }
@@ -619,7 +619,7 @@ namespace WELROFEN.zObjects {
         private void Obj_KeyDown(object sender,KeyEventArgs e) { if(KeyDown != null) KeyDown(e.Alt,e.Control,e.Handled,(int)e.KeyCode,e.KeyValue,(int)e.KeyData,(int)e.Modifiers,e.Shift,e.SuppressKeyPress); }
         private void Obj_KeyPress(object sender,KeyPressEventArgs e) { if(KeyPress != null) KeyPress(Converters.CharToString(e.KeyChar),e.Handled); }
         private void Obj_KeyUp(object sender,KeyEventArgs e) { if(KeyUp != null) KeyUp(e.Alt,e.Control,e.Handled,(int)e.KeyCode,e.KeyValue,(int)e.KeyData,(int)e.Modifiers,e.Shift,e.SuppressKeyPress); }
-        private void Obj_Layout(object sender,LayoutEventArgs e) { if(Layout != null) Layout(e.AffectedComponent.ToString(),e.AffectedControl.ToString(),e.AffectedProperty); }
+        private void Obj_Layout(object sender,LayoutEventArgs e) { if(Layout != null) Layout(e.AffectedComponent?.ToString(),e.AffectedControl?.ToString(),e.AffectedProperty); }
         private void Obj_Leave(object sender,EventArgs e) { if(Leave != null) Leave(); }
         private void Obj_LocationChanged(object sender,EventArgs e) { if(LocationChanged != null) LocationChanged(); }
         private void Obj_LostFocus(object sender,EventArgs e) { if(LostFocus != null) LostFocus(); }
@@ -642,9 +642,9 @@ namespace WELROFEN.zObjects {
         private void Obj_RegionChanged(object sender,EventArgs e) { if(RegionChanged != null) RegionChanged(); }
         private void Obj_RightToLeftChanged(object sender,EventArgs e) { if(RightToLeftChanged != null) RightToLeftChanged(); }
         private void Obj_RightToLeftLayoutChanged(object sender,EventArgs e) { if(RightToLeftLayoutChanged != null) RightToLeftLayoutChanged(); }
-        private void Obj_Selected(object sender,TabControlEventArgs e) { if(Selected != null) Selected(e.TabPage.ToString(),e.TabPageIndex,(int)e.Action); }
+        private void Obj_Selected(object sender,TabControlEventArgs e) { if(Selected != null) Selected(e.TabPage?.ToString(),e.TabPageIndex,(int)e.Action); }
         private void Obj_SelectedIndexChanged(object sender,EventArgs e) { if(SelectedIndexChanged != null) SelectedIndexChanged(); }
-        private void Obj_Selecting(object sender,TabControlCancelEventArgs e) { if(Selecting != null) Selecting(e.TabPage.ToString(),e.TabPageIndex,(int)e.Action,e.Cancel); }
+        private void Obj_Selecting(object sender,TabControlCancelEventArgs e) { if(Selecting != null) Selecting(e.TabPage?.ToString(),e.TabPageIndex,(int)e.Action,e.Cancel); }
         private void Obj_SizeChanged(object sender,EventArgs e) { if(SizeChanged != null) SizeChanged(); }
         private void Obj_StyleChanged(object sender,EventArgs e) { if(StyleChanged != null) StyleChanged(); }
         private void Obj_SystemColorsChanged(object sender,EventArgs e) { if(SystemColorsChanged != null) SystemColorsChanged(); }

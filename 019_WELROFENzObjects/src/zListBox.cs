@@ -1,4 +1,3 @@
-using WELROFEN.Win32;
 using Microsoft.VisualBasic;
 using System;
 using System.Collections.Generic;
@@ -1010,7 +1009,7 @@ private void Obj_KeyUp(Object sender, System.Windows.Forms.KeyEventArgs e ){if (
 /// AffectedProperty is already a string, while the component and control are turned into their
 /// ToString text.
 /// </summary>
-private void Obj_Layout(Object sender, System.Windows.Forms.LayoutEventArgs e ){if (Layout != null) Layout(e.AffectedComponent.ToString(), e.AffectedControl.ToString(), e.AffectedProperty);}
+private void Obj_Layout(Object sender, System.Windows.Forms.LayoutEventArgs e ){if (Layout != null) Layout(e.AffectedComponent?.ToString(), e.AffectedControl?.ToString(), e.AffectedProperty);}
 private void Obj_Leave(object sender, System.EventArgs e){ if(Leave!=null) Leave();}
 private void Obj_LocationChanged(object sender, System.EventArgs e){ if(LocationChanged!=null) LocationChanged();}
 private void Obj_LostFocus(object sender, System.EventArgs e){ if(LostFocus!=null) LostFocus();}

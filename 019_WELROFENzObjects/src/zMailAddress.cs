@@ -1,6 +1,4 @@
 using WELROFEN;
-using WELROFEN.Common;
-using WELROFEN.Interface;
 using WELROFEN.zObjects;
 using System;
 using System.Collections.Generic;

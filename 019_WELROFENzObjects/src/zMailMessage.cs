@@ -1,6 +1,4 @@
 using WELROFEN;
-using WELROFEN.Common;
-using WELROFEN.Interface;
 using WELROFEN.zObjects;
 using System;
 using System.Collections.Generic;
@@ -332,6 +330,12 @@ parameters:  a nested vector containing the constructor parameters
         public void zCreate(object parameters)
         {
             // 'obj'⎕wi'*zCreate'parameters
+            // The constructor parameters: from and to, or from, to, subject and body.
+            if (parameters is string[])
+            {
+                string[] tmp = (string[])parameters;
+                obj = tmp.Length == 4 ? new System.Net.Mail.MailMessage(tmp[0], tmp[1], tmp[2], tmp[3]) : new System.Net.Mail.MailMessage(tmp[0], tmp[1]);
+            }
         }
 
 

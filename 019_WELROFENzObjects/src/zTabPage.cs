@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
-using ExtendedControls;
 
 namespace WELROFEN.zObjects
 {

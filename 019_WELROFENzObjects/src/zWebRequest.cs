@@ -143,9 +143,8 @@ requestUriString:  a valid Uri string such as ftp://ftp.fileserver.example
 ")]
         public void zCreate(string requestUriString)
             {
-            // WebRequest.Create picks the request class from the scheme, so this cast succeeds
-            // only for ftp addresses. Any other scheme throws InvalidCastException.
-            this.obj = (FtpWebRequest)WebRequest.Create(requestUriString);
+            // WebRequest.Create picks the request class from the scheme (http, https, ftp, file).
+            this.obj = WebRequest.Create(requestUriString);
             }
         //--------------------------------------------------------------
         [System.ComponentModel.DataAnnotations.Display(Name = "zDoc", Description =

@@ -1,0 +1,61 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+namespace WELROFEN.ChartNet.Tests
+{
+    /// <summary>The helper classes the host creates: WarmUp, AplTester, and the rates behind EuroDollarRates.</summary>
+    public class ServiceTests
+    {
+        [Fact]
+        public void WarmUpBuildsTheChartOnceOnItsOwnThread()
+        {
+            IWarmUp w = new WarmUp();
+            w.Start();
+            w.Start();
+            for (int i = 0; i < 300 && !w.IsReady(); i++) Thread.Sleep(100);
+            Assert.True(w.IsReady());
+            Assert.Equal("", w.Error());
+            Assert.True(w.Milliseconds() > 0);
+        }
+
+        [Fact]
+        public void AplTesterIsNeverNotValid()
+        {
+            Assert.False(new AplTester().NotValid());
+        }
+
+        [Fact]
+        public void EuroDollarRatesReadsTheRangeFromTheRateServerUpToABadLine()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[] { "2024-01-02 1.0956", "2024-01-03 1.0919", "2024-01-04 bad", "2024-01-05 1.0921" });
+            HttpListener server = RateServer.Program.Start(port, file);
+            Environment.SetEnvironmentVariable("WELROFEN_RATES_URL", "http://127.0.0.1:" + port);
+            try
+            {
+                double[,] rates = Ui.Run(() =>
+                {
+                    var f = new ChartNet();
+                    try { return f.EuroDollarRates(20240102, 20240105); } finally { f.Close(); }
+                });
+                // the unparsable day ends the list (after the code's message)
+                Assert.Equal(new double[,] { { 20240102, 20240103 }, { 1.0956, 1.0919 } }, rates);
+                Assert.Contains("Value=\tbad", Ui.Dialogs[Ui.Dialogs.Count - 1]);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WELROFEN_RATES_URL", null);
+                server.Stop();
+                File.Delete(file);
+            }
+        }
+    }
+}

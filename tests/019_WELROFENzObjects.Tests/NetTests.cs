@@ -1,0 +1,91 @@
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace WELROFEN.zObjects.Tests
+{
+    /// <summary>Mail, web and FTP against servers on this machine.</summary>
+    public class NetTests
+    {
+        [Fact]
+        public void SmtpClientSendsPlainBuiltAndAsyncMessages()
+        {
+            int port = Host.FreePort();
+            string att = Path.Combine(Host.Folder(), "note.txt");
+            File.WriteAllText(att, "attached");
+            using (var smtp = new Host.Server(port, "aiosmtpd", "-n -l 127.0.0.1:" + port))
+            {
+                string output = Host.Run("new a WELROFEN.zObjects.zMailAddress", "call a.zCreate ('bob@example.com' 'Bob')", "get a.zDisplayName", "get a.zHost",
+                    "new m WELROFEN.zObjects.zMailMessage", "call m.zCreate ('me@example.com' 'bob@example.com' 'Built' 'Body two')", "call m.zAttachmentAdd '" + att + "'",
+                    "new t WELROFEN.zObjects.zAttachment", "call t.zCreate '" + att + "'", "get t.zName",
+                    "new s WELROFEN.zObjects.zSmtpClient", "set s.zHost '127.0.0.1'", "set s.zPort " + port, "on s.SendCompleted",
+                    "call s.zSend 'me@example.com' 'bob@example.com' 'Plain' 'Body one'", "call s.zSend_3 @m.zPointer",
+                    "call s.zSend (('From' 'a@example.com') ('To' 'b@example.com') ('Subject' 'Pairs') ('Body' 'Body three'))",
+                    "call s.zSendAsync 'me@example.com' 'bob@example.com' 'Later' 'Body four' 'tok'", "wait 1500");
+                Assert.DoesNotContain("error", output);
+                Assert.Contains("a.zDisplayName = 'Bob'", output);
+                Assert.Contains("a.zHost = 'example.com'", output);
+                Assert.Contains("t.zName = 'note.txt'", output);
+                Assert.Contains("event s.SendCompleted(false; ''; 'tok')", output);
+                string log = smtp.Text;
+                foreach (string subject in new[] { "Plain", "Built", "Pairs", "Later" }) Assert.Contains("Subject: " + subject, log);
+                Assert.Contains("note.txt", log);
+            }
+        }
+
+        [Fact]
+        public void WebClientAndWebRequestReachAnHttpServer()
+        {
+            int port = Host.FreePort();
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            Task.Run(() =>
+            {
+                while (listener.IsListening)
+                {
+                    HttpListenerContext c;
+                    try { c = listener.GetContext(); } catch (HttpListenerException) { return; }
+                    byte[] body = Encoding.UTF8.GetBytes("hello " + c.Request.Url.AbsolutePath);
+                    c.Response.OutputStream.Write(body, 0, body.Length);
+                    c.Response.Close();
+                }
+            });
+            try
+            {
+                string url = "http://127.0.0.1:" + port;
+                string output = Host.Run("new w WELROFEN.zObjects.zWebClient", "on w.DownloadStringCompleted", "call w.zDownloadString '" + url + "/a'",
+                    "call w.zDownloadStringAsync '" + url + "/b'", "wait 1000", "new r WELROFEN.zObjects.zWebRequest", "call r.zCreate '" + url + "/c'",
+                    "get r.zMethod", "get r.zRequestUri");
+                Assert.Contains("w.zDownloadString = 'hello /a'", output);
+                Assert.Contains("event w.DownloadStringCompleted(", output);
+                Assert.Contains("r.zMethod = 'GET'", output);
+                Assert.Contains("r.zRequestUri = '" + url + "/c'", output);
+            }
+            finally { listener.Stop(); }
+        }
+
+        [Fact]
+        public void FtpRequestListsDownloadsUploadsAndShowsTheServersRefusal()
+        {
+            int port = Host.FreePort();
+            string site = Host.Folder(), local = Host.Folder();
+            File.WriteAllText(Path.Combine(site, "f.txt"), "ftp data");
+            using (new Host.Server(port, "pyftpdlib", "-i 127.0.0.1 -p " + port + " -w -d " + site))
+            {
+                string output = Host.Run("new f WELROFEN.zObjects.zFtpWebRequest", "call f.zCreate 'ftp://127.0.0.1:" + port + "' 'anonymous' 'x@example.com'",
+                    "call f.zListDirectory ''", "call f.zDownloadFile 'f.txt' '" + local + "/g.txt'", "call f.zUploadFile 'up.txt' '" + local + "/g.txt'",
+                    "call f.zGetFileSize 'f.txt'");
+                Assert.Contains("f.zListDirectory = ('f.txt')", output);
+                Assert.Contains("f.zDownloadFile = true", output);
+                Assert.Contains("f.zUploadFile = true", output);
+                Assert.Contains("550 SIZE not allowed in ASCII mode", output);
+                Assert.Contains("f.zGetFileSize = 0", output);
+                Assert.Equal("ftp data", File.ReadAllText(Path.Combine(local, "g.txt")));
+                Assert.Equal("ftp data", File.ReadAllText(Path.Combine(site, "up.txt")));
+            }
+        }
+    }
+}
