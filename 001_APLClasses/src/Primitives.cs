@@ -11,11 +11,11 @@ namespace APLClasses
         int surrogate = 0;
         public Primitives(int IO)
         {
-            surrogate = (int)ToTelsalin.Call(".ctor", null, 0, IO, typeof(int));
+            surrogate = (int)ToTelsalin.Call(".ctor", null, (surrogate == 0 ? GetSurrogate() : surrogate), IO, typeof(int));
         }
         public Primitives(int IO, int ML)
         {
-            surrogate = (int)ToTelsalin.Call(".ctor", null, 0, new object[] { IO, ML }, typeof(int));
+            surrogate = (int)ToTelsalin.Call(".ctor", null, (surrogate == 0 ? GetSurrogate() : surrogate), new object[] { IO, ML }, typeof(int));
         }
         int GetSurrogate()
         {

@@ -124,16 +124,9 @@ namespace Garvirel
 
 		/// <summary>A colour as its red, green and blue values.</summary>
 		public static string Format(System.Drawing.Color data) { return Format(new int[] { data.R, data.G, data.B }); }
-		/// <summary>Any value: numbers, text, colours and arrays as their own Format gives them, other values (enums, styles) by name.</summary>
+		/// <summary>A value by name (enums, styles); an array as its items so, blank-separated.</summary>
 		public static string Format(object data)
 		{
-			if (data == null) return "";
-			if (data is string) return (string) data;
-			if (data is double) return Format((double) data);
-			if (data is int) return Format((int) data);
-			if (data is bool) return Format((bool) data);
-			if (data is char) return Format((char) data);
-			if (data is System.Drawing.Color) return Format((System.Drawing.Color) data);
 			if (data is Array) {
 				System.Collections.Generic.List<string> items = new System.Collections.Generic.List<string>();
 				foreach (object item in (Array) data) items.Add(Format(item));

@@ -35,7 +35,6 @@ public sealed class FillStyle
   public FillStyle(int id) { filltype = id; }
   /// <summary>A pattern drawn over the given background colour.</summary>
   public FillStyle(int id, Color color) { filltype = id; this.color = color; }
-  public FillStyle(Brush texture, string definition) { filltype = 64; this.texture = texture; this.definition = definition; }
 
   public int Id { get { return filltype; } }
 

@@ -3,7 +3,7 @@
 <script runat="server">
 void Page_Load(object sender, EventArgs e) {
   Index.set_Directory("tutorial");
-  Index.set_PageFile(Request.QueryString["page"] ?? "page1.htm");
+  Index.set_PageFile("page1.htm");
   Index.set_bgcolor("#ffffe0");
 }
 </script>

@@ -1,8 +1,7 @@
 // Stand-in for the APL interpreter that hosts the COM classes of WELROFEN.ChartNet, WELROFEN.Charts
 // and WELROFEN.zObjects: it reads a script (a file, or stdin), one command a line, and creates
 // objects by ProgId or full class name, sets and gets properties, calls methods, hooks events and
-// shows forms, all late-bound (reflection), printing every result. The script syntax is in
-// /tmp/team/readme/aplhost.md (and the README).
+// shows forms, all late-bound (reflection), printing every result. The script syntax is in the README.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -22,10 +21,8 @@ namespace AplHost
 		static readonly List<Assembly> loaded = new List<Assembly>();
 		static readonly Dictionary<Form, DateTime> dialogsSeen = new Dictionary<Form, DateTime>();
 		static Form host;
-		static bool stopOnError;
 		static bool failed;
-		static int dialogDelay = 1000;
-		static DialogResult? dialogAnswer;
+		const int DialogDelay = 1000;
 
 		[STAThread]
 		static int Main(string[] args)
@@ -62,7 +59,6 @@ namespace AplHost
 				e = e.InnerException;
 			Console.WriteLine("error" + (line > 0 ? " (line " + line + ")" : "") + ": " + e?.GetType().Name + ": " + e?.Message);
 			failed = true;
-			if (stopOnError) Finish(1);
 		}
 
 		static void Execute(string line, int n)
@@ -92,10 +88,7 @@ namespace AplHost
 					case "wait": Pump(int.Parse(text.Trim()), false); break;
 					case "run": Pump(text.Trim().Length > 0 ? int.Parse(text.Trim()) : int.MaxValue, true); Console.WriteLine("run ended"); break;
 					case "after": After(text, n); break;
-					case "dialogs": Dialogs(text); break;
 					case "echo": Echo(text); break;
-					case "onerror": stopOnError = text.Trim() == "stop"; break;
-					case "exit": Finish(text.Trim().Length > 0 ? int.Parse(text.Trim()) : failed ? 1 : 0); break;
 					default: throw new ArgumentException("unknown command: " + cmd);
 				}
 			}
@@ -432,35 +425,25 @@ namespace AplHost
 			t.Start();
 		}
 
-		static void Dialogs(string text)
-		{
-			string first = Word(ref text);
-			if (first == "off") { dialogDelay = -1; return; }
-			dialogDelay = int.Parse(first);
-			dialogAnswer = text.Length > 0 ? (DialogResult?)Enum.Parse(typeof(DialogResult), text.Trim(), true) : null;
-		}
-
 		/// <summary>Answers the modal dialogs (message boxes) that the script did not create, as a user at the host would.</summary>
 		static void AnswerDialogs()
 		{
-			if (dialogDelay < 0) return;
 			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
 			{
 				if (!f.Modal || f == host || vars.Values.Contains(f)) continue;
 				if (!dialogsSeen.TryGetValue(f, out DateTime seen)) { dialogsSeen[f] = DateTime.Now; continue; }
-				if ((DateTime.Now - seen).TotalMilliseconds < dialogDelay) continue;
+				if ((DateTime.Now - seen).TotalMilliseconds < DialogDelay) continue;
 				dialogsSeen.Remove(f);
 				string message = DialogText(f);
-				if (dialogAnswer == null && f.AcceptButton is IButtonControl b)
+				if (f.AcceptButton is IButtonControl b)
 				{
 					Console.WriteLine("dialog '" + f.Text + "': " + message + " -> " + ((b as Control)?.Text ?? b.DialogResult.ToString()));
 					b.PerformClick();
 				}
 				else
 				{
-					DialogResult answer = dialogAnswer ?? DialogResult.Cancel;
-					Console.WriteLine("dialog '" + f.Text + "': " + message + " -> " + answer);
-					f.DialogResult = answer;
+					Console.WriteLine("dialog '" + f.Text + "': " + message + " -> " + DialogResult.Cancel);
+					f.DialogResult = DialogResult.Cancel;
 				}
 			}
 		}

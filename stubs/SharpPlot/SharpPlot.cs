@@ -140,7 +140,6 @@ public partial class SharpPlot
   public void SetZTickMarks(double step) { }
 
   public void DrawBarChart(params double[][] data) { AddSeries("bar", data, null); }
-  public void DrawBarChart(double[] data) { AddSeries("bar", new double[][] { data }, null); }
   public void DrawLineGraph(params double[][] data) { AddSeries("line", data, null); }
   public void DrawLineGraph(double[][] data, double[] x) { AddSeries("line", data, x); }
   public void DrawPolarChart(params double[][] data) { AddSeries("polar", data, null); }

@@ -1,8 +1,8 @@
 // Stand-in for the bridge ToTelsalin and the APL interpreter behind it (not in the first commit: a host
 // program). Each bridged class makes one ToTelsalin for its workspace; Call runs the workspace function
-// named by the member in the instance (APL object) given by its number, and returns the result in the
-// type asked for. Instance 0 is the class's own instance, made on first use; ".ctor" makes a new one and
-// answers its number. The workspace functions are in Workspaces.cs.
+// named by the member in the instance (APL object) given by its number, and returns its result. Instance
+// 0 is the class's own instance, made on first use; ".ctor" makes a new one and answers its number. The
+// workspace functions are in Workspaces.cs.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -32,25 +32,18 @@ public class ToTelsalin
                 instances.Add(ws.New(type, argv));
                 return instances.Count - 1;
             }
-            if (instance < 0 || instance >= instances.Count)
-                throw new ArgumentOutOfRangeException("instance", "VALUE ERROR: no instance " + instance + " of " + type.FullName);
-            return Arguments.Result(ws.Run(method, instances[instance], argv), returnType);
+            return ws.Run(method, instances[instance], argv);
         }
     }
 }
 
 namespace Serializer
 {
-    /// <summary>Turns the bridge's argument object into the right argument list, and a result into the asked type.</summary>
+    /// <summary>Turns the bridge's argument object into the right argument list.</summary>
     public static class Arguments
     {
         // Several arguments travel as one object[]; any other value (an int[] too) is a single argument.
         public static object[] Split(object args) =>
             args == null ? new object[0] : args.GetType() == typeof(object[]) ? (object[])args : new[] { args };
-
-        // Numbers are given in the number type asked for; anything else goes back as it is.
-        public static object Result(object value, Type returnType) =>
-            returnType == null || value == null || returnType.IsInstanceOfType(value) || !(value is IConvertible) || value is string
-                ? value : Convert.ChangeType(value, returnType, System.Globalization.CultureInfo.InvariantCulture);
     }
 }

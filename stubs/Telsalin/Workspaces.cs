@@ -218,8 +218,7 @@ class TemperatureWs : Workspace
     }
 }
 
-// tutorial, class index: shows the page file of its directory on its background colour, then its
-// explanation file and a link back, where set.
+// tutorial, class index: shows the page file of its directory on its background colour.
 class TutorialWs : Workspace
 {
     public override Dictionary<string, object> New(Type type, object[] args)
@@ -238,10 +237,6 @@ class TutorialWs : Workspace
         string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, (string)ns["Directory"]);
         o.Write("<div style=\"background-color:" + HttpUtility.HtmlAttributeEncode((string)ns["bgcolor"]) + "\">");
         o.Write(File.ReadAllText(Path.Combine(dir, (string)ns["PageFile"])));
-        if ((string)ns["ExplanationFile"] != "")
-            o.Write("<div>" + File.ReadAllText(Path.Combine(dir, (string)ns["ExplanationFile"])) + "</div>");
-        if ((string)ns["PageBack"] != "")
-            o.Write("<a href=\"" + HttpUtility.HtmlAttributeEncode((string)ns["PageBack"]) + "\">Back</a>");
         o.Write("</div>");
         return null;
     }

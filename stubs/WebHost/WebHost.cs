@@ -1,9 +1,9 @@
 // Stand-in for the web server (xsp, which does not start with this Mono) that serves the ASP.NET pages
 // of 006, 025 and 026: hosts a site folder with System.Web.Hosting.ApplicationHost and serves
-//   WebHost.exe [site] GET <path?query>            one request, the response printed
-//   WebHost.exe [site] POST <path?query> <body>    one form post, the response printed
-//   WebHost.exe [site] <port>                      requests on http://127.0.0.1:<port>/ until stopped
-// The site (default: site/ beside this exe) must hold this exe and the parts' dlls in its bin/.
+//   WebHost.exe GET <path?query>            one request, the response printed
+//   WebHost.exe POST <path?query> <body>    one form post, the response printed
+//   WebHost.exe <port>                      requests on http://127.0.0.1:<port>/ until stopped
+// The site is site/ beside this exe; it holds this exe and the parts' dlls in its bin/.
 using System;
 using System.IO;
 using System.Net;
@@ -18,18 +18,15 @@ namespace WebHost
         public static int Main(string[] args)
         {
             string site = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "site");
-            int a = 0;
-            if (args.Length > 0 && Directory.Exists(args[0]))
-                site = Path.GetFullPath(args[a++]);
             var host = (Host)ApplicationHost.CreateApplicationHost(typeof(Host), "/", site);
-            if (args.Length == a + 1)
-                return Serve(host, int.Parse(args[a]));
-            if (args.Length < a + 2)
+            if (args.Length == 1)
+                return Serve(host, int.Parse(args[0]));
+            if (args.Length < 2)
             {
-                Console.Error.WriteLine("usage: WebHost.exe [site] (GET path | POST path body | port)");
+                Console.Error.WriteLine("usage: WebHost.exe (GET path | POST path body | port)");
                 return 2;
             }
-            var r = host.Process(args[a], args[a + 1], args.Length > a + 2 ? args[a + 2] : "", "application/x-www-form-urlencoded");
+            var r = host.Process(args[0], args[1], args.Length > 2 ? args[2] : "", "application/x-www-form-urlencoded");
             Console.WriteLine("HTTP " + r.Status);
             Console.WriteLine(r.Body);
             return r.Status < 400 ? 0 : 1;

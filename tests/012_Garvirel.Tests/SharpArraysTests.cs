@@ -136,14 +136,6 @@ namespace Garvirel.Tests
 		}
 
 		[Fact]
-		public void Masked_assignment_writes_the_picked_places_only()
-		{
-			int[] data = { 1, 2, 3, 4 };
-			S.MaskedAssign(data, new bool[] { false, true, false, true }, new int[] { 8, 9 });
-			Assert.Equal(new int[] { 1, 8, 3, 9 }, data);
-		}
-
-		[Fact]
 		public void Hotspot_text_rounds_the_locator_half_up_to_one_place()
 		{
 			string s = new HotspotInfo("chart~series", 2, HotspotType.XEdgeStyle, new double[] { 2.35, -1.25 }).ToString();

@@ -105,19 +105,17 @@ namespace WELROFEN.Charts.Tests
         }
 
         [Fact]
-        public void Chart3DUCOutsideTheAplInterpreterEndsAtTheHostWarning()
+        public void Chart3DUCAndChart3DOutsideTheAplInterpreterEndAtTheHostWarning()
         {
             Chart3DUC control = null;
-            List<string> dialogs = OnUi(() => control = new Chart3DUC());
-            Assert.StartsWith(Warning, Assert.Single(dialogs));
+            List<string> dialogs = OnUi(() =>
+            {
+                control = new Chart3DUC();
+                Assert.Throws<ObjectDisposedException>(() => new Chart3D());
+            });
             Assert.True(control.IsDisposed);
-        }
-
-        [Fact]
-        public void Chart3DOutsideTheAplInterpreterEndsAtTheHostWarning()
-        {
-            List<string> dialogs = OnUi(() => Assert.Throws<ObjectDisposedException>(() => new Chart3D()));
-            Assert.StartsWith(Warning, Assert.Single(dialogs));
+            Assert.Equal(2, dialogs.Count);
+            Assert.All(dialogs, d => Assert.StartsWith(Warning, d));
         }
 
         [Fact]
