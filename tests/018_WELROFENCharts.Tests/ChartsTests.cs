@@ -3,55 +3,26 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using ZedGraph;
 
 namespace WELROFEN.Charts.Tests
 {
+    using Ui = WELROFEN.ChartNet.Tests.Ui;
+
     public class ChartsTests
     {
         const string Warning = "WELROFEN.Charts v1.8.0.0 requires at least APL+Win v15.0!";
 
-        /// <summary>Runs the action on its own STA thread, answers the message boxes it shows with OK
-        /// (as a user at the host would) and returns their texts.</summary>
+        /// <summary>Runs the action on 017's test UI thread, which answers the message boxes it shows
+        /// with OK (as a user at the host would); returns their texts.</summary>
         static List<string> OnUi(Action action)
         {
-            var dialogs = new List<string>();
-            Exception error = null;
-            var thread = new Thread(() =>
-            {
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        dialogs.Add(text?.GetValue(f) as string ?? f.Text);
-                        f.DialogResult = DialogResult.OK;
-                    }
-                };
-                timer.Start();
-                try { action(); } catch (Exception e) { error = e; }
-                timer.Dispose();
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
-            return dialogs;
+            Ui.Dialogs.Clear();
+            Ui.Run(action);
+            return Ui.Dialogs.ToList();
         }
-
-        static void Pump(int ms)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
-        }
-
-        static IEnumerable<Control> All(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
 
         [Fact]
         public void TheChartsProgramOpensItsChartWindow()
@@ -68,10 +39,10 @@ namespace WELROFEN.Charts.Tests
                 using (var chart = new Chart())
                 {
                     chart.Show();
-                    Pump(300);
+                    Ui.Pump(300);
                     Assert.True(chart.Visible);
                     Assert.Equal("WELROFEN.Charts v" + chart.Version, chart.Text);
-                    Assert.Single(All(chart).OfType<ZedGraphControl>());
+                    Assert.Single(Ui.All(chart).OfType<ZedGraphControl>());
                 }
             });
         }
@@ -84,7 +55,7 @@ namespace WELROFEN.Charts.Tests
                 using (var chart = new Chart())
                 {
                     chart.Show();
-                    GraphPane pane = All(chart).OfType<ZedGraphControl>().Single().GraphPane;
+                    GraphPane pane = Ui.All(chart).OfType<ZedGraphControl>().Single().GraphPane;
                     Assert.Equal(new[] { "bar", "curve", "pie", "scatter" }, chart.ChartTypes);
                     foreach (string type in chart.ChartTypes)
                     {
