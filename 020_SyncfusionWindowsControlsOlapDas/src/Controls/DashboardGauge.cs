@@ -7,6 +7,7 @@ using Syncfusion.Windows.Gauge;
 
 namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
 {
+#if false // A repeat of GaugeValue: 022's copy (Controls/DashboardControls.cs) is built.
     /// <summary>
     /// Holds one gauge's figures; rows sharing a Title are summed into a single instance, so both
     /// values are running totals, not single cells.
@@ -29,6 +30,7 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
         public string Title { get; set; }
     }
 
+#endif
     /// <summary>
     /// Lays out one caption-and-gauge cell per distinct title in a WrapPanel; the cells are rebuilt
     /// on every data change, not updated in place.
