@@ -33,6 +33,11 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.DBClasses
         /// <summary>
         /// Table Column node type.
         /// </summary>
-        TableColumn
+        TableColumn,
+
+        /// <summary>
+        /// No type: a group node such as "Table" or "Views".
+        /// </summary>
+        None
     }
 }
