@@ -90,8 +90,6 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.DBClasses
     /// </summary>
     public enum GaugeFrameType
     {
-        CircularFrame,
-        FullCircle,
         Type1
     }
 
