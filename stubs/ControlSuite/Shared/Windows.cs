@@ -14,11 +14,6 @@ namespace Syncfusion.Windows.Shared
         public bool IsBusy { get; set; }
     }
 
-    /// <summary>The visual styles of the suite's controls.</summary>
-    public enum VisualStyle
-    {
-    }
-
     /// <summary>Holds the visual style (skin) of an element; it passes down to the elements inside it.</summary>
     public static class SkinStorage
     {

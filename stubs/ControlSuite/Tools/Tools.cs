@@ -6,7 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
 using System.Xml.Linq;
-using Syncfusion.Olap.Manager;
 
 namespace Syncfusion.Windows.Tools.Controls
 {
@@ -94,8 +93,9 @@ namespace Syncfusion.Windows.Tools.Controls
         static WizardControl()
         {
             var template = (ControlTemplate)XamlReader.Parse(
-                "<ControlTemplate xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation' TargetType='ItemsControl'>" +
-                "<ControlTemplate.Resources><BooleanToVisibilityConverter x:Key='Visible' xmlns:x='http://schemas.microsoft.com/winfx/2006/xaml'/></ControlTemplate.Resources>" +
+                "<ControlTemplate xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'" +
+                " xmlns:x='http://schemas.microsoft.com/winfx/2006/xaml' TargetType='ItemsControl'>" +
+                "<ControlTemplate.Resources><BooleanToVisibilityConverter x:Key='Visible'/></ControlTemplate.Resources>" +
                 "<DockPanel><StackPanel DockPanel.Dock='Bottom' Orientation='Horizontal' HorizontalAlignment='Right'>" +
                 "<Button Name='PART_Help' Content='{Binding HelpText, RelativeSource={RelativeSource TemplatedParent}}'" +
                 " Visibility='{Binding HelpVisible, RelativeSource={RelativeSource TemplatedParent}, Converter={StaticResource Visible}}'/>" +
@@ -202,11 +202,12 @@ namespace Syncfusion.Windows.Tools.Olap
     public class CubeDimensionBrowser : Control
     {
         public static readonly DependencyProperty OlapDataManagerProperty =
-            DependencyProperty.Register("OlapDataManager", typeof(OlapDataManager), typeof(CubeDimensionBrowser), new PropertyMetadata(null));
+            DependencyProperty.Register("OlapDataManager", typeof(object), typeof(CubeDimensionBrowser), new PropertyMetadata(null));
 
-        public OlapDataManager OlapDataManager
+        /// <summary>The data manager; callers cast it to Syncfusion.Olap.Manager.OlapDataManager.</summary>
+        public object OlapDataManager
         {
-            get { return (OlapDataManager)this.GetValue(OlapDataManagerProperty); }
+            get { return this.GetValue(OlapDataManagerProperty); }
             set { this.SetValue(OlapDataManagerProperty, value); }
         }
     }
