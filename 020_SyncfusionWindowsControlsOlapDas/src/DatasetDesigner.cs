@@ -2,7 +2,7 @@ using Syncfusion.Olap.Enums;
 using Syncfusion.Olap.Helpers;
 using Syncfusion.Olap.Manager;
 using Syncfusion.Windows.Controls.Olap.Dashboard.DBClasses;
-using Syncfusion.Windows.Controls.Olap.Dashboard.Helpers;
+using Syncfusion.Windows.Controls.Olap.Dashboard.Helper;
 using Syncfusion.Windows.Tools.Controls;
 using Syncfusion.Windows.Tools.Olap;
 using System;
