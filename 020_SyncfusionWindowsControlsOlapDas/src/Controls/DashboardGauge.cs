@@ -7,6 +7,8 @@ using Syncfusion.Windows.Gauge;
 
 namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
 {
+    using Grid = System.Windows.Controls.Grid;
+
 #if false // A repeat of GaugeValue: 022's copy (Controls/DashboardControls.cs) is built.
     /// <summary>
     /// Holds one gauge's figures; rows sharing a Title are summed into a single instance, so both
