@@ -11,22 +11,27 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Helper
     {
         public static ChartTypes GetChartTypes(string chartType)
         {
-            return (ChartTypes)Enum.Parse(typeof(ChartTypes), chartType, true);
+            return ByName<ChartTypes>(chartType);
         }
 
         public static ChartColorPalette GetChartColorPalette(DashboardChartPalette palette)
         {
-            return (ChartColorPalette)Enum.Parse(typeof(ChartColorPalette), palette.ToString(), true);
+            return ByName<ChartColorPalette>(palette);
         }
 
         public static DashboardChartTypes GetDashboardOlapChartType(ChartTypes chartType)
         {
-            return (DashboardChartTypes)Enum.Parse(typeof(DashboardChartTypes), chartType.ToString(), true);
+            return ByName<DashboardChartTypes>(chartType);
         }
 
         public static DashboardChartPalette GetDashboardOlapChartPalette(ChartColorPalette palette)
         {
-            return (DashboardChartPalette)Enum.Parse(typeof(DashboardChartPalette), palette.ToString(), true);
+            return ByName<DashboardChartPalette>(palette);
+        }
+
+        private static T ByName<T>(object value)
+        {
+            return (T)Enum.Parse(typeof(T), value.ToString(), true);
         }
     }
 }
