@@ -14,7 +14,7 @@ namespace Garvirel {
 			// The one-column case has its own branch and does not go through the running value
 			// below.
 			if(cols == 1) {
-				for(int i = 0; i < rows; ++i) ret[i,0] = Or(true, data[i,0]); 
+				for(int i = 0; i < rows; ++i) ret[i,0] = data[i,0]; 
 			} else {
 				for(int i = 0; i < rows; ++i) {
 					// curr carries the combined value along the row, so each cell depends on every
@@ -37,7 +37,7 @@ namespace Garvirel {
 			if(cols == 0 || rows == 0) return new bool[rows,cols];
 			bool[,] ret = new bool[rows,cols]; 
 			if(rows == 1) {
-				for(int j = 0; j < cols; ++j) ret[0,j] = Or(true, data[0,j]); 
+				for(int j = 0; j < cols; ++j) ret[0,j] = data[0,j]; 
 			} else {
 				for(int j = 0; j < cols; ++j) {
 					// Same scan as OrScan, but it runs down each column from the top row instead
