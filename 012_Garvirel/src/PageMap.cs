@@ -523,7 +523,7 @@ public class PageMap {
   string fmttime(double value) {
     // value is a day fraction: it is rounded to whole minutes and shown as hh:mm. For example, 0.5
     // gives 720 minutes, i.e. 12:00.
-    return SharpArrays.Format(SharpArrays.Decode(new int[] {0, 100}, SharpArrays.Encode(new int[] {60, 60}, SharpArrays.Floor(0.5 + (60 * (24 * value))))), "00:00");
+    return SharpArrays.Format(SharpArrays.Decode(new int[] {0, 100}, SharpArrays.Encode(new int[] {0, 60}, SharpArrays.Floor(0.5 + (60 * (24 * value))))), "00:00");
   }
 
   string fmttracker(string chartid, double value, HotspotType hst, string fmt) {
