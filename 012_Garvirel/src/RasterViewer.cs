@@ -187,7 +187,8 @@ namespace Garvirel
 							{
 								if (_dashpen[n] != null)
 								{
-									pen = _dashpen[n];
+									pen.Dispose();
+									pen = (Pen)_dashpen[n].Clone();
 									pen.Color = CSCOL;
 									pen.Width = Convert.ToSingle(CWIDTH);
 								}
