@@ -1221,6 +1221,8 @@ namespace Garvirel
 		/// </summary>
 		public static double Asinh(double a)
 		{
+			if(a < 0)
+				return -Asinh(-a);
 			return Math.Log(a + Math.Sqrt(a*a + 1));
 		}
 		public static double[] Asinh(double[] a)
