@@ -76,7 +76,7 @@ namespace Garvirel
                 spanned = has(ch_xstyle, 1024);
                 if (SharpArrays.IsEmpty(ch_xlabels))
                 {
-                    xLabels = CH_LABNUM(1, SharpArrays.Divide(SharpArrays.Drop(1, SharpArrays.Drop(-1, ch_xtickcalc)), ch_xfactor), 0);
+                    xLabels = CH_LABNUM(1, SharpArrays.Drop(1, SharpArrays.Drop(-1, ch_xtickcalc)), 0);
                 }
                 else
                 {
@@ -282,7 +282,7 @@ namespace Garvirel
                 angled = has(ch_ystyle, 268435456);
                 if (SharpArrays.IsEmpty(ch_ylabels))
                 {
-                    yLabels = CH_LABNUM(2, SharpArrays.Divide(SharpArrays.Drop(1, SharpArrays.Drop(-1, ch_ytickcalc)), ch_yfactor), 0);
+                    yLabels = CH_LABNUM(2, SharpArrays.Drop(1, SharpArrays.Drop(-1, ch_ytickcalc)), 0);
                 }
                 else
                 {
