@@ -494,7 +494,7 @@ public partial class SharpPlot
         if ( sides[1] ) {
             if ( ! spanning ) {
                 for (lab=1;lab<=count;lab++) {
-                    row=SharpArrays.Reverse(labels[lab-1]);
+                    row=(string[])labels[lab-1].Clone();
                     // For each label, its leading run of non-empty lines is reversed, so that on
                     // the top axis the first line ends up nearest the axis.
                     rows=SharpArrays.Range(SharpArrays.PlusReduce(SharpArrays.AndScan(SharpArrays.LT(0,SharpArrays.Index(lengths,(int[])null,lab)))));
