@@ -235,7 +235,7 @@ namespace Garvirel
 					// extending the first gap backwards, each tick is averaged with the one before
 					// it, and the first average is dropped.
 					MS = SharpArrays.Times(.5,SharpArrays.Drop(1,SharpArrays.Plus(ticks,SharpArrays.Join((rr[0]+(rr[0]-rr[1])),SharpArrays.Drop(-1,ticks)))));
-					MS = SharpArrays.Times(MS,step2);
+					MS = SharpArrays.Times(SharpArrays.Minus(MS,greater),step2);
 					MS = SharpArrays.Times(R, SharpArrays.Minus( stepY , MS ));
 				}
 				// Labels sit one font size inside the label radius DIALNIBS[2].
