@@ -191,7 +191,7 @@ x1 y1 moveto x2 y1 lineto x2 y2 lineto x1 y2 lineto /ax1 x1 def /ay1 y1 def /ax2
 /cliprect { /y2 exch def /x2 exch def /y1 exch def /x1 exch def 
             newpath x1 y1 moveto x2 y1 lineto x2 y2 lineto x1 y2 lineto closepath clip newpath } def
 /roundrect { /rnd exch def aload pop /y2 exch def /x2 exch def /y1 exch def /x1 exch def
-             x1 x2 eq y1 y2 eq or { x1 x2 y1 y2 rect } {
+             x1 x2 eq y1 y2 eq or { [ x1 y1 x2 y2 ] rect } {
                                     x1 rnd add y1 moveto 
                                     x2 y1 x2 y2 rnd arcto x2 y2 rnd sub lineto
                                     x2 y2 x1 y2 rnd arcto x1 rnd add y2 lineto
@@ -892,7 +892,7 @@ def /setpattern { /case exch def
       string cmd; string num; double[] pts;
       string outp = @""; bool done = false;
 
-      foreach(string part in parts) { n = SharpArrays.IndexOf(SharpArrays.MemberOf(part," 1234567890-."), 1);
+      foreach(string part in parts) { n = 1 + SharpArrays.IndexOf(SharpArrays.MemberOf(SharpArrays.Drop(1,part)," 1234567890-."), 1);
                               cmd = SharpArrays.Take(n-1,part);
                               num = SharpArrays.Drop(n-1,part);
                               pts = SharpArrays.Times(scale, SharpArrays.FixInput(num));
