@@ -272,10 +272,10 @@ namespace WELROFEN.ChartNet
             if (!AllowMouseRotateChart) return;
             if (mouseIsDown)
             {
-                // The view point is the sum of the current and press positions, not their
-                // difference. A press at (10,20) followed by a move to (15,30) gives (25,50,0).
-                double pvx = (double)e.X + ex;
-                double pvy = (double)e.Y + ey;
+                // The view point is the difference of the current and press positions. A press
+                // at (10,20) followed by a move to (15,30) gives (5,10,0).
+                double pvx = (double)e.X - ex;
+                double pvy = (double)e.Y - ey;
 
                 // The third view-point component is always 0 while dragging.
                 viewPoint = new double[] { pvx, pvy, 0d };
