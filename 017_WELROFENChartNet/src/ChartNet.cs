@@ -140,8 +140,8 @@ namespace WELROFEN.ChartNet
                 var dpifactor = Convert.ToInt32(Dpi[0] / 96);
                 // Size here is this class's object-typed Size, not Form.Size, so the int[] goes to
                 // chartuc.Size. Width and Height are the form's current outer dimensions, so a
-                // form 800 wide puts 1600 in the first element.
-                Size = new int[] { Width * 2, Height * 2 };
+                // form 800 wide at 96 dpi puts 800 in the first element.
+                Size = new int[] { Width * dpifactor, Height * dpifactor };
 
                 StartPosition = FormStartPosition.CenterScreen;
                 // The default caption. CaptionDoc documents this "WELROFEN.ChartNet v" + Version
