@@ -539,7 +539,7 @@ namespace WELROFEN.ChartNet
                         legend_vec = ForceLengthTo( legend_vec, pointPairLists.Count );
                     }
 
-                    string ss = type.Trim().ToLower();
+                    string ss = ( type == null ) ? "bar" : type.Trim().ToLower();
                     switch ( ss )
                     {
                         case "bar":
