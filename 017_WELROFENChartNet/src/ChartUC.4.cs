@@ -596,6 +596,7 @@ namespace WELROFEN.ChartNet
                 }
             }
         }
+        private bool isEditPending;
         private bool zedGraphControl1_MouseDownEvent(ZedGraphControl sender, MouseEventArgs e)
         {
             // Only Alt on its own starts a drag. Alt combined with another modifier does not
@@ -622,6 +623,7 @@ namespace WELROFEN.ChartNet
                 if (graphPane.FindNearestPoint(mousePt, out nearestCurve, out nearestPointIndex))
                 {
                     nearestCurveIndex = graphPane.CurveList.IndexOf(nearestCurve);
+                    isEditPending = true;
                 }
             }
             return false;
@@ -827,6 +829,11 @@ bar curve pie scatter
             {
                 isDragPoint = false;
             }
+            if (!isEditPending)
+            {
+                return false;
+            }
+            isEditPending = false;
             PointF mousePt = new PointF(e.X, e.Y);
             double x; double y;
             graphPane.ReverseTransform(mousePt, out x, out y);

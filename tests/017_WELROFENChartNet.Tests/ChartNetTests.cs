@@ -148,11 +148,15 @@ namespace WELROFEN.ChartNet.Tests
                 f.Data = new double[] { 1, 2, 3 };
                 ZedGraphControl zgc = Ui.All(f).OfType<ZedGraphControl>().First();
                 Ui.Pump(200);
-                PointF at = pane.GeneralTransform(1, 2.5, CoordType.AxisXYScale);
-                typeof(ZedGraphControl).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(zgc, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)at.X, (int)at.Y, 0) });
-                Assert.Equal(2.5, ((double[])f.Data)[0], 1);
-                Assert.Equal(new[] { 2.0, 3.0 }, ((double[])f.Data).Skip(1));
+                PointF from = pane.GeneralTransform(2, 2, CoordType.AxisXYScale);
+                PointF at = pane.GeneralTransform(2, 2.5, CoordType.AxisXYScale);
+                Action<string, PointF> mouse = (name, p) => typeof(ZedGraphControl).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(zgc, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0) });
+                // an Alt-drag of the second point drops it at 2.5
+                Ui.WithAlt(() => mouse("OnMouseDown", from));
+                mouse("OnMouseUp", at);
+                Assert.Equal(2.5, ((double[])f.Data)[1], 1);
+                Assert.Equal(new[] { 1.0, 3.0 }, ((double[])f.Data).Where((v, i) => i != 1));
                 zgc.ContextMenuStrip.Show(zgc, new Point(20, 20));
                 Assert.Contains(zgc.ContextMenuStrip.Items.Cast<ToolStripItem>(), i => i.Text.Contains("Zoom"));
                 zgc.ContextMenuStrip.Close();

@@ -65,6 +65,18 @@ namespace WELROFEN.ChartNet.Tests
             while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
         }
 
+        /// <summary>Runs the action with the Alt key held, as Mono's X11 keyboard state reports it to
+        /// Control.ModifierKeys (call on the UI thread).</summary>
+        internal static void WithAlt(Action action)
+        {
+            const BindingFlags Any = BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            Assembly forms = typeof(Control).Assembly;
+            object keyboard = forms.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", Any).GetValue(null);
+            byte[] keys = (byte[])keyboard.GetType().GetField("key_state_table", Any).GetValue(keyboard);
+            keys[(int)Keys.Menu] = 0x80;
+            try { action(); } finally { keys[(int)Keys.Menu] = 0; }
+        }
+
         internal static IEnumerable<Control> All(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(All));
     }
 }
