@@ -87,7 +87,7 @@ bool bRevert);
         msgBox.Controls.Add(btnOK);
         btnOK.Click += new System.EventHandler(btnOK_Click);
 
-        return 72;
+        return 344;
     }
 
     private static int CreateOKCancelButtons(Form msgBox)
@@ -104,7 +104,7 @@ bool bRevert);
 
     /// <summary>
     /// The buttons sit 96 apart (88 wide plus an 8 gap), and No ends where the single OK button
-    /// does. Returns 248 as the width lower bound.
+    /// does. Returns 344 as the width lower bound.
     /// </summary>
     private static int CreateYesNoButtons(Form msgBox)
     {
@@ -132,7 +132,7 @@ bool bRevert);
         msgBox.Controls.Add(btnNo);
         btnNo.Click += new System.EventHandler(btnNo_Click);
 
-        return 248;
+        return 344;
     }
 
     /// <summary>
@@ -508,8 +508,8 @@ bool bRevert);
         //set dialog size
         Size size = MeasureLabelSize(label1, message);
         int width = buttonsWidth;
-        // With an icon, a 200x30 message, Yes/No buttons and a 100-wide title: width = max(248,
-        // 7+58+10+200+32+7 = 314, 7+100+7+46+7 = 167) = 314; height = 29 + max(87, 26+30+29 = 85)
+        // With an icon, a 200x30 message, Yes/No buttons and a 100-wide title: width = max(344,
+        // 7+58+10+200+32+7 = 314, 7+100+7+46+7 = 167) = 344; height = 29 + max(87, 26+30+29 = 85)
         // + 48 + 7 = 171.
         width = Math.Max(width, 7 + buttonWidth + 10 + size.Width + 32 + 7);
         width = Math.Max(width, 7 + Convert.ToInt32(title_size.Width) + 7 + 46 + 7);
