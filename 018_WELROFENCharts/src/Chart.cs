@@ -71,9 +71,10 @@ namespace WELROFEN.Charts
             // 2.
             int scrnScalingFactor = Convert.ToInt32(Dpi[0] / 96);
             // Size here is this class's own object property, which hides Form.Size and forwards to
-            // the embedded chart control, so this call hands the control an int array of twice the
-            // form's current width and height rather than resizing the form itself.
-            Size = new int[]{Width * 2, Height * 2};
+            // the embedded chart control, so this call hands the control an int array of the form's
+            // current width and height times the screen scaling factor rather than resizing the form
+            // itself.
+            Size = new int[]{Width * scrnScalingFactor, Height * scrnScalingFactor};
             StartPosition = FormStartPosition.CenterScreen;
             // Replaces the designer caption set in InitializeComponent; Version is read from the
             // chart control, so this also depends on chartuc already existing.
