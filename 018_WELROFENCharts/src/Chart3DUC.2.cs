@@ -508,14 +508,15 @@ namespace WELROFEN.Charts
 		   set
 		   {
                // Any unsupported value type moves the control to 0,0. Only two elements are
-               // needed; Height and Width are set only when more than two are given.
+               // needed; Height is set when a third is given and Width when a fourth is given.
                int[] temp = new int[] { 0, 0, 0, 0 };
                if (value is int[]) temp = (int[])value;
                else if (value is double[]) temp = ConvertToIntVec((double[])value);
                else if (value is bool[]) temp = ConvertToIntVec((bool[])value);
                Top = temp[0];
                Left = temp[1];
-               if (2 < temp.Length) { Height = temp[2]; Width = temp[3]; }
+               if (2 < temp.Length) Height = temp[2];
+               if (3 < temp.Length) Width = temp[3];
             }
 		}
 
