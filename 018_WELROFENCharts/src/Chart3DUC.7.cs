@@ -51,7 +51,7 @@ namespace WELROFEN.Charts
 
         /// <summary>
         /// The picture box fills the control and stretches its image, so the chart scales to the
-        /// control's size without keeping its aspect ratio. With DPI autoscaling against the 6x13
+        /// control's size without keeping its aspect ratio. With DPI autoscaling against the 96x96
         /// base dimensions, the 713x428 design size grows on higher-DPI screens. BeginInit/EndInit
         /// and SuspendLayout/ResumeLayout(false) bracket the setup so no layout pass runs until all
         /// properties and mouse handlers are in place.
@@ -78,7 +78,7 @@ namespace WELROFEN.Charts
             // 
             // Chart3DUC
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.Controls.Add(this.pictureBox1);
             this.Name = "Chart3DUC";
