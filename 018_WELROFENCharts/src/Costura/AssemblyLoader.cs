@@ -134,7 +134,7 @@ namespace Costura
 			// Satellite requests become "culture.name", for example "de.zedgraph.resources".
 			if (requestedAssemblyName.CultureInfo != null && !String.IsNullOrEmpty(requestedAssemblyName.CultureInfo.Name))
 			{
-				name = String.Format("{0}.{1}", requestedAssemblyName.CultureInfo.Name, name);
+				name = String.Format("{0}.{1}", requestedAssemblyName.CultureInfo.Name, name).ToLowerInvariant();
 			}
 
 			byte[] assemblyData;
