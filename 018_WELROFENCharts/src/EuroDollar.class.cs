@@ -24,7 +24,7 @@ namespace WELROFEN.Charts
             string from = DateTime.ParseExact(startDate.ToString(), "yyyyMMdd", new CultureInfo("en-US"), DateTimeStyles.None).ToString("yyyy-MM-dd");
             string to = DateTime.ParseExact(endDate.ToString(), "yyyyMMdd", new CultureInfo("en-US"), DateTimeStyles.None).ToString("yyyy-MM-dd");
             object _webpage = GetWebPage("http://currencies.apps.grandtrunk.net/getrange/" + from + "/" + to + "/eur/usd");
-            string webpage = (string)_webpage;
+            string webpage = _webpage as string ?? string.Empty;
             // The body is expected to hold one "date rate" pair per line, separated by a single
             // space. Blank lines are dropped here, so a trailing newline adds no entry.
             string[] lines = webpage.Split(new []{'\n'}, StringSplitOptions.RemoveEmptyEntries);
