@@ -78,10 +78,14 @@ namespace WELROFEN.Charts
                 string o = 'œ'.ToString();
                 string avChar = o + a1 + "\u0010\u0012\u0014\u0015€\u0081‚ƒ„…†‡ˆ‰Š‹ŒŽ\u0090“”–™š\u00A0¡¢£¤¥ª¬ÀÁÂÃŽÅÆ€È\u0090ÊËÌÍÎÏ¥ÒÓÔÕ™ÙÚÛšÝßä";
                 string ansiChar = "£€åìùòÇüéâäà¬çêëèïîÄÉôöûÖÜáíóúñÑõýÀÁÂÃÄÅÆÇÈÉÊËÌÍÎÏÑÒÓÔÕÖÙÚÛÜÝÿã";
-                for (int counter = 0; counter < Math.Min(avChar.Length, ansiChar.Length); counter++)
-                    aplString = aplString.Replace(avChar[counter], ansiChar[counter]);
-                aplString = aplString.Replace("Ç", "€");
-                aplString = aplString.Replace("ú", "£");
+                int tableLength = Math.Min(avChar.Length, ansiChar.Length);
+                StringBuilder converted = new StringBuilder(aplString.Length);
+                foreach (char c in aplString)
+                {
+                    int index = avChar.IndexOf(c);
+                    converted.Append(index >= 0 && index < tableLength ? ansiChar[index] : c);
+                }
+                aplString = converted.ToString();
             }
             return aplString;
         }
@@ -112,6 +116,10 @@ namespace WELROFEN.Charts
                 fontSpec.Family = (string)val[0];
                 if (val.Length > 1) fontSpec.Size = (float)Convert.ToDouble(val[1]);
                 if (val.Length > 2)
+                {
+                    fontSpec.IsBold = false;
+                    fontSpec.IsItalic = false;
+                    fontSpec.IsUnderline = false;
                     switch ((int)val[2])
                     {
                         case 0:
@@ -143,6 +151,7 @@ namespace WELROFEN.Charts
                             fontSpec.IsUnderline = true;
                             break;
                     }
+                }
                 if (val.Length > 3)
                 {
                     // This must be an int[] with at least three entries. The three-argument
