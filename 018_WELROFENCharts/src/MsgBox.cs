@@ -23,7 +23,7 @@ namespace WELROFEN.Charts
         [DllImport("User32")] private static extern int GetMenuItemCount(IntPtr hWnd);
 
         /// <summary>
-        /// Holds the dialog being shown so the static button and event handlers can set its result.
+        /// Holds the most recently built dialog; the handlers act on the form that raised the event.
         /// Each call to Show replaces it.
         /// </summary>
         private static Form msgBox;
@@ -400,7 +400,7 @@ namespace WELROFEN.Charts
         public static DialogResult Show(Point controlPos, Size controlSize, string message, string title,
             MessageBoxButtons buttons, MessageBoxIcon icon)
         {
-            // A new form on every call; the field is what lets the static handlers reach it.
+            // A new form on every call; the field keeps the most recent one.
             msgBox = new Form();
 
             Panel panel1 = new Panel();
@@ -543,9 +543,10 @@ namespace WELROFEN.Charts
 
             // resize form wisely for new controls added
             int nWidth = nButtonGroupWidth;
-            // With no icon and 200 px of text this gives 7 + 0 + 10 + 200 + 32 + 7 = 256. That
-            // beats the 72 needed for OK, so the form is 256 wide.
-            nWidth = Math.Max(nWidth, 7 + nIconWidth + 10 + xSize.Width + 32 + 7);
+            // The label stays at x 63, so icon space is reserved even with no icon: 200 px of text
+            // gives 7 + 58 + 10 + 200 + 32 + 7 = 314. That beats the 72 needed for OK, so the form
+            // is 314 wide.
+            nWidth = Math.Max(nWidth, 7 + (7 + pictureBox1.Size.Width + 19) + 10 + xSize.Width + 32 + 7);
             nWidth = Math.Max(nWidth, 7 + Convert.ToInt32(fSize.Width) + 7 + 46 + 7);
             // One 13 px line with an icon gives max(87, 26 + 13 + 29 = 68) = 87, so the height is
             // 29 + 87 + 26 + 22 + 7 = 171.
@@ -613,31 +614,35 @@ namespace WELROFEN.Charts
             }
 
             /// <summary>
-            /// Each button handler sets the result on the shared form and then closes it.
+            /// Each button handler sets the result on the form holding the button and then closes it.
             /// ShowDialog returns that value.
             /// </summary>
             private static void btnCancel_Click(object sender, EventArgs e)
             {
-                msgBox.DialogResult = DialogResult.Cancel;
-                msgBox.Close();
+                Form form = ((Control)sender).FindForm();
+                form.DialogResult = DialogResult.Cancel;
+                form.Close();
             }
 
             private static void btnNo_Click(object sender, EventArgs e)
             {
-                msgBox.DialogResult = DialogResult.No;
-                msgBox.Close();
+                Form form = ((Control)sender).FindForm();
+                form.DialogResult = DialogResult.No;
+                form.Close();
             }
 
             private static void btnOK_Click(object sender, EventArgs e)
             {
-                msgBox.DialogResult = DialogResult.OK;
-                msgBox.Close();
+                Form form = ((Control)sender).FindForm();
+                form.DialogResult = DialogResult.OK;
+                form.Close();
             }
 
             private static void btnYes_Click(object sender, EventArgs e)
             {
-                msgBox.DialogResult = DialogResult.Yes;
-                msgBox.Close();
+                Form form = ((Control)sender).FindForm();
+                form.DialogResult = DialogResult.Yes;
+                form.Close();
             }
 
             static void msgBox_KeyDown(object sender, KeyEventArgs e)
@@ -653,10 +658,11 @@ namespace WELROFEN.Charts
             /// </summary>
             private static void msgBox_FormClosing(object sender, FormClosingEventArgs e)
             {
-                if (msgBox.DialogResult != DialogResult.OK && msgBox.DialogResult != DialogResult.Yes &&
-                    msgBox.DialogResult != DialogResult.No && msgBox.DialogResult != DialogResult.Cancel)
+                Form form = (Form)sender;
+                if (form.DialogResult != DialogResult.OK && form.DialogResult != DialogResult.Yes &&
+                    form.DialogResult != DialogResult.No && form.DialogResult != DialogResult.Cancel)
                 {
-                    msgBox.DialogResult = DialogResult.OK;
+                    form.DialogResult = DialogResult.OK;
                 }
             }
 
@@ -666,9 +672,10 @@ namespace WELROFEN.Charts
             /// </summary>
             private static void msgBox_Load(object sender, EventArgs e)
             {
-                msgBox.TopMost = false;
-                msgBox.TopMost = true;
-                msgBox.Focus();
+                Form form = (Form)sender;
+                form.TopMost = false;
+                form.TopMost = true;
+                form.Focus();
             }
         }
 }
