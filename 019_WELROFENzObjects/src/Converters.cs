@@ -113,9 +113,9 @@ namespace WELROFEN.zObjects
         {
             double result = date.Year * 10000 + date.Month * 100 + date.Day;
             // The short path avoids a string round trip for whole dates. Any nonzero time part is
-            // formatted and re-parsed with the current culture's double parser.
+            // formatted and re-parsed with the invariant culture's double parser.
             if (date.Hour == 0 && date.Minute == 0 && date.Second == 0 && date.Millisecond == 0) return result;
-            else return double.Parse(date.ToString("yyyyMMdd.HHmmssf"));
+            else return double.Parse(date.ToString("yyyyMMdd.HHmmssf", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
         }
 
         #endregion
@@ -160,9 +160,9 @@ The result is a 12-elements nested vector containing:
             result.Add(dirInfo.LastWriteTime.DateTimeToDouble());
             result.Add(dirInfo.LastWriteTimeUtc.DateTimeToDouble());
             result.Add(dirInfo.Name);
-            // Parent is null for a root directory, so a root path throws here. Root.FullName is
+            // Parent is null for a root directory, so a root path gives "" here. Root.FullName is
             // always available.
-            result.Add(dirInfo.Parent.FullName);
+            result.Add(dirInfo.Parent == null ? "" : dirInfo.Parent.FullName);
             result.Add(dirInfo.Root.FullName);
             return result.ToArray();
         }
@@ -261,7 +261,7 @@ The result is a n Nx12 nested matrix containing:
         {
             // Each group must stay below its unit limit (for example, minutes under 60), or
             // TimeSpan.Parse throws.
-            string temp = time.ToString("0:00:00:00.000");
+            string temp = time.ToString("0:00:00:00.000", CultureInfo.InvariantCulture);
             return TimeSpan.Parse(temp, CultureInfo.InvariantCulture);
         }
 
@@ -304,9 +304,9 @@ The result is a 14-elements nested vector containing:
             result.Add(fileInfo.LastAccessTimeUtc.DateTimeToDouble());
             result.Add(fileInfo.LastWriteTime.DateTimeToDouble());
             result.Add(fileInfo.LastWriteTimeUtc.DateTimeToDouble());
-            // Length throws for a file that does not exist, even though the Exists flag above is
-            // reported as false.
-            result.Add(fileInfo.Length);
+            // Length throws for a file that does not exist, so 0 is given when the Exists flag
+            // above is reported as false.
+            result.Add(fileInfo.Exists ? fileInfo.Length : 0L);
             result.Add(fileInfo.Name);
             return result.ToArray(); ;
         }
@@ -746,7 +746,7 @@ For security reasons the property values are returned as """"
             {
                 // Seven fixed decimals give exactly the seven characters HHmmssf. A value with
                 // more precision is rounded by the format first.
-                string s = ((double)date).ToString("00000000.0000000");
+                string s = ((double)date).ToString("00000000.0000000", CultureInfo.InvariantCulture);
                 return DateTime.ParseExact(s, "yyyyMMdd.HHmmssf", CultureInfo.InvariantCulture);
             }
             else throw new Exception("DOMAIN ERROR: not supported argument!");
@@ -961,10 +961,10 @@ For security reasons the property values are returned as """"
                 if (font_value.Length >= 2) size = (float)Convert.ToDouble(font_value[1]);
                 if (font_value.Length >= 3)
                 {
-                    // Index 0 is the leading binary digit: 5 gives [true,false,true,false], so
-                    // bits are assigned from the most significant digit downwards. The resize pads
+                    // The digits are reversed so index 0 is the lowest bit: 5 gives
+                    // [true,false,true,false], matching Bold=1 in FontToObject. The resize pads
                     // with false, or cuts to 4 digits.
-                    fontStyle = Convert.ToInt32(font_value[2]).IntToBoolArray();
+                    fontStyle = Convert.ToInt32(font_value[2]).IntToBoolArray().Reverse().ToArray();
                     Array.Resize(ref fontStyle, 4);
                 }
                 if (font_value.Length >= 4)
@@ -1135,9 +1135,9 @@ See function:  zznetsmtpclient  for an example
                                 mm.CC.Add(new MailAddress(CCs[0]));
                             else if (CCs[1].Contains("@"))
                             {
-                                // In CC, a pair of two addresses is added to To, not to CC.
-                                mm.To.Add(new MailAddress(CCs[0]));
-                                mm.To.Add(new MailAddress(CCs[1]));
+                                // In CC, a pair of two addresses is added to CC.
+                                mm.CC.Add(new MailAddress(CCs[0]));
+                                mm.CC.Add(new MailAddress(CCs[1]));
                             }
                             else
                                 mm.CC.Add(new MailAddress(CCs[0], CCs[1]));
@@ -1152,9 +1152,9 @@ See function:  zznetsmtpclient  for an example
                                 mm.Bcc.Add(new MailAddress(Bccs[0]));
                             else if (Bccs[1].Contains("@"))
                             {
-                                // In Bcc, a pair of two addresses is added to To, not to Bcc.
-                                mm.To.Add(new MailAddress(Bccs[0]));
-                                mm.To.Add(new MailAddress(Bccs[1]));
+                                // In Bcc, a pair of two addresses is added to Bcc.
+                                mm.Bcc.Add(new MailAddress(Bccs[0]));
+                                mm.Bcc.Add(new MailAddress(Bccs[1]));
                             }
                             else
                                 mm.Bcc.Add(new MailAddress(Bccs[0], Bccs[1]));
@@ -1196,9 +1196,9 @@ See function:  zznetsmtpclient  for an example
                                 mm.ReplyToList.Add(new MailAddress(Reply[0]));
                             else if (Reply[1].Contains("@"))
                             {
-                                // In ReplyToList, a pair of two addresses is added to To.
-                                mm.To.Add(new MailAddress(Reply[0]));
-                                mm.To.Add(new MailAddress(Reply[1]));
+                                // In ReplyToList, a pair of two addresses is added to ReplyToList.
+                                mm.ReplyToList.Add(new MailAddress(Reply[0]));
+                                mm.ReplyToList.Add(new MailAddress(Reply[1]));
                             }
                             else
                                 mm.ReplyToList.Add(new MailAddress(Reply[0], Reply[1]));
