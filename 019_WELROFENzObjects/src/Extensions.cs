@@ -542,13 +542,16 @@ namespace WELROFEN.zObjects
                 // shifts every later pair.
                 string ansi = "£€åìùòÇüéâäà¬çêëèïîÄÉôöûÖÜáíóúñÑõýÀÁÂÃÄÅÆÇÈÉÊËÌÍÎÏÑÒÓÔÕÖÙÚÛÜÝÿã";
 
-                // Only pairs up to the shorter table are used; each Replace runs over the whole
-                // string, so a character produced by an earlier pair can be rewritten again by a
-                // later pair if it also appears in av.
-                for (int i = 0; i < Math.Min(av.Length, ansi.Length); i++)
+                // Only pairs up to the shorter table are used; each character of the string is
+                // mapped once, by the first pair whose av character matches it.
+                int pairs = Math.Min(av.Length, ansi.Length);
+                StringBuilder mapped = new StringBuilder(aplString.Length);
+                foreach (char c in aplString)
                 {
-                    aplString = aplString.Replace(av[i], ansi[i]);
+                    int k = av.IndexOf(c);
+                    mapped.Append(k >= 0 && k < pairs ? ansi[k] : c);
                 }
+                aplString = mapped.ToString();
 
                 // Special -- need to fix the '€' and the '£' afterwards because they are duplicates:
                 aplString = aplString.Replace("Ç", "€");
