@@ -90,11 +90,9 @@ namespace WELROFEN.zObjects {
 									for(int k = 0; k < ktms.Length; k++)
 										smi.MenuItems.Add(Converters.ObjectToMenuItem(ktms[k], new EventHandler(menuItem_Click)));
 								}
-								// This Add sits inside the child loop, so the same submenu item is
-								// added once for each child element, and a submenu given only a
-								// caption with no children is never added at all.
-								cm.MenuItems.Add(smi);
 							}
+							// The submenu item is added once, after all of its children.
+							cm.MenuItems.Add(smi);
 						}
 					}
 				}
@@ -412,9 +410,8 @@ namespace WELROFEN.zObjects {
 				double dval = (double)values;
 				// The double is formatted with eight integer digits and seven decimals, so
 				// 20151216.1430305 becomes "20151216.1430305"; the pattern then reads HHmmss plus
-				// two fraction digits, so the seventh decimal digit has no field in the pattern
-				// and the whole parse depends on that text matching it.
-				obj = System.DateTime.ParseExact(dval.ToString("00000000.0000000"), "yyyyMMdd.HHmmssff", System.Globalization.CultureInfo.InvariantCulture);
+				// one fraction digit, the tenths of a second.
+				obj = System.DateTime.ParseExact(dval.ToString("00000000.0000000"), "yyyyMMdd.HHmmssf", System.Globalization.CultureInfo.InvariantCulture);
 			} else if(values is int[]) {
 				// Each array length maps to the leading DateTime constructor arguments in year,
 				// month, day, hour, minute, second, millisecond order; an empty array or one
