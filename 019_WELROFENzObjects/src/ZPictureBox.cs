@@ -285,15 +285,16 @@ namespace WELROFEN.zObjects
         #region ActiveX Control Implementation
         public zPictureBox()
         {
+            // forward validation events, also of the children that InitializeComponent adds
+            base.ControlAdded += new ControlEventHandler(zPictureBox_ControlAdded);
+
             // required call to initialize designer-supplied code
             InitializeComponent();
 
             // call the user-supplied custom constructor
             zPictureBoxConstructor();
 
-            // forward validation events
-            LostFocus += new LostFocusEvent(zPictureBox_LostFocus);
-            ControlAdded += new ControlAddedEvent(zPictureBox_ControlAdded);
+            base.LostFocus += new EventHandler(zPictureBox_LostFocus);
             OnCreateControl();
 
             // Auto-implemented Complex Events
@@ -1782,6 +1783,7 @@ namespace WELROFEN.zObjects
                     ret[x, y] = 65536 * pixel.B + 256 * pixel.G + pixel.R;
                 }
 
+            b.Dispose();
             return ret;
         }
 
@@ -1835,6 +1837,8 @@ namespace WELROFEN.zObjects
                 g.DrawImage(images[0], new Rectangle(pos1[1], pos1[0], images[0].Width, images[0].Height));
             }
 
+            b1.Dispose();
+            b2.Dispose();
             obj.Image = result;
         }
 
