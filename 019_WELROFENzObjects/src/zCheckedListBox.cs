@@ -475,10 +475,10 @@ namespace WELROFEN.zObjects
         /// </summary>
         public zCheckedListBox()
         {
+            base.ControlAdded += new System.Windows.Forms.ControlEventHandler(zCheckedListBox_ControlAdded);
             InitializeComponent();
             zCheckedListBoxConstructor();
-            LostFocus += new zCheckedListBox.LostFocusEvent(zCheckedListBox_LostFocus);
-            ControlAdded += new zCheckedListBox.ControlAddedEvent(zCheckedListBox_ControlAdded);
+            base.LostFocus += new System.EventHandler(zCheckedListBox_LostFocus);
             // Runs before any of the inner-list forwarders below are attached, so nothing it
             // raises is forwarded to the host.
             OnCreateControl();
