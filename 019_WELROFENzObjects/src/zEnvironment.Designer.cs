@@ -375,7 +375,7 @@ OSVersion: a nested vector containing information about the OS version
             {
                 Int32 platform = (int)Environment.OSVersion.Platform;
                 string servicePack = Environment.OSVersion.ServicePack;
-                Version version = Environment.Version;
+                Version version = Environment.OSVersion.Version;
                 string versionNumber = version.Major + "." + version.Minor + "." + version.Build + "." + version.Revision;
                 string versionString = Environment.OSVersion.VersionString;
                 object result = new object[] { platform, versionNumber, servicePack, versionString };
@@ -416,7 +416,7 @@ OSVersion: a nested vector containing information about the OS version
         /// </returns>
         public bool zEquals(object obj)
         {
-            return obj.Equals(obj);
+            return this.Equals(obj);
         }
 
         /// [22] Exit
