@@ -283,7 +283,7 @@ namespace WELROFEN.zObjects
         /// </returns>
         public bool zEquals(object obj)
         {
-            return obj.Equals(obj);
+            return this.Equals(obj);
         }
 
         /// <summary>
