@@ -521,7 +521,7 @@ Example:
                 // On failure the empty string is returned. Callers cannot tell that apart from an
                 // empty response body.
                 string time = null;
-                time = ftpReader.ReadToEnd();
+                time = ftpResponse.LastModified.ToString();
                 return time;
             }
             catch (Exception ex)
