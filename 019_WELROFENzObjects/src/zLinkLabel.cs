@@ -1661,7 +1661,9 @@ documentation:  an nested vector of strings containing the element documentation
         /// </summary>
         private void Obj_TextChanged1(object sender, EventArgs e)
         {
+            object data = obj.Links.Count > 0 ? obj.Links[0].LinkData : null;
             obj.LinkArea = new System.Windows.Forms.LinkArea(0, obj.Text.Length);
+            if (data != null && obj.Links.Count > 0) obj.Links[0].LinkData = data;
         }
 
         /// <summary>
