@@ -154,6 +154,14 @@ parameters:  a nested vector containing the constructor parameters
                 string[] tmp = (string[])parameters;
                 obj = new System.Net.Mail.MailAddress(tmp[0], tmp[1]);
             }
+            else if (parameters is object[])
+            {
+                object[] tmp = (object[])parameters;
+                if (tmp.Length == 1)
+                    obj = new System.Net.Mail.MailAddress((string)tmp[0]);
+                else
+                    obj = new System.Net.Mail.MailAddress((string)tmp[0], (string)tmp[1]);
+            }
             
         }
 
