@@ -300,11 +300,11 @@ namespace WELROFEN.zObjects
 		private System.ComponentModel.IContainer components = null;
 		public zMaskedTextBox() 
 		{
-			// Must run first. It creates obj and panel3, and every line below subscribes to obj's
-			// events.
+			base.ControlAdded += new ControlEventHandler(zMaskedTextBox_ControlAdded);
+			// Must run before the lines below. It creates obj and panel3, and every line below
+			// subscribes to obj's events.
 			InitializeComponent();
-			LostFocus += new LostFocusEvent(zMaskedTextBox_LostFocus);
-			ControlAdded += new ControlAddedEvent(zMaskedTextBox_ControlAdded);
+			base.LostFocus += new EventHandler(zMaskedTextBox_LostFocus);
 			this.OnCreateControl();
 			// Each pair below gives a wrapper event a do-nothing local handler and forwards the
 			// inner box's event of the same name to it. Because of the local handlers, the
