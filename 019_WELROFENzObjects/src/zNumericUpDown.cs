@@ -33,11 +33,12 @@ namespace WELROFEN.zObjects
 
         public zNumericUpDown()
         {
-            // Must run first: every obj and panel3 access below needs the instances it creates.
+            base.ControlAdded += new ControlEventHandler(zNumericUpDown_ControlAdded);
+            // Must run before the lines below: every obj and panel3 access needs the instances it
+            // creates.
             InitializeComponent();
 
-            LostFocus += new LostFocusEvent(zNumericUpDown_LostFocus);
-            ControlAdded += new ControlAddedEvent(zNumericUpDown_ControlAdded);
+            base.LostFocus += new EventHandler(zNumericUpDown_LostFocus);
             
             // Runs before any forwarder is attached, so nothing it raises reaches the COM events.
             OnCreateControl();
