@@ -90,6 +90,8 @@ namespace WELROFEN.zObjects
         void zWriteAllLines(string path, string[] contents);
         [DispId(31)]
         void zWriteAllText(string path, string contents);
+        [DispId(32)]
+        string[] zDoc(string element);
     }
 
     /// <summary>
@@ -133,7 +135,8 @@ namespace WELROFEN.zObjects
                 string[] MP3 = (from x in (v10.Split(',')).Distinct() orderby x select x).ToArray();
 
                 bool[] ReadOnly = new bool[] { };
-                // One flag per MP2 entry, by position. The 55 names in v9 plus zDoc make 56 flags.
+                // One flag per name in v9, by position: 56 in all. zDoc, appended from
+                // CustomMethods, has no flag, as in the other classes.
                 bool[] Hidden = new bool[] { false, false, true, false, false, true, true, false, false, false, false, false, true, true, true, true, false, false, true, true, true, true, true, true, true, true, false, false, false, false, false, false, true, true, false, true, false, false, false, true, true, false, true, true, true, true, true, true, true, true, true, false, false, false, true, false };
                 bool[] Description = new bool[] { };
 
@@ -184,7 +187,7 @@ namespace WELROFEN.zObjects
 
         public bool zEquals(object obj)
         {
-            return obj.Equals(obj);
+            return this.Equals(obj);
         }
 
         public bool zExists(string path)
