@@ -23,16 +23,17 @@ namespace WELROFEN.zObjects
         public const string EventsId = "A2D364E7-A1AC-4154-9F34-2456A3EDCE24";
         public zPanel()
         {
+            // In the same way as base.LostFocus below, this binds the ControlEventArgs overload of
+            // zPanel_ControlAdded, which wires the validation handler on each child. It comes
+            // first so that it sees obj, which InitializeComponent adds.
+            base.ControlAdded += new System.Windows.Forms.ControlEventHandler(zPanel_ControlAdded);
             // InitializeComponent creates obj, so it must run before any obj subscription below.
             // If it ran later, those lines would throw NullReferenceException.
             InitializeComponent();
-            // LostFocus here is the event declared on this class, which hides the inherited
-            // Control event of the same name. The LostFocusEvent delegate type binds the
-            // parameterless zPanel_LostFocus overload.
-            this.LostFocus += new zPanel.LostFocusEvent(zPanel_LostFocus);
-            // In the same way, this binds the string overload of zPanel_ControlAdded. The same
-            // handler is attached again further down, so it runs twice for each event.
-            this.ControlAdded += new zPanel.ControlAddedEvent(zPanel_ControlAdded);
+            // base.LostFocus is the inherited Control event, which the LostFocus event declared on
+            // this class hides. The EventHandler delegate type binds the (object, EventArgs)
+            // zPanel_LostFocus overload, which shifts focus between sub-controls.
+            base.LostFocus += new System.EventHandler(zPanel_LostFocus);
             this.OnCreateControl();
             // Each pair below follows one pattern. The first line attaches an empty local handler
             // to the COM-facing event declared on this class. The second forwards the inner
