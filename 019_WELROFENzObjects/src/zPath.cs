@@ -89,7 +89,7 @@ namespace WELROFEN.zObjects
 
 		public Boolean zEquals(object obj)
 		{
-			return obj.Equals(obj);
+			return this.Equals(obj);
 		}
 
 		public string zGetDirectoryName(string path)
