@@ -38,8 +38,8 @@ namespace WELROFEN.zObjects
         /// <summary>
         /// Each wrapper event gets an empty handler, so the delegate is never null. Each Process
         /// event is then forwarded to it. The forwarding handlers are attached to the Process
-        /// created by zProcessConstructor. Overloads that later assign obj a new Process leave
-        /// those handlers on the earlier instance.
+        /// created by zProcessConstructor. Overloads that later assign obj a new Process attach
+        /// them to that instance as well.
         /// </summary>
         public zProcess()
         {
@@ -187,13 +187,13 @@ namespace WELROFEN.zObjects
         /// Process.Start may return null when no new process is started, for example when an
         /// existing one is reused. obj is then null and later calls through it fail.
         /// </summary>
-        public void zStart(string fileName) { obj = Process.Start(fileName); }
-        public void zStart(string fileName, string arguments) { obj = Process.Start(fileName, arguments); }
+        public void zStart(string fileName) { zAttach(Process.Start(fileName)); }
+        public void zStart(string fileName, string arguments) { zAttach(Process.Start(fileName, arguments)); }
         /// <summary>
         /// Same blocking read as zStart(). The start info passed in must request redirected
         /// standard output.
         /// </summary>
-        public object zStart(object startInfo) { obj = Process.Start(Converters.ObjectToProcessStartInfo(startInfo)); return obj.StandardOutput.ReadToEnd(); }
+        public object zStart(object startInfo) { zAttach(Process.Start(Converters.ObjectToProcessStartInfo(startInfo))); return obj.StandardOutput.ReadToEnd(); }
         public string zToString() { return obj.ToString(); }
         public void zWaitForExit() { obj.WaitForExit(); }
         public bool zWaitForExit(int milliseconds) { return obj.WaitForExit(milliseconds); }
@@ -219,6 +219,17 @@ namespace WELROFEN.zObjects
         void Obj_Exited(object sender, EventArgs e) { if (Exited != null) { Exited(); } }
         void Obj_OutputDataReceived(object sender, DataReceivedEventArgs e) { if (OutputDataReceived != null) { OutputDataReceived(e.Data); } }
         public void zProcessConstructor() { obj = new Process(); }
+        private void zAttach(Process p)
+        {
+            bool raise = obj != null && obj.EnableRaisingEvents;
+            obj = p;
+            if (obj == null) { return; }
+            obj.Disposed += Obj_Disposed;
+            obj.ErrorDataReceived += Obj_ErrorDataReceived;
+            obj.Exited += Obj_Exited;
+            obj.OutputDataReceived += Obj_OutputDataReceived;
+            if (raise) { obj.EnableRaisingEvents = true; }
+        }
         [Display(Name = @"zDoc", Description = @"
 Syntax: documentation←⍬⍴'obj'⎕wi'*zDoc'element
 Retrieve the documentation for the specified element
