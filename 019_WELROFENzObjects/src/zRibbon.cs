@@ -1311,7 +1311,7 @@ namespace WELROFEN.zObjects
                     }
 
                     ribbonCheckBox.Checked = true;
-                    if (ribbonCheckBox.Checked)
+                    if (!ribbonCheckBox.Checked)
                         return;
 
                     values = new string[] { (string)ribbonCheckBox.Tag, ribbonCheckBox.Checked.ToString() };
@@ -1362,9 +1362,11 @@ namespace WELROFEN.zObjects
             {
                 case RibbonElementSizeMode.Large:
                     hostedControl.Width = 250;
+                    hostedControl.Visible = true;
                     break;
                 case RibbonElementSizeMode.Medium:
                     hostedControl.Width = 75;
+                    hostedControl.Visible = true;
                     break;
                 case RibbonElementSizeMode.Compact:
                     hostedControl.Visible = false;
