@@ -221,20 +221,19 @@ namespace WELROFEN.zObjects
 		private IContainer components = null;
 		 public zRichTextBox()
    { 
+        // The public events below hide the inherited Control events of the same names, so base is
+        // used here to reach the Control events with the (object, EventArgs) handlers near the top
+        // of the class. They are wired before InitializeComponent so adding panel3 is seen.
+        base.LostFocus += new EventHandler(this.zRichTextBox_LostFocus);
+        base.ControlAdded += new ControlEventHandler(this.zRichTextBox_ControlAdded);
         InitializeComponent();
-        // These public events hide the inherited Control events of the same names, so += here
-        // targets the COM-facing events. Against LostFocusEvent and ControlAddedEvent, overload
-        // resolution picks the parameterless and one-string stubs further down. It does not pick
-        // the (object, EventArgs) handlers near the top of the class.
-        this.LostFocus += new LostFocusEvent(this.zRichTextBox_LostFocus);
-        this.ControlAdded += new ControlAddedEvent(this.zRichTextBox_ControlAdded);
         // Runs the UserControl's create-control processing during construction instead of when the
         // handle is first created.
         this.OnCreateControl();  
         
         // Each exposed event gets an empty stub subscriber, so the null checks in the Obj_
         // forwarders always pass. The matching editor event is then routed through its Obj_
-        // handler. ControlAdded and LostFocus end up with their stub attached twice.
+        // handler. ControlAdded and LostFocus get their stubs here as well.
         this.AcceptsTabChanged += new AcceptsTabChangedEvent(this.zRichTextBox_AcceptsTabChanged);
         this.obj.AcceptsTabChanged += this.Obj_AcceptsTabChanged;
         this.BackColorChanged += new BackColorChangedEvent(this.zRichTextBox_BackColorChanged);
