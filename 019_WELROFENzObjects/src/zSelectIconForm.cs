@@ -430,19 +430,31 @@ namespace WELROFEN.zObjects
             }
 
 
+            else if (e.Modifier == KeyModifier.Shift)
+            {
+                if (e.Key == Keys.Tab)
+                {
+                    UnregisterSomeHotKeys("shift+tab"); //don't wanna catch them
+                    SendKeys.SendWait("+{TAB}");
+                    RegisterSomeHotKeys("shift+tab");
+                }
+            }
             else if (e.Modifier == KeyModifier.Control)
             
             {
                 switch (e.Key)
                 {
                     case Keys.A:
-                        UnregisterSomeHotKeys("ctrl+a"); //don't wanna catch them
+                        hook.UnregisterHotKey(ShortCutKey.CtrlA); //don't wanna catch them
 
 
                         SendKeys.SendWait("^{A}");
-                        RegisterSomeHotKeys("ctrl+a");
+                        hook.RegisterHotKey(ShortCutKey.CtrlA, KeyModifier.Control, Keys.A);
                         break;
                     case Keys.V:
+                        hook.UnregisterHotKey(ShortCutKey.CtrlV); //don't wanna catch them
+                        SendKeys.SendWait("^v");
+                        hook.RegisterHotKey(ShortCutKey.CtrlV, KeyModifier.Control, Keys.V);
                         break;
                 }
             
