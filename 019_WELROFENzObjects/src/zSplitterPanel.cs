@@ -263,8 +263,8 @@ namespace WELROFEN.zObjects
             // This must come first because it creates obj; every obj.X += line below would throw
             // on a null field.
             InitializeComponent();
-            LostFocus += zSplitterPanel_LostFocus;
-            ControlAdded += zSplitterPanel_ControlAdded;
+            base.LostFocus += zSplitterPanel_LostFocus;
+            base.ControlAdded += zSplitterPanel_ControlAdded;
             OnCreateControl();  //Users expect the the control handle created after the constructor, so force this
             AutoSizeChanged += this.zSplitterPanel_AutoSizeChanged;
             // Each pair attaches an empty local handler to the COM event and the forwarder to the
