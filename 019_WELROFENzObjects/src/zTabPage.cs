@@ -346,12 +346,12 @@ namespace WELROFEN.zObjects
             // moved later, the first subscription throws NullReferenceException.
             InitializeComponent();
             #region Event and Property wire-ups
-            // The LostFocusEvent delegate type selects the parameterless zTabPage_LostFocus
-            // overload, not the (object, EventArgs) one that calls
-            // ActiveXControlHelpers.HandleFocus. On the next line, ControlAddedEvent likewise
-            // selects the string overload rather than the ControlEventArgs one.
-            this.LostFocus += new LostFocusEvent(zTabPage_LostFocus);
-            this.ControlAdded += new ControlAddedEvent(zTabPage_ControlAdded);
+            // The EventHandler delegate type on the inherited LostFocus event selects the
+            // (object, EventArgs) zTabPage_LostFocus overload that calls
+            // ActiveXControlHelpers.HandleFocus. On the next line, ControlEventHandler likewise
+            // selects the ControlEventArgs overload that wires ValidationHandler.
+            base.LostFocus += new EventHandler(zTabPage_LostFocus);
+            base.ControlAdded += new ControlEventHandler(zTabPage_ControlAdded);
             base.OnCreateControl();
 
             // Each pair below first subscribes an empty local handler to the host event, which
