@@ -29,28 +29,31 @@ Example:
       {
         if (ndpKey != null && ndpKey.GetValue("Release") != null)
         {
-          // A Release value that is not one of the listed numbers yields "", and the same holds
+          // A Release value below the lowest listed number yields "", and the same holds
           // when the key or the value is absent.
           int releaseKey = (int)ndpKey.GetValue("Release");
-          switch (releaseKey)
-          {
-            case 378389:
-              return "4.5";
-            case 378675:
-            case 378758:
-              return "4.5.1";
-            case 379893:
-              return "4.5.2";
-            case 393295:
-            case 393297:
-              return "4.6";
-            case 394254:
-            case 394271:
-              return "4.6.1";
-            case 394747:
-            case 394748:
-              return "4.6.2";
-          }
+          if (releaseKey >= 533320)
+            return "4.8.1";
+          if (releaseKey >= 528040)
+            return "4.8";
+          if (releaseKey >= 461808)
+            return "4.7.2";
+          if (releaseKey >= 461308)
+            return "4.7.1";
+          if (releaseKey >= 460798)
+            return "4.7";
+          if (releaseKey >= 394747)
+            return "4.6.2";
+          if (releaseKey >= 394254)
+            return "4.6.1";
+          if (releaseKey >= 393295)
+            return "4.6";
+          if (releaseKey >= 379893)
+            return "4.5.2";
+          if (releaseKey >= 378675)
+            return "4.5.1";
+          if (releaseKey >= 378389)
+            return "4.5";
           return "";
         }
         return "";
