@@ -206,8 +206,13 @@ password:  the ftp password
                 catch ( Exception ex)
                     {
                     // A failure part-way through is written to the console and the copy stops
-                    // there. The partial file is kept and the streams below are still closed.
+                    // there. The streams are closed, the partial file is deleted and the error is passed on.
                     System.Console.WriteLine(ex.ToString());
+                    fs.Close();
+                    ftpStream.Close();
+                    response.Close();
+                    System.IO.File.Delete(localFile);
+                    throw;
                     }
 
                 fs.Close();
@@ -219,9 +224,9 @@ password:  the ftp password
                 }
             catch (Exception ex)
                 {
-                // Errors are written only to the console, so the host gets no exception and no
-                // status from this method.
+                // Errors are written to the console and then passed on to the host.
                 System.Console.WriteLine(ex.ToString());
+                throw;
                 }
             }
         //--------------------------------------------------------------
