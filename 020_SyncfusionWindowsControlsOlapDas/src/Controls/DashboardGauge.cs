@@ -136,8 +136,11 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
                 {
                     // Removing before adding keeps exactly one subscription when the same engine
                     // is assigned again.
-                    gauge.DataEngine.ActiveColumnsChanged -= gauge.DataEngine_ActiveColumnsChanged;
-                    gauge.DataEngine.ActiveColumnsChanged += gauge.DataEngine_ActiveColumnsChanged;
+                    if (gauge.DataEngine != null)
+                    {
+                        gauge.DataEngine.ActiveColumnsChanged -= gauge.DataEngine_ActiveColumnsChanged;
+                        gauge.DataEngine.ActiveColumnsChanged += gauge.DataEngine_ActiveColumnsChanged;
+                    }
                 }
             }));
 
