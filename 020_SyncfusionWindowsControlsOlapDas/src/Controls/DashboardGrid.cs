@@ -74,10 +74,13 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
                     {
                         if (dbGrid._horizontalGridLinePen.Brush == null)
                         {
-                            // The horizontal pen is captured from the Right border, so restored
-                            // top and bottom lines match the vertical lines' original style.
-                            dbGrid._horizontalGridLinePen.Thickness = dbGrid.Model.TableStyle.Borders.Right.Thickness;
-                            dbGrid._horizontalGridLinePen.Brush = dbGrid.Model.TableStyle.Borders.Right.Brush;
+                            // The horizontal pen is captured from the vertical lines' original pen
+                            // (saved pen if hidden, else the Right border), so restored top and
+                            // bottom lines match the vertical lines' original style.
+                            var sourcePen = dbGrid._verticalGridLinePen.Brush != null
+                                ? dbGrid._verticalGridLinePen : dbGrid.Model.TableStyle.Borders.Right;
+                            dbGrid._horizontalGridLinePen.Thickness = sourcePen.Thickness;
+                            dbGrid._horizontalGridLinePen.Brush = sourcePen.Brush;
                         }
                         dbGrid.Model.TableStyle.Borders.Top = new Pen(Brushes.Transparent, 0.5);
                         dbGrid.Model.TableStyle.Borders.Bottom = new Pen(Brushes.Transparent, 0.5);
@@ -128,7 +131,7 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
             new PropertyMetadata(null, (obj, args) =>
             {
                 var dbGrid = obj as DashboardGrid;
-                if (dbGrid != null)
+                if (dbGrid != null && dbGrid.DataEngine != null)
                 {
                     // Removing before adding keeps exactly one subscription when the same engine
                     // is assigned again.
