@@ -111,8 +111,17 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
                 var dbMap = obj as DashboardMap;
                 if (dbMap != null)
                 {
-                    dbMap.DataEngine.ActiveColumnsChanged -= dbMap.DataEngine_ActiveColumnsChanged;
-                    dbMap.DataEngine.ActiveColumnsChanged += dbMap.DataEngine_ActiveColumnsChanged;
+                    var oldEngine = args.OldValue as RelationalDataEngine;
+                    if (oldEngine != null)
+                    {
+                        oldEngine.ActiveColumnsChanged -= dbMap.DataEngine_ActiveColumnsChanged;
+                    }
+                    var newEngine = args.NewValue as RelationalDataEngine;
+                    if (newEngine != null)
+                    {
+                        newEngine.ActiveColumnsChanged -= dbMap.DataEngine_ActiveColumnsChanged;
+                        newEngine.ActiveColumnsChanged += dbMap.DataEngine_ActiveColumnsChanged;
+                    }
                 }
             }));
 
@@ -223,8 +232,9 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
                         shapefileLayer.ShapeSettings.ShapeStroke = ShapeSetting.ShapeStroke;
                         shapefileLayer.ShapeSettings.ShapeStrokeThickness = ShapeSetting.ShapeStrokeThickness;
                     }
-                    // Each matching event adds another layer, while the setting callbacks only
-                    // ever change Layers[0].
+                    // Each matching event replaces the layer, so the setting callbacks change the
+                    // current one at Layers[0].
+                    Layers.Clear();
                     Layers.Add(shapefileLayer);
                 }
             }
