@@ -250,12 +250,12 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
         /// <summary>
         /// Detaching before attaching keeps exactly one handler per grid, even if the same engine
         /// is assigned again. The handler is attached to the new value only, so an engine that is
-        /// replaced keeps the old subscription. Setting the engine to null throws here.
+        /// replaced keeps the old subscription. Setting the engine to null attaches nothing.
         /// </summary>
         private static void OnDataEngineChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
             DashboardPivotGrid grid = obj as DashboardPivotGrid;
-            if (grid != null)
+            if (grid != null && grid.DataEngine != null)
             {
                 grid.DataEngine.ActiveColumnsChanged -= grid.DataEngine_ActiveColumnsChanged;
                 grid.DataEngine.ActiveColumnsChanged += grid.DataEngine_ActiveColumnsChanged;
