@@ -249,9 +249,10 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.DBClasses
         /// <returns>The valid connection.</returns>
         public bool ChecksWhetherValidConnection(string connectionString)
         {
-            SqlConnection conn = new SqlConnection(connectionString);
+            SqlConnection conn = null;
             try
             {
+                conn = new SqlConnection(connectionString);
                 // Success means only that Open succeeded. Every failure, including a malformed
                 // connection string, returns false.
                 conn.Open();
@@ -264,7 +265,8 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.DBClasses
             finally
             {
                 // The connection is closed but not disposed.
-                conn.Close();
+                if (conn != null)
+                    conn.Close();
             }
         }
 
