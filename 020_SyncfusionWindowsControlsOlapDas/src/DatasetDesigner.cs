@@ -102,6 +102,10 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard
             // Template parts are optional. Any missing part stays null, and every later use checks
             // for that.
             this.CubeDimensionBrowser = this.GetTemplateChild("PART_CubeDimensionBrowser") as CubeDimensionBrowser;
+            if (this.CubeDimensionBrowser != null && this.OlapDataManager != null)
+            {
+                this.CubeDimensionBrowser.OlapDataManager = this.OlapDataManager;
+            }
 
             this.DataSetSchemas = this.GetTemplateChild("DataSet_Schemas") as TreeView;
 
@@ -126,8 +130,7 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard
         }
 
         /// <summary>
-        /// The change is lost if it happens before OnApplyTemplate creates the browser, because
-        /// nothing here reapplies OlapDataManager later.
+        /// A change made before OnApplyTemplate creates the browser is applied there instead.
         /// </summary>
         private static void OnOlapDataManagerChanged(DependencyObject depObject, DependencyPropertyChangedEventArgs args)
         {
