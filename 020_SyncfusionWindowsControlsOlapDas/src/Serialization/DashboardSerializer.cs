@@ -359,7 +359,7 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Serialization
                                     Name = gauge.Name,
                                     Position = position,
                                     DatasourceName = gauge.DataEngine.DataSourceName,
-                                    ReportName = gauge.Tag.ToString(),
+                                    ReportName = gauge.Tag != null ? gauge.Tag.ToString() : null,
                                     Properties = new GaugeProperties()
                                     {
                                         GaugeRadius = gauge.GaugeRadius,
@@ -380,7 +380,7 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Serialization
                                     Name = pivotgrid.Name,
                                     Position = position,
                                     DatasourceName = pivotgrid.DataEngine.DataSourceName,
-                                    ReportName = pivotgrid.Tag.ToString(),
+                                    ReportName = pivotgrid.Tag != null ? pivotgrid.Tag.ToString() : null,
                                     Filters = pivotgrid.PivotGrid.Filters,
                                     Properties = new PivotProperties()
                                     {
