@@ -219,8 +219,11 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // The worker was created on the UI thread, so this handler runs there and can touch
-            // the combo box. If DoWork threw, reading e.Result raises that exception here.
-            this.cmb_ServerName.ItemsSource = e.Result as List<String>;
+            // the combo box. If DoWork threw, its error is shown instead of the list.
+            if(e.Error == null)
+                this.cmb_ServerName.ItemsSource = e.Result as List<String>;
+            else
+                MessageBox.Show(e.Error.Message);
             this.busyIndicator.IsBusy = false;
             // Set after the first completed search, however many servers it found.
             this._indicator = false;
@@ -439,6 +442,10 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard
                                     return;
                                 }
                             }
+                            else
+                            {
+                                return;
+                            }
                         }
                         catch(Exception exOLAP)
                         {
@@ -456,8 +463,8 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard
                         MessageBox.Show(ex.Message, "Error");
                     }
 
-                    // Also reached when Validate returns false.
-                    // PartWizardControl_SelectedPageChanged then still moves to the cube page.
+                    // Reached only when Validate returns true.
+                    // PartWizardControl_SelectedPageChanged then moves to the cube page.
                     this._cubeSelectorFlag = true;
                     return;
                 }
@@ -558,9 +565,14 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard
                 }
                 else
                 {
+                    if(OlapDictionary.ContainsKey(this.PartDataSourceName.Text))
+                    {
+                        this._cubeSelectorFlag = true;
+                        MessageBox.Show("Data source name already exists.");
+                        return;
+                    }
                     this.UpdateOlapConnectionProperties();
 
-                    // Dictionary.Add throws if this name is already a key in OlapDictionary.
                     OlapDictionary.Add(this.PartDataSourceName.Text, this.OlapConnectionProperties);
                     // Setting DialogResult closes the window, because it was opened with
                     // ShowDialog.
@@ -570,6 +582,12 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard
             }
             else if(this.PartWizardControl.SelectedWizardPage.Tag.ToString().Equals("tablePage"))
             {
+                if(RdbDictionary.ContainsKey(this.PartDataSourceName.Text))
+                {
+                    MessageBox.Show("Data source name already exists.");
+                    this._queryDesignerFlag = true;
+                    return;
+                }
                 List<SchemaInfo> temp = SchemaInfoHelper.GetSelectedNode(this._listOfSchema);
 
                 if(temp.Count == 0)
@@ -617,8 +635,6 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard
                 // Holds whatever chck_TableNode_Click last loaded. It is null if no table checkbox
                 // was clicked in this session.
                 this.RelationalConnectionProperties.TableRelation = this._dataTableRelations;
-                // Like OlapDictionary.Add, this throws if the name is already present in
-                // RdbDictionary.
                 RdbDictionary.Add(this.PartDataSourceName.Text, this.RelationalConnectionProperties);
                 this.DialogResult = true; //close the wizard
             }
@@ -1009,20 +1025,28 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard
             {
                 if(!string.IsNullOrEmpty(this._rdbConnectionString))
                 {
-                    // Unlike the text branch, this has no try. A database error here surfaces as
-                    // an unhandled exception and the cursor stays on Wait.
+                    // Like the text branch, a database error here is shown as a message and the
+                    // cursor is restored.
                     List<SchemaInfo> temp = SchemaInfoHelper.GetSelectedNode(this._listOfSchema);
                     if(temp.Count > 0)
                     {
-                        this.Cursor = Cursors.Wait;
-                        SqlSchemaProvider sqlSchemaProvider = new SqlSchemaProvider(this._rdbConnectionString);
-                        sqlSchemaProvider.GetQueryResults(temp, this._dataTableRelations);
-                        this._queryString = sqlSchemaProvider.QueryString;
-                        DataTable dataTable = sqlSchemaProvider.GetQueryTables(SqlQueryHelper.SelectTopQuery(this._queryString));
-                        dataTable.TableName = "QueryResults";
-                        this.dgrd_QueryResults.ItemsSource = dataTable;
-                        this.tablePage.NextEnabled = true;
-                        this.Cursor = Cursors.Arrow;
+                        try
+                        {
+                            this.Cursor = Cursors.Wait;
+                            SqlSchemaProvider sqlSchemaProvider = new SqlSchemaProvider(this._rdbConnectionString);
+                            sqlSchemaProvider.GetQueryResults(temp, this._dataTableRelations);
+                            this._queryString = sqlSchemaProvider.QueryString;
+                            DataTable dataTable = sqlSchemaProvider.GetQueryTables(SqlQueryHelper.SelectTopQuery(this._queryString));
+                            dataTable.TableName = "QueryResults";
+                            this.dgrd_QueryResults.ItemsSource = dataTable;
+                            this.tablePage.NextEnabled = true;
+                            this.Cursor = Cursors.Arrow;
+                        }
+                        catch(Exception x)
+                        {
+                            this.Cursor = Cursors.Arrow;
+                            MessageBox.Show(x.Message);
+                        }
                     }
                     else
                     {
