@@ -225,7 +225,7 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
         private int GetCalculatedValue(string s)
         {
             var factor = 1;
-            int mid;
+            long mid;
             int i;
             if (s.Contains("."))
             {
@@ -233,11 +233,11 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
                 // is expected in invariant format.
                 var arr = s.Split('.');
                 i = arr[0].Length;
-                mid = int.Parse(Convert.ToString(arr[0], CultureInfo.CurrentCulture), CultureInfo.CurrentCulture);
+                mid = long.Parse(Convert.ToString(arr[0], CultureInfo.CurrentCulture), CultureInfo.CurrentCulture);
             }
             else
             {
-                mid = int.Parse(Convert.ToString(s, CultureInfo.CurrentCulture), CultureInfo.CurrentCulture);
+                mid = long.Parse(Convert.ToString(s, CultureInfo.CurrentCulture), CultureInfo.CurrentCulture);
                 i = s.Length;
             }
 
