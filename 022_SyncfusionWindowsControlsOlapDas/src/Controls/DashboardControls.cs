@@ -108,11 +108,11 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
                     if (!((bool)args.NewValue))
                     {
                         // Same first-capture rule as for vertical lines. The stored pen takes its
-                        // brush and thickness from the Right border of the table style.
+                        // brush and thickness from the Bottom border of the table style.
                         if (grid._horizontalGridLinePen.Brush == null)
                         {
-                            grid._horizontalGridLinePen.Thickness = grid.Model.TableStyle.Borders.Right.Thickness;
-                            grid._horizontalGridLinePen.Brush = grid.Model.TableStyle.Borders.Right.Brush;
+                            grid._horizontalGridLinePen.Thickness = grid.Model.TableStyle.Borders.Bottom.Thickness;
+                            grid._horizontalGridLinePen.Brush = grid.Model.TableStyle.Borders.Bottom.Brush;
                         }
 
                         // Top and Bottom are made transparent together, so no horizontal line is
@@ -142,10 +142,9 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
                 // made that early is not applied later.
                 if (grid != null && grid.Model != null && grid.Model.RowHeights != null)
                 {
-                    // The row height of row 0 is toggled on each change, so the result follows the
-                    // current height rather than the new value. A height of zero or less is set
-                    // back to DefaultLineSize, and any positive height is set to 0.
-                    if (grid.Model.RowHeights[0] <= 0d)
+                    // The row height of row 0 follows the new value: DefaultLineSize when the
+                    // header is shown, and 0 when it is hidden.
+                    if ((bool)args.NewValue)
                         grid.Model.RowHeights[0] = grid.Model.RowHeights.DefaultLineSize;
                     else
                         grid.Model.RowHeights[0] = 0d;
@@ -564,8 +563,9 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
                         shapeFileLayer.ShapeSettings.ShapeStrokeThickness = this.ShapeSetting.ShapeStrokeThickness;
                     }
 
-                    // Each qualifying event adds a layer. The property-changed handlers of this
-                    // class only ever touch Layers[0].
+                    // Each qualifying event replaces the layers with a new one. The property-changed
+                    // handlers of this class only ever touch Layers[0].
+                    this.Layers.Clear();
                     this.Layers.Add(shapeFileLayer);
                 }
             }
