@@ -547,14 +547,14 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.DBClasses.Helpers
             {
                 var re = new System.Text.RegularExpressions.Regex("(select)(\\n|\\s|\\t|\\r)+(top)");
                 var matches = re.Matches(query);
-                String selectTopString = matches.Cast<System.Text.RegularExpressions.Match>().Aggregate(string.Empty, (current, matched) => current + matched);
-                // A top clause must sit at the very start of the query; an earlier match elsewhere
-                // makes the joined match string differ, so that branch is skipped.
+                String selectTopString = matches.Count > 0 ? matches[0].Value : string.Empty;
+                // A top clause must sit at the very start of the query; only the first match is
+                // checked, so a top clause in a subquery does not affect it.
                 if (selectTopString != string.Empty && query.IndexOf(selectTopString, StringComparison.Ordinal) == 0)
                 {
                     var topOptimization = new System.Text.RegularExpressions.Regex("(select)(\\n|\\s|\\t|\\r)+(top)([\\n|\\s|\\t|\\r]*)[(]?([\\n|\\s|\\t|\\r]*)(\\d)+");
                     var matches1 = topOptimization.Matches(query);
-                    var selectTopString1 = matches1.Cast<System.Text.RegularExpressions.Match>().Aggregate(string.Empty, (current, matched1) => current + matched1);
+                    var selectTopString1 = matches1.Count > 0 ? matches1[0].Value : string.Empty;
                     if (selectTopString1 != string.Empty && query.IndexOf(selectTopString1, StringComparison.Ordinal) == 0)
                     {
                         // Strips select, top and the paren to leave the digits, e.g. "select top
