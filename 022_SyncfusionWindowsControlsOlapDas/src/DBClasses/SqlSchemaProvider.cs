@@ -312,7 +312,7 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.DBClasses
             {
                 if (count > 1)
                 {
-                    if (dataTableRelations.Rows.Count > 0)
+                    if (dataRow < dataTableRelations.Rows.Count)
                     {
                         // Only the row at dataRow is tested for each pair. A match consumes it and
                         // moves on to the next row. A miss cross joins without advancing, so
