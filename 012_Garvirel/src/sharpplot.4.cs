@@ -855,7 +855,7 @@ namespace Garvirel {
 			} else {
 				// With no format, minutes are encoded as hours and minutes and packed as hhmm for
 				// the "00:00" picture. The 0 leading radix lets hours exceed 24.
-				ptday = SharpArrays.Format(SharpArrays.Decode(new int[] {0,100}, SharpArrays.Encode(new int[] {60,60}, SharpArrays.Ravel(SharpArrays.Floor(SharpArrays.Plus(0.5,SharpArrays.Times(60,SharpArrays.Times(24,nv))))))),"00:00");
+				ptday = SharpArrays.Format(SharpArrays.Decode(new int[] {0,100}, SharpArrays.Encode(new int[] {0,60}, SharpArrays.Ravel(SharpArrays.Floor(SharpArrays.Plus(0.5,SharpArrays.Times(60,SharpArrays.Times(24,nv))))))),"00:00");
 			}
 			return ptday;
 		}
