@@ -853,7 +853,7 @@ namespace Garvirel
 			bool hasUsedShowOrFill = false;
 			foreach (string omega in SharpArrays.PartitionedEnclose(boundaries, minipath))
 			{
-				int hd = SharpArrays.IndexOf(SharpArrays.MemberOf(omega, " 1234567890-."), 1);
+				int hd = 1 + SharpArrays.IndexOf(SharpArrays.MemberOf(SharpArrays.Drop(1, omega), " 1234567890-."), 1);
 				string komm = SharpArrays.Take(hd - 1, omega);
 				string compl = SharpArrays.Drop(hd - 1, omega);
 				var val = SharpArrays.Times(scale, SharpArrays.FixInput(compl));
