@@ -34,6 +34,8 @@ namespace Garvirel.Tests
 			Assert.Equal(Math.Sqrt(Math.PI) / 2, S.Factorial(0.5), 8);
 			Assert.Equal(1, S.NaturalLog(Math.E), 12);
 			Assert.Equal(3, S.Max(3, false));
+			// Large negatives are as exact as large positives.
+			Assert.Equal(-Math.Log(2e8), S.Asinh(-1e8), 6);
 		}
 
 		[Fact]
@@ -45,6 +47,10 @@ namespace Garvirel.Tests
 			Assert.Equal(24, S.TimesReduce(new int[] { 2, 3, 4 }));
 			Assert.Equal(new int[] { 1, 3, 6, 10 }, S.SumScan(new int[] { 1, 2, 3, 4 }));
 			Assert.Equal(new int[] { 1, 1, 2 }, S.SumScan(new bool[] { true, false, true }));
+			// A scan along an axis of length one gives the cells themselves.
+			bool[,] column = { { false }, { true } }, row = { { false, true } };
+			Assert.Equal(column, S.OrScan(column));
+			Assert.Equal(row, S.OrScanFirst(row));
 		}
 
 		[Fact]
