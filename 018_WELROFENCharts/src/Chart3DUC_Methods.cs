@@ -350,7 +350,7 @@ namespace WELROFEN.Charts
             if (!AllowMouseRotateChart) return;
             if (mouseIsDown)
             {
-                viewPoint = new double[] { (double)e.X + ex, (double)e.Y + ey, 0d };
+                viewPoint = new double[] { (double)e.X - ex, (double)e.Y - ey, 0d };
                 Redraw();
             }
         }
