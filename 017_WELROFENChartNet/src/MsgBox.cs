@@ -29,9 +29,8 @@ bool bRevert);
     private const int MF_BYPOSITION = 0x400;
 
     /// <summary>
-    /// Holds the dialog built by the latest Show call. The button, key, load and closing handlers
-    /// all act on this field rather than on their sender, so it must be assigned before any of them
-    /// can fire.
+    /// Holds the dialog built by the latest Show call. The button, load and closing handlers act on
+    /// the form that raised the event, so a second dialog does not take over the first one's.
     /// </summary>
     private static Form? msgBox;
 
@@ -446,7 +445,7 @@ bool bRevert);
         //set titles and message
         msgBox.Text = title;
 
-        int buttonWidth = 0;
+        int buttonWidth = 58;
         int panelWidth = 0;
         switch (icon)
         {
@@ -465,11 +464,10 @@ bool bRevert);
             case MessageBoxIcon.None:
                 break;
         }
-        // With an icon, 58 is added to the width sum and 87 becomes the minimum body height, so
-        // the 32-pixel icon at (26,26) fits.
+        // The label stays at x 63, so 58 is in the width sum even with no icon. With an icon, 87
+        // becomes the minimum body height, so the 32-pixel icon at (26,26) fits.
         if (icon != MessageBoxIcon.None)
         {
-            buttonWidth = 58;
             panelWidth = 87;
         }
 
@@ -571,26 +569,30 @@ bool bRevert);
 
     private static void btnCancel_Click(object? sender, EventArgs e)
     {
-        msgBox!.DialogResult = DialogResult.Cancel;
-        msgBox.Close();
+        Form form = ((Control)sender!).FindForm();
+        form.DialogResult = DialogResult.Cancel;
+        form.Close();
     }
 
     private static void btnNo_Click(object? sender, EventArgs e)
     {
-        msgBox!.DialogResult = DialogResult.No;
-        msgBox.Close();
+        Form form = ((Control)sender!).FindForm();
+        form.DialogResult = DialogResult.No;
+        form.Close();
     }
 
     private static void btnOK_Click(object? sender, EventArgs e)
     {
-        msgBox!.DialogResult = DialogResult.OK;
-        msgBox.Close();
+        Form form = ((Control)sender!).FindForm();
+        form.DialogResult = DialogResult.OK;
+        form.Close();
     }
 
     private static void btnYes_Click(object? sender, EventArgs e)
     {
-        msgBox!.DialogResult = DialogResult.Yes;
-        msgBox.Close();
+        Form form = ((Control)sender!).FindForm();
+        form.DialogResult = DialogResult.Yes;
+        form.Close();
     }
 
     private static void msgBox_KeyDown(object? sender, System.Windows.Forms.KeyEventArgs e)
@@ -604,12 +606,13 @@ bool bRevert);
     private static void msgBox_FormClosing(object? sender, System.Windows.Forms.FormClosingEventArgs e)
     {
         // Maps any other result, such as None, to OK, so callers see only these four values.
-        if (MsgBox.msgBox!.DialogResult != DialogResult.OK
-            && MsgBox.msgBox!.DialogResult != DialogResult.Yes
-            && MsgBox.msgBox!.DialogResult != DialogResult.No
-            && MsgBox.msgBox!.DialogResult != DialogResult.Cancel)
+        Form form = (Form)sender!;
+        if (form.DialogResult != DialogResult.OK
+            && form.DialogResult != DialogResult.Yes
+            && form.DialogResult != DialogResult.No
+            && form.DialogResult != DialogResult.Cancel)
         {
-            MsgBox.msgBox!.DialogResult = DialogResult.OK;
+            form.DialogResult = DialogResult.OK;
         }
     }
 
@@ -617,8 +620,9 @@ bool bRevert);
     {
         // Switching TopMost off and on again brings the dialog back to the top when it loads, and
         // Focus gives it the keyboard as soon as it appears.
-        MsgBox.msgBox!.TopMost = false;
-        MsgBox.msgBox!.TopMost = true;
-        MsgBox.msgBox!.Focus();
+        Form form = (Form)sender!;
+        form.TopMost = false;
+        form.TopMost = true;
+        form.Focus();
     }
 }
