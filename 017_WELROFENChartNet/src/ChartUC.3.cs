@@ -531,11 +531,11 @@ namespace WELROFEN.ChartNet
                 else if (value is Boolean[]) a = ConvertToIntVec((Boolean[])value);
 
                 int[] b = WhereInParent();
-                // Three or more elements are read as four, so a three-element array throws. With
-                // exactly two, the last two values come from the current placement. An
-                // unrecognised type gives four zeros. An array shorter than two throws.
+                // A third element gives the height and a fourth the width; a missing one comes
+                // from the current placement. An unrecognised type gives four zeros. An array
+                // shorter than two throws.
                 if (2 < a.Length)
-                    MoveTo(a[0], a[1], a[2], a[3]);
+                    MoveTo(a[0], a[1], a[2], 3 < a.Length ? a[3] : b[3]);
                 else
                     MoveTo(a[0], a[1], b[2], b[3]);
             }
