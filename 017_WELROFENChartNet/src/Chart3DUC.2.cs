@@ -980,7 +980,7 @@ namespace WELROFEN.ChartNet
                 }
                 else
                 {
-                    MoveTo(newWhere[0], newWhere[1], newWhere[2], newWhere[3]);
+                    MoveTo(newWhere[0], newWhere[1], newWhere[2], 3 < newWhere.Length ? newWhere[3] : oldwhere[3]);
                 }
             }
         }
