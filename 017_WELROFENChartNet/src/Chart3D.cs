@@ -968,13 +968,13 @@ namespace WELROFEN.ChartNet
 				{
 					x = WELROFEN.ChartNet.Extensions.ConvertToIntVec((bool[])value);
 				}
-				// Two elements move the window only; four elements move it and also size it.
+				// Two elements move the window only; a third sets the height and a fourth the width.
 				this.Top = x[0];
 				this.Left = x[1];
 				if (2 < x.Length)
 				{
 					this.Height = x[2];
-					this.Width = x[3];
+					if (3 < x.Length) this.Width = x[3];
 				}
 			}
 		}
