@@ -1226,13 +1226,12 @@ namespace WELROFEN.Charts
                 // reverse of the usual x, y order.
                 this.Top = where[0];
                 this.Left = where[1];
-                // Height and width are applied only when more than two elements are given, and
-                // then both are read, so pass either two or four values. Height is set before
-                // Width.
+                // Height is applied when a third element is given and Width when a fourth is.
+                // Height is set before Width.
                 if (2 < where.Length)
                 {
                     this.Height = where[2];
-                    this.Width = where[3];
+                    if (3 < where.Length) this.Width = where[3];
                 }
             }
         }
