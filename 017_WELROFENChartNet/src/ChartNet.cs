@@ -235,12 +235,12 @@ namespace WELROFEN.ChartNet
                 // anything moves.
                 this.Top = where[0];
                 this.Left = where[1];
-                // A 2-element vector only moves the window. A 3-element vector sets Height and
-                // then throws on where[3], leaving the window moved and changed in height only.
+                // A 2-element vector only moves the window. A 3-element vector also sets Height,
+                // and a 4-element one Width too.
                 if (where.Length > 2)
                 {
                     this.Height = where[2];
-                    this.Width = where[3];
+                    if (where.Length > 3) this.Width = where[3];
                 }
             }
         }
