@@ -543,12 +543,11 @@ namespace WELROFEN.Charts
                 // IndexOutOfRangeException.
                 Top = w[0];
                 Left = w[1];
-                // A two-element array moves the window and keeps its size; three elements pass
-                // this test, and reading w[3] then throws, so callers pass exactly two or at least
-                // four.
+                // A two-element array moves the window and keeps its size; a third element sets
+                // the height and a fourth the width.
                 if((bool)(2 < w.Length)) {
                     Height = w[2];
-                    Width = w[3];
+                    if((bool)(3 < w.Length)) Width = w[3];
                 }
             }
         }
