@@ -24,7 +24,7 @@ namespace WELROFEN.ChartNet
             string toDate  = DateTime.ParseExact(endDate.ToString(), "yyyyMMdd", new CultureInfo("en-US"), DateTimeStyles.None).ToString("yyyy-MM-dd");
             // Each non-empty line of the response is read as a date and a rate separated by one
             // space.
-            string[] asStr = ((string)GetWebPage(RateServer + "/getrange/" + frmDate + "/" + toDate + "/eur/usd")).Split(new char[1] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] asStr = (GetWebPage(RateServer + "/getrange/" + frmDate + "/" + toDate + "/eur/usd") as string ?? string.Empty).Split(new char[1] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
 
             List<EuroRate> lastRates = new List<EuroRate>();
 
