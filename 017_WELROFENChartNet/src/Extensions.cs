@@ -86,15 +86,16 @@ namespace WELROFEN.ChartNet
                                     "ÊËÌÍÎÏ" + "¥" + "ÒÓÔÕ" + "™" + "ÙÚÛ" + "šÝß" + "ä";
 
                 string aplANSIchars = "£€åìùòÇüéâäà¬çêëèïîÄÉôöûÖÜáíóúñÑõýÀÁÂÃÄÅÆÇÈÉÊËÌÍÎÏÑÒÓÔÕÖÙÚÛÜÝÿ" + "ã";
-                // Math.Min pairs only as many characters as the shorter table holds.
-                for (int i = 0; i < Math.Min(aplAVchars.Length, aplANSIchars.Length); i++)
+                // Math.Min pairs only as many characters as the shorter table holds. Each character
+                // is looked up once, so a converted character is not converted again.
+                int tableLength = Math.Min(aplAVchars.Length, aplANSIchars.Length);
+                StringBuilder converted = new StringBuilder(aplString.Length);
+                foreach (char c in aplString)
                 {
-                    aplString = aplString.Replace(aplAVchars[i], aplANSIchars[i]);
+                    int i = aplAVchars.IndexOf(c);
+                    converted.Append(i >= 0 && i < tableLength ? aplANSIchars[i] : c);
                 }
-
-                // Correct the ANSI mapping error for € and £
-                aplString = aplString.Replace("Ç", "€");
-                aplString = aplString.Replace("ú", "£");
+                aplString = converted.ToString();
             }
             return aplString;
         }
@@ -448,9 +449,12 @@ namespace WELROFEN.ChartNet
                 }
                 if (values.Length > 2)
                 {
-                    // Style flags are only ever switched on, never off, so case 0 keeps whatever
-                    // flags were already set and values outside 0–7 change nothing. Unboxing needs
-                    // a boxed int; a boxed double throws InvalidCastException.
+                    // The style replaces the earlier flags, so case 0 clears them, and so do values
+                    // outside 0–7. Unboxing needs a boxed int; a boxed double throws
+                    // InvalidCastException.
+                    fontSpec.IsBold = false;
+                    fontSpec.IsItalic = false;
+                    fontSpec.IsUnderline = false;
                     switch ((int)values[2])
                     {
                         case 0: { break; }
