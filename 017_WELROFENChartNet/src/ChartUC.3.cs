@@ -427,9 +427,10 @@ namespace WELROFEN.ChartNet
                     graphPane.Title.FontSpec.Family = (String)ora[0];
                     if (ora.Length > 1) graphPane.Title.FontSpec.Size = (float)Convert.ToDouble(ora[1]);
                     // The style code is a bit sum: 1 bold, 2 italic, 4 underline. For example, 5
-                    // means bold and underline. Flags are only ever switched on, so 0 or a smaller
-                    // code never clears a style set earlier, and codes outside 0 to 7 do nothing.
+                    // means bold and underline. The code replaces the earlier style, so 0 or a code
+                    // outside 0 to 7 clears it.
                     // The element must be a boxed int, because unboxing a boxed double throws.
+                    if (ora.Length > 2) graphPane.Title.FontSpec.IsBold = graphPane.Title.FontSpec.IsItalic = graphPane.Title.FontSpec.IsUnderline = false;
                     if (ora.Length > 2)
                         switch ((int)ora[2])
                         {
