@@ -907,9 +907,11 @@ namespace WELROFEN.ChartNet
                     }
                     if ( v.Length > 2 )
                     {
-                        // v[2] must be a boxed int. Values outside 0 to 7 change nothing. The
-                        // flags are only ever set here, never cleared, so a style already on stays
-                        // on.
+                        // v[2] must be a boxed int. The style replaces the earlier flags, so 0 or
+                        // a value outside 0 to 7 clears them.
+                        graphPane.Legend.FontSpec.IsBold = false;
+                        graphPane.Legend.FontSpec.IsItalic = false;
+                        graphPane.Legend.FontSpec.IsUnderline = false;
                         switch ( (int)v[2] )
                         {
                             case 0:
