@@ -73,6 +73,23 @@ namespace WELROFEN.ChartNet.Tests
         }
 
         [Fact]
+        public void TitlesKeepTheirTextAndADragTurnsTheViewByTheMouseOffset()
+        {
+            With3D(c =>
+            {
+                c.Title = "Prix € £";
+                Assert.Equal("Prix € £", c.Title);
+                PictureBox picture = Ui.All(c).OfType<PictureBox>().Single();
+                Action<string, int, int> mouse = (name, x, y) => typeof(PictureBox).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(picture, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+                mouse("OnMouseDown", 10, 20);
+                mouse("OnMouseMove", 15, 30);
+                mouse("OnMouseUp", 15, 30);
+                Assert.Equal(new[] { 5.0, 10, 0 }, (double[])c.ViewPoint);
+            });
+        }
+
+        [Fact]
         public void TheChart3DWindowOpensWithItsListsAndHelpAndBadDataGivesTheCodesMessage()
         {
             Ui.Run(() =>

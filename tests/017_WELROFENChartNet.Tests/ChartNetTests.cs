@@ -88,6 +88,9 @@ namespace WELROFEN.ChartNet.Tests
                 Assert.Equal(SymbolType.Diamond, north.Symbol.Type);
                 Assert.True(north.Line.IsSmooth);
                 Assert.True(north.IsY2Axis);
+                f.TitleFont = new object[] { "Arial", 14, 2 };   // a new style replaces bold
+                Assert.False(pane.Title.FontSpec.IsBold);
+                Assert.True(pane.Title.FontSpec.IsItalic);
                 Assert.NotEqual(north.Color, pane.CurveList[1].Color);
 
                 f.Overlay = true;
@@ -152,11 +155,22 @@ namespace WELROFEN.ChartNet.Tests
                 PointF at = pane.GeneralTransform(2, 2.5, CoordType.AxisXYScale);
                 Action<string, PointF> mouse = (name, p) => typeof(ZedGraphControl).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(zgc, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)p.X, (int)p.Y, 0) });
+                // a plain click (or the end of a zoom or pan) leaves the data alone
+                mouse("OnMouseDown", at);
+                mouse("OnMouseUp", at);
+                Assert.Equal(new[] { 1.0, 2.0, 3.0 }, (double[])f.Data);
                 // an Alt-drag of the second point drops it at 2.5
                 Ui.WithAlt(() => mouse("OnMouseDown", from));
                 mouse("OnMouseUp", at);
                 Assert.Equal(2.5, ((double[])f.Data)[1], 1);
                 Assert.Equal(new[] { 1.0, 3.0 }, ((double[])f.Data).Where((v, i) => i != 1));
+                // in a matrix (row 0 the x values, one row a series; the axes keep their range) the point's own cell changes
+                double[,] matrix = { { 1, 2, 3 }, { 1, 2, 3 }, { 3, 1, 2 } };
+                f.Data = matrix.Clone();
+                Ui.WithAlt(() => mouse("OnMouseDown", from));
+                mouse("OnMouseUp", at);
+                matrix[1, 1] = 2.5;
+                Assert.Equal(matrix.Cast<double>(), ((double[,])f.Data).Cast<double>().Select(v => Math.Round(v, 1)));
                 zgc.ContextMenuStrip.Show(zgc, new Point(20, 20));
                 Assert.Contains(zgc.ContextMenuStrip.Items.Cast<ToolStripItem>(), i => i.Text.Contains("Zoom"));
                 zgc.ContextMenuStrip.Close();
@@ -172,6 +186,8 @@ namespace WELROFEN.ChartNet.Tests
                 Assert.Equal("My chart", f.Text);
                 f.Where = new[] { 10, 20, 300, 400 };
                 Assert.Equal(new[] { 10, 20, 300, 400 }, (int[])f.Where);
+                f.Where = new[] { 10, 20, 350 };   // a height without a width
+                Assert.Equal(new[] { 10, 20, 350, 400 }, (int[])f.Where);
                 f.TopMost = true;
                 Assert.True(f.TopMost);
                 f.Visible = false;

@@ -52,9 +52,22 @@ namespace WELROFEN.ChartNet.Tests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("WELROFEN_RATES_URL", null);
                 server.Stop();
                 File.Delete(file);
+            }
+            try
+            {
+                // with the server gone the range is empty
+                double[,] none = Ui.Run(() =>
+                {
+                    var f = new ChartNet();
+                    try { return f.EuroDollarRates(20240102, 20240105); } finally { f.Close(); }
+                });
+                Assert.Equal(0, none.GetLength(1));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WELROFEN_RATES_URL", null);
             }
         }
     }

@@ -104,6 +104,7 @@ namespace WELROFEN.Charts.Tests
             Assert.Equal("é", "é".ANSI2AV(false));
             Assert.NotEqual("é", "é".ANSI2AV(true));
             Assert.Equal("é", "é".ANSI2AV(true).AV2ANSI(true));
+            Assert.Equal("Ça ¬ ä ú", "Ça ¬ ä ú".ANSI2AV(true).AV2ANSI(true));
             Assert.Equal("", "".AV2ANSI(true));
         }
     }
