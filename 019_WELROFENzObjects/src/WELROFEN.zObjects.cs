@@ -411,7 +411,7 @@ namespace WELROFEN.zObjects {
 				// The double is formatted with eight integer digits and seven decimals, so
 				// 20151216.1430305 becomes "20151216.1430305"; the pattern then reads HHmmss plus
 				// one fraction digit, the tenths of a second.
-				obj = System.DateTime.ParseExact(dval.ToString("00000000.0000000"), "yyyyMMdd.HHmmssf", System.Globalization.CultureInfo.InvariantCulture);
+				obj = System.DateTime.ParseExact(dval.ToString("00000000.0000000", System.Globalization.CultureInfo.InvariantCulture), "yyyyMMdd.HHmmssf", System.Globalization.CultureInfo.InvariantCulture);
 			} else if(values is int[]) {
 				// Each array length maps to the leading DateTime constructor arguments in year,
 				// month, day, hour, minute, second, millisecond order; an empty array or one
