@@ -76,7 +76,7 @@ namespace WELROFEN.zObjects {
 		}
 
 		public bool zEquals(object obj) {
-			return obj.Equals(obj);
+			return this.Equals(obj);
 		}
 
 		public bool zExists(string path) {
