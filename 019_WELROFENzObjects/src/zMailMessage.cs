@@ -336,6 +336,11 @@ parameters:  a nested vector containing the constructor parameters
                 string[] tmp = (string[])parameters;
                 obj = tmp.Length == 4 ? new System.Net.Mail.MailMessage(tmp[0], tmp[1], tmp[2], tmp[3]) : new System.Net.Mail.MailMessage(tmp[0], tmp[1]);
             }
+            else if (parameters is object[])
+            {
+                object[] tmp = (object[])parameters;
+                obj = tmp.Length == 4 ? new System.Net.Mail.MailMessage((string)tmp[0], (string)tmp[1], (string)tmp[2], (string)tmp[3]) : new System.Net.Mail.MailMessage((string)tmp[0], (string)tmp[1]);
+            }
         }
 
 
