@@ -47,6 +47,23 @@ namespace WELROFEN.zObjects.Tests
         }
 
         [Fact]
+        public void DatesWithATimeKeepTheirPointUnderACommaCulture()
+        {
+            string file = Path.Combine(Host.Folder(), "t.txt");
+            File.WriteAllText(file, "");
+            string lang = System.Environment.GetEnvironmentVariable("LANG");
+            System.Environment.SetEnvironmentVariable("LANG", "de_DE.UTF-8");
+            try
+            {
+                string output = Host.Run("new d WELROFEN.zObjects.zDateTime", "call d.zInit 20151216.1430305", "call d.zAddDays 1",
+                    "new f WELROFEN.zObjects.zFile", "call f.zSetLastWriteTime '" + file + "' 20151216.1430305", "call f.zGetLastWriteTime '" + file + "'");
+                Assert.Contains("d.zAddDays = 20151217.1430305", output);
+                Assert.Contains("f.zGetLastWriteTime = 20151216.1430305", output);
+            }
+            finally { System.Environment.SetEnvironmentVariable("LANG", lang); }
+        }
+
+        [Fact]
         public void TimeSpanParsesAndTotals()
         {
             string output = Host.Run("new t WELROFEN.zObjects.zTimeSpan", "call t.zInit 90000", "get t.zTotalSeconds", "call t.zParse '01:02:03'", "call t.zFromMinutes 2");

@@ -17,12 +17,12 @@ namespace WELROFEN.zObjects.Tests
             File.WriteAllText(att, "attached");
             using (var smtp = new Host.Server(port, "aiosmtpd", "-n -l 127.0.0.1:" + port))
             {
-                string output = Host.Run("new a WELROFEN.zObjects.zMailAddress", "call a.zCreate ('bob@example.com' 'Bob')", "get a.zDisplayName", "get a.zHost",
-                    "new m WELROFEN.zObjects.zMailMessage", "call m.zCreate ('me@example.com' 'bob@example.com' 'Built' 'Body two')", "call m.zAttachmentAdd '" + att + "'",
+                string output = Host.Run("new a WELROFEN.zObjects.zMailAddress", "call a.zCreate object('bob@example.com' 'Bob')", "get a.zDisplayName", "get a.zHost",
+                    "new m WELROFEN.zObjects.zMailMessage", "call m.zCreate object('me@example.com' 'bob@example.com' 'Built' 'Body two')", "call m.zAttachmentAdd '" + att + "'",
                     "new t WELROFEN.zObjects.zAttachment", "call t.zCreate '" + att + "'", "get t.zName",
                     "new s WELROFEN.zObjects.zSmtpClient", "set s.zHost '127.0.0.1'", "set s.zPort " + port, "on s.SendCompleted",
                     "call s.zSend 'me@example.com' 'bob@example.com' 'Plain' 'Body one'", "call s.zSend_3 @m.zPointer",
-                    "call s.zSend (('From' 'a@example.com') ('To' 'b@example.com') ('Subject' 'Pairs') ('Body' 'Body three'))",
+                    "call s.zSend (('From' 'a@example.com') ('To' 'b@example.com') ('Bcc' ('h1@example.com' 'h2@example.com')) ('ReplyToList' ('r1@example.com' 'r2@example.com')) ('Subject' 'Pairs') ('Body' 'Body three'))",
                     "call s.zSendAsync 'me@example.com' 'bob@example.com' 'Later' 'Body four' 'tok'", "wait 1500");
                 Assert.DoesNotContain("error", output);
                 Assert.Contains("a.zDisplayName = 'Bob'", output);
@@ -32,6 +32,8 @@ namespace WELROFEN.zObjects.Tests
                 string log = smtp.Text;
                 foreach (string subject in new[] { "Plain", "Built", "Pairs", "Later" }) Assert.Contains("Subject: " + subject, log);
                 Assert.Contains("note.txt", log);
+                Assert.Contains("\nTo: b@example.com\n", log);
+                Assert.Contains("\nReply-To: r1@example.com, r2@example.com\n", log);
             }
         }
 
@@ -77,12 +79,15 @@ namespace WELROFEN.zObjects.Tests
             {
                 string output = Host.Run("new f WELROFEN.zObjects.zFtpWebRequest", "call f.zCreate 'ftp://127.0.0.1:" + port + "' 'anonymous' 'x@example.com'",
                     "call f.zListDirectory ''", "call f.zDownloadFile 'f.txt' '" + local + "/g.txt'", "call f.zUploadFile 'up.txt' '" + local + "/g.txt'",
-                    "call f.zGetFileSize 'f.txt'");
+                    "call f.zGetFileSize 'f.txt'", "call f.zGetFileCreatedTime 'f.txt'",
+                    "new w WELROFEN.zObjects.zWebRequest", "call w.zDownloadFile 'ftp://127.0.0.1:" + port + "' 'none.txt' '" + local + "/n.txt' 'anonymous' 'x@example.com'");
                 Assert.Contains("f.zListDirectory = ('f.txt')", output);
                 Assert.Contains("f.zDownloadFile = true", output);
                 Assert.Contains("f.zUploadFile = true", output);
                 Assert.Contains("550 SIZE not allowed in ASCII mode", output);
                 Assert.Contains("f.zGetFileSize = 0", output);
+                Assert.Matches("f.zGetFileCreatedTime = '[^']", output);
+                Assert.Contains("error (line 10): WebException", output);
                 Assert.Equal("ftp data", File.ReadAllText(Path.Combine(local, "g.txt")));
                 Assert.Equal("ftp data", File.ReadAllText(Path.Combine(site, "up.txt")));
             }

@@ -18,11 +18,13 @@ namespace WELROFEN.zObjects.Tests
         {
             string output = Host.Run("new p WELROFEN.zObjects.zProcess", "on p.Exited", "on p.ErrorDataReceived",
                 "set p.zStartInfo ('/bin/sh' '-c \"echo out; echo err 1>&2; exit 3\"' true false '' false true '' false 0 false '' true)",
-                "set p.zEnableRaisingEvents true", "call p.zStart", "call p.zBeginErrorReadLine", "wait 1000", "get p.zExitCode");
+                "set p.zEnableRaisingEvents true", "call p.zStart", "call p.zBeginErrorReadLine", "wait 1000", "get p.zExitCode",
+                "echo by name", "call p.zStart '/bin/sh' '-c \"exit 4\"'", "wait 1000", "get p.zExitCode");
             Assert.Contains("p.zStart = 'out\n'", output);
             Assert.Contains("event p.Exited()", output);
             Assert.Contains("event p.ErrorDataReceived('err')", output);
             Assert.Contains("p.zExitCode = 3", output);
+            Assert.Contains("by name\np.zStart done\nevent p.Exited()\np.zExitCode = 4", output);
         }
 
         [Fact]
@@ -59,12 +61,14 @@ namespace WELROFEN.zObjects.Tests
             string d = Host.Folder();
             string output = Host.Run("new f WELROFEN.zObjects.zFile", "call f.zWriteAllText '" + d + "/t.txt' 'line1'", "call f.zAppendAllText '" + d + "/t.txt' 'more'",
                 "call f.zCopy '" + d + "/t.txt' '" + d + "/u.txt' true", "call f.zReadAllLines '" + d + "/u.txt'", "call f.zExists '" + d + "/none.txt'",
-                "call f.zReadAllText '" + d + "/none.txt'", "new i WELROFEN.zObjects.zFileInfo", "call i.zInit '" + d + "/u.txt'", "get i.zLength", "get i.zExtension");
+                "call f.zReadAllText '" + d + "/none.txt'", "new i WELROFEN.zObjects.zFileInfo", "call i.zInit '" + d + "/u.txt'", "get i.zLength", "get i.zExtension",
+                "new g WELROFEN.zObjects.zFile", "call f.zEquals @g", "call f.zEquals @f");
             Assert.Contains("f.zReadAllLines = ('line1more')", output);
             Assert.Contains("f.zExists = false", output);
             Assert.Contains("FileNotFoundException", output);
             Assert.Contains("i.zLength = 9", output);
             Assert.Contains("i.zExtension = '.txt'", output);
+            Assert.Contains("f.zEquals = false\nf.zEquals = true", output);
         }
 
         [Fact]
@@ -74,11 +78,12 @@ namespace WELROFEN.zObjects.Tests
             File.WriteAllText(Path.Combine(d, "a.txt"), "");
             File.WriteAllText(Path.Combine(d, "b.log"), "");
             string output = Host.Run("new di WELROFEN.zObjects.zDirectory", "call di.zCreateDirectory '" + d + "/sub'", "call di.zGetFiles '" + d + "' '*.txt'",
-                "new i WELROFEN.zObjects.zDirectoryInfo", "call i.zInit '" + d + "'", "get i.zName", "call i.zGetDirectories",
+                "new i WELROFEN.zObjects.zDirectoryInfo", "call i.zInit '" + d + "'", "get i.zName", "call i.zGetDirectories", "get i.zRoot",
                 "new p WELROFEN.zObjects.zPath", "call p.zCombine '" + d + "' 'sub' 'x.txt'", "call p.zGetFileNameWithoutExtension 'c.txt'", "call p.zChangeExtension 'c.txt' '.xml'");
             Assert.Contains("di.zGetFiles = ('" + d + "/a.txt')", output);
             Assert.Contains("i.zName = '" + Path.GetFileName(d) + "'", output);
             Assert.Contains("'sub';", output);
+            Assert.Contains("i.zRoot = (", output);
             Assert.Contains("p.zCombine = '" + d + "/sub/x.txt'", output);
             Assert.Contains("p.zGetFileNameWithoutExtension = 'c'", output);
             Assert.Contains("p.zChangeExtension = 'c.xml'", output);
