@@ -34,14 +34,14 @@ namespace WELROFEN.zObjects
 	    public zButton()
 		{
 			
-			// Must run first, because it creates obj and panel3, which every later line uses.
+			//Attach private event handlers (before InitializeComponent, so its children are wired)
+			base.ControlAdded += new ControlEventHandler(zButton_ControlAdded);
+			// Must run before the lines below, because it creates obj and panel3, which they use.
 			InitializeComponent();		
 			// Sets the default border and hooks Resize. It needs obj and panel3 to exist already.
 			zButtonConstructor();
 		   
-			//Attach private event handlers
-			LostFocus      += new LostFocusEvent(zButton_LostFocus);
-			ControlAdded   += new ControlAddedEvent(zButton_ControlAdded);
+			base.LostFocus += new EventHandler(zButton_LostFocus);
 			
 			//Call the OnCreateControl to make sure the .Net control gets created
 			this.OnCreateControl();
