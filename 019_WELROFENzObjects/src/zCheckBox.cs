@@ -198,7 +198,7 @@ namespace WELROFEN.zObjects
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// InitializeComponent must run first, because it creates obj and panel3.
+        /// InitializeComponent must run before the obj lines, because it creates obj and panel3.
         /// zCheckBoxConstructor and every obj subscription below dereference them. After that, each
         /// pair of lines does two things. It attaches a placeholder zCheckBox_ handler to this
         /// class's own event. It also attaches an Obj_ forwarder to the CheckBox event of the same
@@ -206,13 +206,12 @@ namespace WELROFEN.zObjects
         /// </summary>
         public zCheckBox()
         {
+            // base reaches the inherited Control events, so these bind the (object, EventArgs) and
+            // ControlEventArgs overloads. ControlAdded is hooked first to see obj and panel3 added.
+            base.ControlAdded += new ControlEventHandler(zCheckBox_ControlAdded);
             InitializeComponent();
             zCheckBoxConstructor();
-            // LostFocusEvent has no parameters, so overload resolution binds the parameterless
-            // zCheckBox_LostFocus here, not the (object, EventArgs) one. ControlAddedEvent on the
-            // next line takes a string, so it binds the string overload of zCheckBox_ControlAdded.
-            LostFocus += new LostFocusEvent(zCheckBox_LostFocus);
-            ControlAdded += new ControlAddedEvent(zCheckBox_ControlAdded);
+            base.LostFocus += new EventHandler(zCheckBox_LostFocus);
             this.OnCreateControl();
             AppearanceChanged += new AppearanceChangedEvent(zCheckBox_AppearanceChanged);
             obj.AppearanceChanged += new EventHandler(Obj_AppearanceChanged);
