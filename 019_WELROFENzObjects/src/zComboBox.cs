@@ -183,15 +183,15 @@ namespace WELROFEN.zObjects
         /// </summary>
         public zComboBox():base()
         {
+            // Inside this class, names such as LostFocus, ControlAdded and Click refer to the
+            // delegate events declared below, which hide the Control events of the same names.
+            // base reaches the Control events, with the (object, EventArgs) and ControlEventArgs
+            // handler overloads. ControlAdded is hooked first to see obj and panel3 added.
+            base.ControlAdded += new ControlEventHandler(zComboBox_ControlAdded);
             InitializeComponent();
             
             zComboBoxConstructor();
-            // Inside this class, names such as LostFocus, ControlAdded and Click refer to the
-            // delegate events declared below, which hide the Control events of the same names.
-            // These += lines therefore attach to the COM-facing events, and the compiler picks the
-            // handler overload that matches that event's delegate signature.
-            LostFocus += new LostFocusEvent(zComboBox_LostFocus);
-            ControlAdded += new ControlAddedEvent(zComboBox_ControlAdded);
+            base.LostFocus += new System.EventHandler(zComboBox_LostFocus);
            
             OnCreateControl();
             // Each pair gives one COM event an empty placeholder handler and routes the matching
