@@ -52,16 +52,16 @@ namespace WELROFEN.zObjects
 
         public zDomainUpDown()
         {
-            // Must run first, because obj is null until InitializeComponent creates it and every
-            // obj.* subscription below would throw.
-            InitializeComponent();
             // Inside this class LostFocus, ControlAdded and the other unprefixed event names refer
             // to the COM events declared in the zEvents region, which hide the inherited Control
-            // events. The compiler therefore picks the handler overload that matches that
-            // delegate's signature (the parameterless or string one), not the (object, EventArgs)
-            // version.
-            LostFocus += zDomainUpDown_LostFocus;
-            ControlAdded += zDomainUpDown_ControlAdded;
+            // events. base reaches the Control events, so the (object, EventArgs) and
+            // ControlEventArgs handler overloads are picked. ControlAdded is hooked before
+            // InitializeComponent to see panel3 added.
+            base.ControlAdded += zDomainUpDown_ControlAdded;
+            // Must run before the obj lines, because obj is null until InitializeComponent creates
+            // it and every obj.* subscription below would throw.
+            InitializeComponent();
+            base.LostFocus += zDomainUpDown_LostFocus;
             // Called by hand inside the constructor, before this control has a window handle.
             OnCreateControl();
             // Each pair below attaches a no-op handler to a COM-facing event and a forwarder on
