@@ -107,11 +107,12 @@ namespace WELROFEN.zObjects {
         private void zTabControl_LostFocus(object sender,EventArgs e) => ActiveXControlHelpers.HandleFocus(this);
 
         public zTabControl() {
-            // InitializeComponent must run first, because every obj.* subscription below
-            // dereferences the obj field it creates.
+            // base: the events of this class hide Control's LostFocus and ControlAdded.
+            base.ControlAdded += zTabControl_ControlAdded;
+            // InitializeComponent must run before the lines below, because every obj.*
+            // subscription dereferences the obj field it creates.
             InitializeComponent();
-            LostFocus += zTabControl_LostFocus;
-            ControlAdded += zTabControl_ControlAdded;
+            base.LostFocus += zTabControl_LostFocus;
             OnCreateControl();
             BackgroundImageChanged += zTabControl_BackgroundImageChanged;
             obj.BackgroundImageChanged += Obj_BackgroundImageChanged;
