@@ -10,10 +10,10 @@ namespace WELROFEN.zObjects
 
         public zLabel()
         {
+            base.ControlAdded += new ControlEventHandler(zLabel_ControlAdded);
             InitializeComponent();
             zLabelConstructor();
-            LostFocus += new LostFocusEvent(zLabel_LostFocus);
-            ControlAdded += new ControlAddedEvent(zLabel_ControlAdded);
+            base.LostFocus += new System.EventHandler(zLabel_LostFocus);
             this.OnCreateControl();
 
             #region Event connection
