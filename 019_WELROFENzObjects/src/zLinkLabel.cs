@@ -255,20 +255,19 @@ namespace WELROFEN.zObjects
 
         public zLinkLabel()
         {
-            // InitializeComponent must come first: zLinkLabelConstructor dereferences obj and
-            // panel3, which it creates.
+            // base.ControlAdded is the inherited Control event, which this class's ControlAdded
+            // hides; it binds the ControlEventArgs overload that wires ValidationHandler, and is
+            // hooked first to see panel3 added.
+            base.ControlAdded += new ControlEventHandler(zLinkLabel_ControlAdded);
+            // InitializeComponent must come before zLinkLabelConstructor, which dereferences obj
+            // and panel3, which it creates.
             this.InitializeComponent();
             this.zLinkLabelConstructor();
 
-            // LostFocusEvent takes no arguments, so this binds the parameterless
-            // zLinkLabel_LostFocus overload, not the one taking sender and EventArgs. The
-            // wrapper's LostFocus is raised only by Obj_LostFocus, that is, when the inner label
-            // loses focus.
-            LostFocus += new LostFocusEvent(zLinkLabel_LostFocus);
-            // ControlAddedEvent takes a string, so this binds the zLinkLabel_ControlAdded(String)
-            // overload. The same overload is subscribed again below, so it runs twice for each
-            // forwarded ControlAdded.
-            ControlAdded += new ControlAddedEvent(zLinkLabel_ControlAdded);
+            // In the same way this binds the (object, EventArgs) zLinkLabel_LostFocus overload.
+            // The wrapper's own LostFocus is raised only by Obj_LostFocus, that is, when the inner
+            // label loses focus.
+            base.LostFocus += new EventHandler(zLinkLabel_LostFocus);
             OnCreateControl();
             // Each pair wires a local no-op handler to the wrapper event, and a forwarder that
             // re-raises the inner LinkLabel's event on the wrapper. The wrapper's events therefore
