@@ -304,16 +304,16 @@ namespace WELROFEN.zObjects
         public event ValueMemberChangedEvent ValueMemberChanged;
         public event VisibleChangedEvent VisibleChanged;
         /// <summary>
-        /// InitializeComponent must run first, because it creates obj and panel3, and every later
+        /// InitializeComponent must run before the obj lines, because it creates obj and panel3, and every later
         /// line dereferences them.
         /// </summary>
         public zListBox()
             : base()
         {
+            base.ControlAdded += new ControlEventHandler(this.zListBox_ControlAdded);
             InitializeComponent();
             zListBoxConstructor();
-            LostFocus += new LostFocusEvent(this.zListBox_LostFocus);
-            ControlAdded += new ControlAddedEvent(this.zListBox_ControlAdded);
+            base.LostFocus += new EventHandler(this.zListBox_LostFocus);
             OnCreateControl();
 
             // The lines come in pairs. The first gives each host event an empty local handler, so
