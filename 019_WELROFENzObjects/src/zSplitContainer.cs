@@ -268,12 +268,14 @@ using System.Windows.Forms;
 
 		// Constructor:
 		public zSplitContainer() {
-			// InitializeComponent must come first. Every later line subscribes to or sets obj,
-			// which is null until it has run.
+			// base: this class's LostFocus and ControlAdded hide Control's. ControlAdded is hooked
+			// before InitializeComponent to see panel1 added.
+			base.ControlAdded += new ControlEventHandler(this.zSplitContainer_ControlAdded);
+			// InitializeComponent must come before the lines below. Every later line subscribes
+			// to or sets obj, which is null until it has run.
 			InitializeComponent();
 
-			this.LostFocus += new LostFocusEvent(this.zSplitContainer_LostFocus);
-			this.ControlAdded += new ControlAddedEvent(this.zSplitContainer_ControlAdded);
+			base.LostFocus += new EventHandler(this.zSplitContainer_LostFocus);
 			this.OnCreateControl();
 			// Each pair below hooks the COM event to an empty local handler, and hooks obj's
 			// WinForms event to an Obj_ forwarder that raises the COM event. Dropping the obj line
