@@ -33,19 +33,20 @@ namespace WELROFEN.zObjects
 
         #region zTextBox constructors
         /// <summary>
-        /// InitializeComponent must run first, because it creates obj and panel3 and every obj.*
+        /// InitializeComponent must run before the obj lines, because it creates obj and panel3 and every obj.*
         /// subscription below needs them. zTextBoxConstructor runs last, so the property changes it
         /// makes on obj already pass through the forwarders.
         /// </summary>
         public zTextBox() : base()
         {
+            // The ControlEventHandler delegate on the inherited event selects the overload that
+            // wires ValidationHandler, not the one that takes a string. It is hooked before
+            // InitializeComponent to see panel3 added.
+            base.ControlAdded += new ControlEventHandler(zTextBox_ControlAdded);
             InitializeComponent();
-            // Two methods are named zTextBox_LostFocus. The LostFocusEvent delegate type selects
-            // the parameterless one here.
-            this.LostFocus += new LostFocusEvent(zTextBox_LostFocus);
-            // The ControlAddedEvent delegate selects the overload that takes a string, not the one
-            // that wires ValidationHandler.
-            this.ControlAdded += new ControlAddedEvent(zTextBox_ControlAdded);
+            // Two methods are named zTextBox_LostFocus. The EventHandler delegate type on the
+            // inherited event selects the (object, EventArgs) one here.
+            base.LostFocus += new EventHandler(zTextBox_LostFocus);
             // Calling this directly creates no window handle. For a UserControl it raises Load
             // during construction.
             this.OnCreateControl();
