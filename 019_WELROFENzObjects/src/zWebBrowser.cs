@@ -138,14 +138,14 @@ namespace WELROFEN.zObjects {
 		public event VisibleChangedEvent VisibleChanged;
 
 		/// <summary>
-		/// InitializeComponent must run first because it creates obj. Without it, every obj event
+		/// InitializeComponent must run before the obj lines because it creates obj. Without it, every obj event
 		/// subscription below would hit a null field.
 		/// </summary>
 		public zWebBrowser() {
+			base.ControlAdded += new ControlEventHandler(zWebBrowser_ControlAdded);
 			InitializeComponent();
 			zWebBrowserConstructor();
-			LostFocus += new LostFocusEvent(zWebBrowser_LostFocus);
-			ControlAdded += new ControlAddedEvent(zWebBrowser_ControlAdded);
+			base.LostFocus += new EventHandler(zWebBrowser_LostFocus);
 			this.OnCreateControl();
 			CanGoBackChanged += new CanGoBackChangedEvent(zWebBrowser_CanGoBackChanged);
 			obj.CanGoBackChanged += new EventHandler(Obj_CanGoBackChanged);
