@@ -83,6 +83,25 @@ namespace WELROFEN.zObjects.Tests
         }
 
         [Fact]
+        public void ClickedRibbonRadioButtonIsReportedCheckedAfterTheOneItClears()
+        {
+            string output = Host.Run("new r WELROFEN.zObjects.zRibbon", "on r.RibbonElementClick", "show r 0 0 600 142", "call r.zAddTab 'Home'",
+                "call r.zAddPanel 'Home_View' false", "call r.zAddRadioButton 'Home_View_Day' '' '' '' '' true 'left'",
+                "call r.zAddRadioButton 'Home_View_Week' '' '' '' '' false 'left'", "wait 300",
+                "ctl = get r.Controls", "week = call ctl.Find 'Home_View_Week' true", "call week.0.PerformClick");
+            Assert.DoesNotContain("error", output);
+            Assert.Contains("event r.RibbonElementClick(('Home_View_Day' 'False'))\nevent r.RibbonElementClick(('Home_View_Week' 'True'))", output);
+        }
+
+        [Fact]
+        public void LinkLabelKeepsItsLinkWhenItsTextChanges()
+        {
+            string output = Host.Run("new x WELROFEN.zObjects.zLinkLabel", "show x 10 10 200 25", "set x.zText 'Home'",
+                "set x.zLink 'http://127.0.0.1/home'", "set x.zText 'Home page'", "get x.zLink");
+            Assert.Contains("x.zLink = 'http://127.0.0.1/home'", output);
+        }
+
+        [Fact]
         public void ContextMenuReportsTheClickedItemWithItsParent()
         {
             string output = Host.Run("new cm WELROFEN.zObjects.zContextMenu", "on cm.ItemClicked", "set cm.zItems ('Open' object('File' 'New' 'Close'))",
