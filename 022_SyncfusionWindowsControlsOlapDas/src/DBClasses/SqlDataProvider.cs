@@ -230,11 +230,11 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.DBClasses
         /// </summary>
         public bool ChecksWhetherValidConnection(string connectionString)
         {
-            // The constructor sits outside the try, so a malformed connection string throws here.
-            // Any failure while opening returns false.
-            SqlConnection sqlConnection = new SqlConnection(connectionString);
+            // A malformed connection string, like any failure while opening, returns false.
+            SqlConnection sqlConnection = null;
             try
             {
+                sqlConnection = new SqlConnection(connectionString);
                 sqlConnection.Open();
                 return true;
             }
@@ -244,7 +244,8 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.DBClasses
             }
             finally
             {
-                sqlConnection.Close();
+                if (sqlConnection != null)
+                    sqlConnection.Close();
             }
         }
         #endregion
