@@ -109,10 +109,9 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
                 var dbGrid = obj as DashboardGrid;
                 if (dbGrid != null && dbGrid.Model != null && dbGrid.Model.RowHeights != null)
                 {
-                    // The header row is toggled by its height rather than by the new value: a zero
-                    // height is restored to the default size, any other height is collapsed to 0.
-                    // Setting the same value twice therefore still flips it.
-                    if (dbGrid.Model.RowHeights[0] <= 0.0)
+                    // The header row's height follows the new value: the default size when shown,
+                    // 0 when hidden.
+                    if ((bool)args.NewValue)
                     {
                         dbGrid.Model.RowHeights[0] = dbGrid.Model.RowHeights.DefaultLineSize;
                     }
