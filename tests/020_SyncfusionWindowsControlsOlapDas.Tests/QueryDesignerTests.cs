@@ -13,14 +13,14 @@ namespace Dashboard.Tests
     public class QueryDesignerTests
     {
         // schema dbo > "Table" group > tables > columns, as SchemaInfoHelper builds it from the database.
-        static List<SchemaInfo> Tree(bool customersSelected)
+        static List<SchemaInfo> Tree(bool customersSelected, bool auditSelected = false)
         {
             var dbo = new SchemaInfo { Header = "dbo", Key = "dbo" };
             var group = new SchemaInfo { Header = "Table", Key = "Table", Parent = dbo };
             dbo.SchemaInfos.Add(group);
             group.SchemaInfos.Add(Table(group, "Orders", true, ("Id", true), ("CustomerId", true), ("Note", false)));
             group.SchemaInfos.Add(Table(group, "Customers", customersSelected, ("Name", true)));
-            group.SchemaInfos.Add(Table(group, "Audit", false, ("When", true)));
+            group.SchemaInfos.Add(Table(group, "Audit", auditSelected, ("When", true)));
             return new List<SchemaInfo> { dbo };
         }
 
@@ -64,6 +64,10 @@ namespace Dashboard.Tests
             Assert.Equal("select top(1000) \n\t[orders].[id]\n\t,[orders].[customerid]\n\t,[customers].[name]\n from [dbo].[orders]" +
                          "\n\tcross join [dbo].[customers]", Query(Tree(true), Relations()));
             Assert.Equal("select top(1000) \n\t[orders].[id]\n\t,[orders].[customerid]\n from \n\t[dbo].[orders]", Query(Tree(false), Relations()));
+            // The one relation is used by the first pair, so the third table is cross joined.
+            Assert.Equal("select top(1000) \n\t[orders].[id]\n\t,[orders].[customerid]\n\t,[customers].[name]\n\t,[audit].[when]\n from [dbo].[orders]" +
+                         "\n\tinner join [dbo].[customers]\n\t on [dbo].[orders].[customerid] = [dbo].[customers].[customerid]\n\t" +
+                         "\n\tcross join [dbo].[audit]", Query(Tree(true, true), Relations(new[] { "Customers", "InnerJoin", "Orders", "CustomerId" })));
         }
 
         [Fact]
@@ -72,6 +76,8 @@ namespace Dashboard.Tests
             Assert.Equal("select top (1000) * from t", SqlQueryHelper.SelectTopQuery("SELECT TOP (5000) * FROM t"));
             Assert.Equal("select top 10 * from t", SqlQueryHelper.SelectTopQuery("  select top 10 * from t"));
             Assert.Equal("exec p", SqlQueryHelper.SelectTopQuery("EXEC p"));
+            // A top clause in a subquery neither hides the leading one nor adds a second.
+            Assert.Equal("select top 10 * from (select top 5 id from t) s", SqlQueryHelper.SelectTopQuery("SELECT TOP 10 * FROM (SELECT TOP 5 Id FROM t) s"));
         }
     }
 }
