@@ -410,8 +410,8 @@ public class PageMap {
     int[] memx;
     double[] xy = SharpArrays.Join(x, y);
     double[] ave, osza, raw;
-    string chartid, constr, yrstr;
-    string omni = "";
+    string chartid, xtext, ytext;
+    string tracker = "";
     memx = chartsAt(xy);
     if (!SharpArrays.IsEmpty(memx)) {
       omega = SharpArrays.First(memx);
@@ -424,14 +424,14 @@ public class PageMap {
       // Page to axis is the inverse of AxesToPoints: subtract the region origin, divide by the
       // scale, then add the axis origin.
       raw = SharpArrays.Plus(SharpArrays.Index(osza, new int[] {1, 2}), SharpArrays.Divide(raw, SharpArrays.Index(osza, new int[] {3, 4})));
-      constr = findformatter(link(chartid, "XTrack"), 106);
-      yrstr = findformatter(link(chartid, "YTrack"), 107);
-      constr = fmttracker(chartid, raw[0], HotspotType.XAxisStyle, constr);
-      yrstr = fmttracker(chartid, raw[1], HotspotType.YAxisStyle, yrstr);
+      xtext = findformatter(link(chartid, "XTrack"), 106);
+      ytext = findformatter(link(chartid, "YTrack"), 107);
+      xtext = fmttracker(chartid, raw[0], HotspotType.XAxisStyle, xtext);
+      ytext = fmttracker(chartid, raw[1], HotspotType.YAxisStyle, ytext);
       // Unlike FindChart, the first frame under the mouse is used here, not the last.
-      omni = constr + ' ' + yrstr;
+      tracker = xtext + ' ' + ytext;
     }
-    return omni;
+    return tracker;
   }
 
   string GetTracker_d1(string omega) { return SharpArrays.Take((-1 + SharpArrays.IndexOf(omega, '~')), omega); }
@@ -527,39 +527,39 @@ public class PageMap {
   }
 
   string fmttracker(string chartid, double value, HotspotType hst, string fmt) {
-    int case68 = (int) hst;
-    string constr, route, omega;
-    string[] mnemonics, quaternions;
-    // 104 is compared against the XAxisStyle tracker; any other type uses the y settings.
-    if (case68 == 104) {
+    int type = (int) hst;
+    string prefix, route, omega;
+    string[] mnemonics, keys;
+    // The XAxisStyle tracker uses the x settings; any other type uses the y settings.
+    if (hst == HotspotType.XAxisStyle) {
       mnemonics = new string[] {"Longitude", "DateLabels", "TimeLabels", "LogScale"};
       route = "x:";
-      constr = "Long=";
+      prefix = "Long=";
     } else {
       mnemonics = new string[] {"Latitude", "DateLabels", "TimeLabels", "LogScale"};
       route = "y:";
-      constr = "Lat=";
+      prefix = "Lat=";
     }
     // The checks run in a fixed order: Longitude/Latitude first, then dates, times, log scale, and
     // finally a plain linear value.
-    if (SharpArrays.MemberOf(case68, _seriestype)) {
-      quaternions = new string[] {link(chartid, mnemonics[0])};
-      if (SharpArrays.First(SharpArrays.MemberOf(quaternions, _serieskey))) {
+    if (SharpArrays.MemberOf(type, _seriestype)) {
+      keys = new string[] {link(chartid, mnemonics[0])};
+      if (SharpArrays.First(SharpArrays.MemberOf(keys, _serieskey))) {
         // The absolute angle divided by 24 is read as a day fraction, so 15 degrees shows as 00:15
         // in hh:mm form.
-        omega = constr + fmttime(SharpArrays.Magnitude(SharpArrays.Divide(value, 24)));
+        omega = prefix + fmttime(SharpArrays.Magnitude(SharpArrays.Divide(value, 24)));
       } else {
-        quaternions = new string[] {link(chartid, mnemonics[1])};
-        if (SharpArrays.First(SharpArrays.MemberOf(quaternions, _serieskey))) {
+        keys = new string[] {link(chartid, mnemonics[1])};
+        if (SharpArrays.First(SharpArrays.MemberOf(keys, _serieskey))) {
           omega = fmtdate(fmt, value);
         } else {
-          quaternions = new string[] {link(chartid, mnemonics[2])};
-          if (SharpArrays.First(SharpArrays.MemberOf(quaternions, _serieskey))) {
+          keys = new string[] {link(chartid, mnemonics[2])};
+          if (SharpArrays.First(SharpArrays.MemberOf(keys, _serieskey))) {
             // Only the fractional day is kept, so a date plus time shows just the time.
             omega = fmttime(SharpArrays.Remainder(1, value));
           } else {
-            quaternions = new string[] {link(chartid, mnemonics[3])};
-            if (SharpArrays.First(SharpArrays.MemberOf(quaternions, _serieskey))) {
+            keys = new string[] {link(chartid, mnemonics[3])};
+            if (SharpArrays.First(SharpArrays.MemberOf(keys, _serieskey))) {
               if (SharpArrays.IsEmpty(fmt)) {
                 // The axis holds log10 values, so 10 to that power recovers the data value.
                 omega = route + sfmt(3, SharpArrays.Power(10, value));
