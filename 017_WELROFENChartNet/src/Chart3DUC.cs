@@ -32,7 +32,7 @@ namespace WELROFEN.ChartNet
 
         private SharpPlot sp;
         private bool mouseIsDown;
-        private int ex, ey;
+        private int pressX, pressY;
         private bool is3DChart = false;
         private double screenScalingFactor;
         private List<object> notes = new List<object>();

@@ -259,8 +259,8 @@ namespace WELROFEN.ChartNet
             if(AllowMouseRotateChart)
             {
                 mouseIsDown = true;
-                ex = e.X;
-                ey = e.Y;
+                pressX = e.X;
+                pressY = e.Y;
             }
         }
         /// <summary>
@@ -274,11 +274,8 @@ namespace WELROFEN.ChartNet
             {
                 // The view point is the difference of the current and press positions. A press
                 // at (10,20) followed by a move to (15,30) gives (5,10,0).
-                double pvx = (double)e.X - ex;
-                double pvy = (double)e.Y - ey;
-
                 // The third view-point component is always 0 while dragging.
-                viewPoint = new double[] { pvx, pvy, 0d };
+                viewPoint = new double[] { e.X - pressX, e.Y - pressY, 0d };
 
                 Redraw();            
             }

@@ -22,8 +22,8 @@ namespace WELROFEN.Charts
 
     private bool validUsage;
     private Garvirel.SharpPlot sp;
-    private int ex;
-    private int ey;
+    private int pressX;
+    private int pressY;
     private bool is3DChart;
     private object originalData;
     private List<Color> chartColors;

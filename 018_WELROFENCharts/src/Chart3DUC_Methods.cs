@@ -340,8 +340,8 @@ namespace WELROFEN.Charts
             if (AllowMouseRotateChart)
             {
                 mouseIsDown = true;
-                ex = e.X;
-                ey = e.Y;
+                pressX = e.X;
+                pressY = e.Y;
             }
         }
 
@@ -350,7 +350,7 @@ namespace WELROFEN.Charts
             if (!AllowMouseRotateChart) return;
             if (mouseIsDown)
             {
-                viewPoint = new double[] { (double)e.X - ex, (double)e.Y - ey, 0d };
+                viewPoint = new double[] { e.X - pressX, e.Y - pressY, 0d };
                 Redraw();
             }
         }
