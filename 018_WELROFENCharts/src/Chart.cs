@@ -530,13 +530,13 @@ namespace WELROFEN.Charts
                 // Only int, double and bool arrays are recognised; any other value, including
                 // null, leaves w as four zeros, which moves the window to 0,0 and then sets its
                 // height and width to 0.
-                if((bool)(value is System.Int32[])) {
+                if(value is System.Int32[]) {
                     w = (int[])value;
                 }
-                else if((bool)(value is System.Double[])) {
+                else if(value is System.Double[]) {
                     w = ((double[])value).ConvertToIntVec();
                 }
-                else if((bool)(value is System.Boolean[])) {
+                else if(value is System.Boolean[]) {
                     w = ((bool[])value).ConvertToIntVec();
                 }
                 // The incoming array needs at least two elements, or this throws
@@ -545,9 +545,9 @@ namespace WELROFEN.Charts
                 Left = w[1];
                 // A two-element array moves the window and keeps its size; a third element sets
                 // the height and a fourth the width.
-                if((bool)(2 < w.Length)) {
+                if(2 < w.Length) {
                     Height = w[2];
-                    if((bool)(3 < w.Length)) Width = w[3];
+                    if(3 < w.Length) Width = w[3];
                 }
             }
         }
