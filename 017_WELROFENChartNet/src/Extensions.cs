@@ -176,7 +176,7 @@ namespace WELROFEN.ChartNet
                 // This cast only succeeds when the array's runtime type is int[][]. Each row is
                 // sized from the first row's length, so shorter rows end in zeros and rows must
                 // not be longer than the first.
-                int[][] data0 = ((int[][])((object)(data)));
+                int[][] data0 = (int[][])data;
                 val = new double[data0.GetLength(0)][];
                 for (int k = 0; k < val.Length; k++) { val[k] = new double[data0[0].Length]; }
                 for (int i = 0; i < data0.GetLength(0); i++)
@@ -190,7 +190,7 @@ namespace WELROFEN.ChartNet
             }
             else if (data[0] is object[])
             {
-                object[][] data0 = ((object[][])((object)(data)));
+                object[][] data0 = (object[][])data;
                 val = new double[data0.GetLength(0)][];
                 for (int k = 0; k < val.Length; k++) { val[k] = new double[data0[0].Length]; }
                 for (int i = 0; i < data0.GetLength(0); i++)
