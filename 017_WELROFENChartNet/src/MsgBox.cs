@@ -445,8 +445,8 @@ bool bRevert);
         //set titles and message
         msgBox.Text = title;
 
-        int buttonWidth = 58;
-        int panelWidth = 0;
+        int iconWidth = 58;
+        int iconHeight = 0;
         switch (icon)
         {
             case MessageBoxIcon.Error:
@@ -468,7 +468,7 @@ bool bRevert);
         // becomes the minimum body height, so the 32-pixel icon at (26,26) fits.
         if (icon != MessageBoxIcon.None)
         {
-            panelWidth = 87;
+            iconHeight = 87;
         }
 
         //set message and create buttons
@@ -509,9 +509,9 @@ bool bRevert);
         // With an icon, a 200x30 message, Yes/No buttons and a 100-wide title: width = max(344,
         // 7+58+10+200+32+7 = 314, 7+100+7+46+7 = 167) = 344; height = 29 + max(87, 26+30+29 = 85)
         // + 48 + 7 = 171.
-        width = Math.Max(width, 7 + buttonWidth + 10 + size.Width + 32 + 7);
+        width = Math.Max(width, 7 + iconWidth + 10 + size.Width + 32 + 7);
         width = Math.Max(width, 7 + Convert.ToInt32(title_size.Width) + 7 + 46 + 7);
-        int height = 29 + Math.Max(panelWidth, 26 + size.Height + 29) + 48 + 7;
+        int height = 29 + Math.Max(iconHeight, 26 + size.Height + 29) + 48 + 7;
         // Sets the outer size, replacing the ClientSize set above.
         msgBox.Size = new Size(width, height);
 
