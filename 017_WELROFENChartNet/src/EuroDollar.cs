@@ -24,38 +24,38 @@ namespace WELROFEN.ChartNet
             string toDate  = DateTime.ParseExact(endDate.ToString(), "yyyyMMdd", new CultureInfo("en-US"), DateTimeStyles.None).ToString("yyyy-MM-dd");
             // Each non-empty line of the response is read as a date and a rate separated by one
             // space.
-            string[] asStr = (GetWebPage(RateServer + "/getrange/" + frmDate + "/" + toDate + "/eur/usd") as string ?? string.Empty).Split(new char[1] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+            string[] lines = (GetWebPage(RateServer + "/getrange/" + frmDate + "/" + toDate + "/eur/usd") as string ?? string.Empty).Split(new char[1] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
 
-            List<EuroRate> lastRates = new List<EuroRate>();
+            List<EuroRate> euroRates = new List<EuroRate>();
 
-            for (int i = 0; i < asStr.Length; i++)
+            for (int i = 0; i < lines.Length; i++)
             {
-                string[] asVal = asStr[i].Trim().Split(' ');
+                string[] fields = lines[i].Trim().Split(' ');
                 EuroRate eRate = null;
                 try
                 {
-                    eRate = new EuroRate() { Date = DateTime.ParseExact(asVal[0], "yyyy-MM-dd", new CultureInfo("en-US"), DateTimeStyles.None), Rate = double.Parse(asVal[1], NumberStyles.Any, new CultureInfo("en-US")) };
+                    eRate = new EuroRate() { Date = DateTime.ParseExact(fields[0], "yyyy-MM-dd", new CultureInfo("en-US"), DateTimeStyles.None), Rate = double.Parse(fields[1], NumberStyles.Any, new CultureInfo("en-US")) };
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message + "\nDate=\t" + asVal[0] + "\nValue=\t" + asVal[1]);
+                    MessageBox.Show(ex.Message + "\nDate=\t" + fields[0] + "\nValue=\t" + fields[1]);
                     // The first line that fails to parse stops the loop, and the rates read before
                     // it are still returned.
                     break;
                 }
-                lastRates.Add(eRate);
+                euroRates.Add(eRate);
             }
 
-            double[,] dEUSD = new double[2, lastRates.Count];
-            for (int i = 0; i < lastRates.Count; i++)
+            double[,] result = new double[2, euroRates.Count];
+            for (int i = 0; i < euroRates.Count; i++)
             {
                 // Turns a date back into the caller's integer form, e.g. 2024-01-31 becomes
                 // 20240131.0.
-                dEUSD[0, i] = double.Parse(lastRates[i].Date.ToString("yyyyMMdd"));
-                dEUSD[1, i] = lastRates[i].Rate;
+                result[0, i] = double.Parse(euroRates[i].Date.ToString("yyyyMMdd"));
+                result[1, i] = euroRates[i].Rate;
             }
 
-            return dEUSD;
+            return result;
         }
 
         /// <summary>

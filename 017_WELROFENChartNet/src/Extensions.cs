@@ -109,8 +109,8 @@ namespace WELROFEN.ChartNet
         public static string AddStyle(this string style, string newStyle)
         {
             style = style + "," + newStyle;  // String split returns a single "" for all cases, so we ignore them
-            var tst = style.Split(new char[1] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            return string.Join(",", tst.Distinct<string>().ToArray<string>()).ToString();
+            var styles = style.Split(new char[1] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            return string.Join(",", styles.Distinct<string>().ToArray<string>()).ToString();
         }
 
         /// <summary>
