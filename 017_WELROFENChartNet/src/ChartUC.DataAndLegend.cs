@@ -92,30 +92,30 @@ namespace WELROFEN.ChartNet
                     // This form needs at least two elements, because [1] is always read. If [0] is
                     // none of the six shapes, y0 and pointPairLists both stay empty and no series
                     // is plotted.
-                    object[] aa = (object[]) value;
-                    if     ( aa[0] is int[] )
+                    object[] labelled = (object[]) value;
+                    if     ( labelled[0] is int[] )
                     {
-                        y0 = ConvertToDoubleVec(  (int[])aa[0] );
+                        y0 = ConvertToDoubleVec(  (int[])labelled[0] );
                     }
-                    else if ( aa[0] is double[] )
+                    else if ( labelled[0] is double[] )
                     {
-                        y0 = ConvertToDoubleVec(  (double[])aa[0] );
+                        y0 = ConvertToDoubleVec(  (double[])labelled[0] );
                     }
-                    else if ( aa[0] is bool[] )
+                    else if ( labelled[0] is bool[] )
                     {
-                        y0 = ConvertToDoubleVec(  (bool[])aa[0] );
+                        y0 = ConvertToDoubleVec(  (bool[])labelled[0] );
                     }
-                    else if ( aa[0] is int[,] )
+                    else if ( labelled[0] is int[,] )
                     {
-                        pointPairLists = ConvertToPointPairList(Transpose((int[,])aa[0]));
+                        pointPairLists = ConvertToPointPairList(Transpose((int[,])labelled[0]));
                     }
-                    else if ( aa[0] is double[,] )
+                    else if ( labelled[0] is double[,] )
                     {
-                        pointPairLists = ConvertToPointPairList(Transpose((double[,])aa[0]));
+                        pointPairLists = ConvertToPointPairList(Transpose((double[,])labelled[0]));
                     }
-                    else if ( aa[0] is bool[,] )
+                    else if ( labelled[0] is bool[,] )
                     {
-                        pointPairLists = ConvertToPointPairList(Transpose((bool[,])aa[0]));
+                        pointPairLists = ConvertToPointPairList(Transpose((bool[,])labelled[0]));
                     }
                     // The labels are also kept in pointLabelsStrings. Only this labelled form
                     // updates it.
@@ -267,8 +267,8 @@ namespace WELROFEN.ChartNet
                     {
                         // Type names ignore case and surrounding spaces. An unknown name plots
                         // nothing.
-                        string ss = type.Trim().ToLower();
-                        switch ( ss )
+                        string chartType = type.Trim().ToLower();
+                        switch ( chartType )
                         {
                             case "bar":   // only produces vertical bar
                                 BarItem myBar = graphPane.AddBar( legend_vec, Iota( y0.Length ), y0, seriesColors[0] );
@@ -539,8 +539,8 @@ namespace WELROFEN.ChartNet
                         legend_vec = ForceLengthTo( legend_vec, pointPairLists.Count );
                     }
 
-                    string ss = ( type == null ) ? "bar" : type.Trim().ToLower();
-                    switch ( ss )
+                    string chartType = ( type == null ) ? "bar" : type.Trim().ToLower();
+                    switch ( chartType )
                     {
                         case "bar":
                             for ( int ii = 0; ii < pointPairLists.Count; ii++ )
