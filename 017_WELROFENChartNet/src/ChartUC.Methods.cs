@@ -613,7 +613,7 @@ namespace WELROFEN.ChartNet
                     if ((nearestObject != null) && (nearestObject.GetType() == typeof(TextObj)))
                     {
                         dragTextObj = (TextObj)nearestObject;
-                        isDragPoint = true;
+                        isDragText = true;
                         graphPane.ReverseTransform(mousePt, out startX, out startY);
                         return true;
                     }
@@ -811,7 +811,7 @@ bar curve pie scatter
         private bool zedGraphControl1_MouseMoveEvent(ZedGraphControl sender, MouseEventArgs e)
         {
             PointF mousePt = new PointF(e.X, e.Y);
-            if (isDragPoint)
+            if (isDragText)
             {
                 double x; double y;
                 graphPane.ReverseTransform(mousePt, out x, out y);
@@ -825,9 +825,9 @@ bar curve pie scatter
         }
         private bool zedGraphControl1_MouseUpEvent(ZedGraphControl sender, MouseEventArgs e)
         {
-            if (isDragPoint)
+            if (isDragText)
             {
-                isDragPoint = false;
+                isDragText = false;
             }
             if (!isEditPending)
             {

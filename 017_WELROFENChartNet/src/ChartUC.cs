@@ -60,7 +60,7 @@ namespace WELROFEN.ChartNet
 		
 		private double startY = 0;
 		
-		private bool isDragPoint = false;
+		private bool isDragText = false;
 		
 		private ZedGraph.TextObj dragTextObj;
 		
