@@ -26,8 +26,8 @@ namespace WELROFEN.zObjects {
 
 		/// <summary>
 		/// Builds the member list the host reads to learn what it can call. The six slots are
-		/// returned in a fixed order (properties, methods, events, nullable flags, read-only flags,
-		/// object flags), and the host reads them by position, so the order must not change.
+		/// returned in a fixed order (properties, methods, events, property flags, method flags,
+		/// event flags), and the host reads them by position, so the order must not change.
 		/// </summary>
 		public object MainProps
 		{ get {
@@ -48,12 +48,12 @@ namespace WELROFEN.zObjects {
 			// Events are de-duplicated and sorted. With an empty source this still yields one
 			// blank event name.
 			string[] events = Enumerable.ToArray(Enumerable.OrderBy(Enumerable.Distinct(mainProps2.Split(',')),x=>x));
-			bool[] nullProps = new bool[]{};
+			bool[] PropFlags = new bool[]{};
 			// One flag per entry, matched by position. Reordering any name list without reordering
 			// these flags shifts every flag after the change.
-			bool[] readOnly = new bool[]{true,false,true,true,false,false,false,false,false,false,false,false,false,true,false,false,true,true,true,true,true,true,true,true,true,true,true,true,true,true,true,true,true,true,true,true,false,true,true,true,true,true,true,true};
-			bool[] objProps = new bool[]{};
-			return new object[]{mainProps,mainMeths,events,nullProps,readOnly,objProps};
+			bool[] MethodFlags = new bool[]{true,false,true,true,false,false,false,false,false,false,false,false,false,true,false,false,true,true,true,true,true,true,true,true,true,true,true,true,true,true,true,true,true,true,true,true,false,true,true,true,true,true,true,true};
+			bool[] EventFlags = new bool[]{};
+			return new object[]{mainProps,mainMeths,events,PropFlags,MethodFlags,EventFlags};
 		}
 		}
 
@@ -330,12 +330,12 @@ documentation:  an nested vector of strings containing the element documentation
 			string[] mainMeths = Enumerable.ToArray(Enumerable.Concat<string>(mainMeths1.Split(','),Enumerable.Select<string,string>(CustomMethods(),x=>x)));
 			string[] events = Enumerable.ToArray(Enumerable.OrderBy(Enumerable.Distinct(mainProps2.Split(',')),x=>x));
 			// One flag per built-in property, in the same order as mainProps1.
-			bool[] nullProps = new bool[]{true,true,true,true,true,true,true,true,true,true,true};
+			bool[] PropFlags = new bool[]{true,true,true,true,true,true,true,true,true,true,true};
 			// One flag per method name, in the same order as mainMeths1 followed by the custom
 			// methods.
-			bool[] readOnly = new bool[]{true,false,true,false,true,true,false,false,false,false,false,false,false,false,false,false,false,true,true,true,true,true,true,false,false,false,false,true,false};
-			bool[] objProps = new bool[]{};
-			return new object[]{mainProps,mainMeths,events,nullProps,readOnly,objProps};
+			bool[] MethodFlags = new bool[]{true,false,true,false,true,true,false,false,false,false,false,false,false,false,false,false,false,true,true,true,true,true,true,false,false,false,false,true,false};
+			bool[] EventFlags = new bool[]{};
+			return new object[]{mainProps,mainMeths,events,PropFlags,MethodFlags,EventFlags};
 		}
 		}
 

@@ -215,12 +215,12 @@ namespace WELROFEN.zObjects {
 				string[] mergedEvents = Events.Split(',').Distinct().OrderBy(x => x).ToArray();
 				// One flag per entry in Props, in the same order; adding a property means
 				// extending this array too.
-				bool[] MapType = new bool[] { true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true };
+				bool[] PropFlags = new bool[] { true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true };
 				// These flags are read by position against the merged method list, so the order of
 				// Methods and CustomMethods must stay aligned with this array.
-				bool[] readOnly = new bool[] { true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, false, true, false, true, true, true, false, false, false, false, false, false, false, false, true, false, false, false, false, false, true, true, true, true, true, true, true, true, true, true, true, true, false, false, false, false };
-				bool[] constant = new bool[] { };
-				return new object[] { mergedProp, mergedMethods, mergedEvents, MapType, readOnly, constant };
+				bool[] MethodFlags = new bool[] { true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, true, false, true, false, true, true, true, false, false, false, false, false, false, false, false, true, false, false, false, false, false, true, true, true, true, true, true, true, true, true, true, true, true, false, false, false, false };
+				bool[] EventFlags = new bool[] { };
+				return new object[] { mergedProp, mergedMethods, mergedEvents, PropFlags, MethodFlags, EventFlags };
 			}
 		}
 		#endregion Public Properties
@@ -479,11 +479,11 @@ namespace WELROFEN.zObjects {
 				string[] mergedMethods = Methods.Split(',').Concat(CustomMethods().Select(x => x)).ToArray();
 				string[] mergedEvents = Events.Split(',').Distinct().OrderBy(x => x).ToArray();
 				// Flags map by position to Comparer, Count, Item, Keys, Values in Props.
-				bool[] MapType = new bool[] { false, true, true, false, false };
+				bool[] PropFlags = new bool[] { false, true, true, false, false };
 				// Flags map by position to the nine standard names in Methods.
-				bool[] readOnly = new bool[] { true, true, true, true, false, false, true, true, false };
-				bool[] constant = new bool[] { };
-				return new object[] { mergedProp, mergedMethods, mergedEvents, MapType, readOnly, constant };
+				bool[] MethodFlags = new bool[] { true, true, true, true, false, false, true, true, false };
+				bool[] EventFlags = new bool[] { };
+				return new object[] { mergedProp, mergedMethods, mergedEvents, PropFlags, MethodFlags, EventFlags };
 			}
 		}
 		#endregion Public Properties

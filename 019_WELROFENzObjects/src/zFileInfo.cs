@@ -221,13 +221,13 @@ namespace WELROFEN.zObjects
                 // One entry per name in FixedProps (14 names, 14 entries). Adding or reordering a
                 // name there needs the same change here. Names appended from CustomProps get no
                 // entry.
-                bool[] isSettableProp = new bool[] {true, true, true, true, true, true, true, true, true, true, true, true, true, true};
+                bool[] PropFlags = new bool[] {true, true, true, true, true, true, true, true, true, true, true, true, true, true};
                 // One entry per name in FixedMethods (21 names, 21 entries). True falls exactly on
                 // CopyTo, CopyTo_2, Decrypt, Delete, Encrypt, MoveTo, Replace and Replace_2, the
                 // methods wrapped below.
-                bool[] flags = new bool[]{false, true, true, false, false, true, true, true, false, false, false, true, false, false, false, false, false, false, true, true, false};
-                bool[] hasParams = new bool[0];
-        return new dynamic[] { priPropList, pubMethList, privMethList, isSettableProp, flags, hasParams  };
+                bool[] MethodFlags = new bool[]{false, true, true, false, false, true, true, true, false, false, false, true, false, false, false, false, false, false, true, true, false};
+                bool[] EventFlags = new bool[0];
+        return new dynamic[] { priPropList, pubMethList, privMethList, PropFlags, MethodFlags, EventFlags  };
             }
         }
 

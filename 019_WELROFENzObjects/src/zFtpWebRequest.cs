@@ -291,12 +291,12 @@ namespace WELROFEN.zObjects
 
                 // One entry per name in FixedProps (24 names, 24 entries). Adding or reordering a
                 // name there needs the same change here.
-                bool[] isSettableProp = new bool[] {true, false, false, true, true, true, true, true, false, true, false, true, true, true, true, false, true, true, true, false, true, true, true, true};
+                bool[] PropFlags = new bool[] {true, false, false, true, true, true, true, true, false, true, false, true, true, true, true, false, true, true, true, false, true, true, true, true};
                 // One entry per name in FixedMethods (9 names, 9 entries). Only Abort, the one
                 // method wrapped below, is true. Names appended from CustomMethods have no flag.
-                bool[] flags = new bool[]{true, false, false, false, false, false, false, false, false};
-                bool[] hasParams = new bool[0];
-        return new dynamic[] { priPropList, pubMethList, privMethList, isSettableProp, flags, hasParams  };
+                bool[] MethodFlags = new bool[]{true, false, false, false, false, false, false, false, false};
+                bool[] EventFlags = new bool[0];
+        return new dynamic[] { priPropList, pubMethList, privMethList, PropFlags, MethodFlags, EventFlags  };
             }
         }
 

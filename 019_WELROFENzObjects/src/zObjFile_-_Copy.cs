@@ -134,13 +134,13 @@ namespace WELROFEN.zObjects
                 // Only events are de-duplicated and sorted by name.
                 string[] MP3 = (from x in (v10.Split(',')).Distinct() orderby x select x).ToArray();
 
-                bool[] ReadOnly = new bool[] { };
+                bool[] PropFlags = new bool[] { };
                 // One flag per name in v9, by position: 56 in all. zDoc, appended from
                 // CustomMethods, has no flag, as in the other classes.
-                bool[] Hidden = new bool[] { false, false, true, false, false, true, true, false, false, false, false, false, true, true, true, true, false, false, true, true, true, true, true, true, true, true, false, false, false, false, false, false, true, true, false, true, false, false, false, true, true, false, true, true, true, true, true, true, true, true, true, false, false, false, true, false };
-                bool[] Description = new bool[] { };
+                bool[] MethodFlags = new bool[] { false, false, true, false, false, true, true, false, false, false, false, false, true, true, true, true, false, false, true, true, true, true, true, true, true, true, false, false, false, false, false, false, true, true, false, true, false, false, false, true, true, false, true, true, true, true, true, true, true, true, true, false, false, false, true, false };
+                bool[] EventFlags = new bool[] { };
 
-                return new object[] { MP1, MP2, MP3, ReadOnly, Hidden, Description };
+                return new object[] { MP1, MP2, MP3, PropFlags, MethodFlags, EventFlags };
             }
         }
 

@@ -112,7 +112,7 @@ namespace WELROFEN.zObjects
         public double zWorkingSet64 { get { return Converters.Int64ToDouble(obj.WorkingSet64); } }
         /// <summary>
         /// Self-description returned to the interpreter as a 6-element vector: property names,
-        /// method names, event names, canRead, canWrite and atts. The flag arrays are positional,
+        /// method names, event names, PropFlags, MethodFlags and EventFlags. The flag arrays are positional,
         /// so element i describes the name at index i of its list. Adding or reordering a name
         /// means editing the matching flag array at the same position.
         /// </summary>
@@ -136,19 +136,19 @@ namespace WELROFEN.zObjects
                 string[] eNames = (from option in events.Split(',').Distinct() orderby option select option).ToArray();
                 // One flag per entry of props, 49 in all. The false entries include MainModule,
                 // Modules, SafeHandle, the Standard* streams, SynchronizingObject and Threads.
-                bool[] canRead = { true, true, true, true, true, true, true, true, false, true,
+                bool[] PropFlags = { true, true, true, true, true, true, true, true, false, true,
                                     true, true, true, false, true, true, true, true, true, true,
                                     true, true, true, true, true, true, true, true, true, true,
                                     true, true, true, true, false, true, false, false, false, false,
                                     true, false, false, true, true, true, true, true, true
                                  };
-                bool[] canWrite = { true, true, true, true, true, true, true, false, false, false,
+                bool[] MethodFlags = { true, true, true, true, true, true, true, false, false, false,
                                      false, false, false, false, true, true, true, true, true, true,
                                      false, false, true, true, true, true
                                   };
                 // One flag per event in eNames: ErrorDataReceived, Exited and OutputDataReceived.
-                bool[] atts = { true, true, true };
-                return new object[] { pNames, mNames, eNames, canRead, canWrite, atts };
+                bool[] EventFlags = { true, true, true };
+                return new object[] { pNames, mNames, eNames, PropFlags, MethodFlags, EventFlags };
             }
         }
         /// <summary>

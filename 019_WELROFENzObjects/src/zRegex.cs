@@ -51,12 +51,12 @@ namespace WELROFEN.zObjects
                 string[] pNames = (from option in props.Split(',').Concat(from x in CustomProps() select x) select option).ToArray();
                 string[] mNames = (from option in methods.Split(',').Concat(from x in CustomMethods() select x) select option).ToArray();
                 string[] eNames = (from option in events.Split(',').Distinct() orderby option select option).ToArray();
-                // One canRead flag per property in props: CacheSize, MatchTimeout and Options.
-                bool[] canRead = { true, true, true };
-                bool[] canWrite = { false, false, false, true, true, true, true, true, true };
+                // One flag per property in props: CacheSize, MatchTimeout and Options.
+                bool[] PropFlags = { true, true, true };
+                bool[] MethodFlags = { false, false, false, true, true, true, true, true, true };
                 // This wrapper declares no events, so there are no event attributes.
-                bool[] atts = new bool[] { };
-                return new object[] { pNames, mNames, eNames, canRead, canWrite, atts };
+                bool[] EventFlags = new bool[] { };
+                return new object[] { pNames, mNames, eNames, PropFlags, MethodFlags, EventFlags };
             }
         }
         /// <summary>
