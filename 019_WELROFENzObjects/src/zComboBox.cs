@@ -1484,12 +1484,12 @@ namespace WELROFEN.zObjects
         private void Obj_ControlAdded(object sender, System.Windows.Forms.ControlEventArgs e)
         {
             if (ControlAdded != null)
-                ControlAdded((String)e.Control.ToString());
+                ControlAdded(e.Control.ToString());
         }
         private void Obj_ControlRemoved(object sender, System.Windows.Forms.ControlEventArgs e)
         {
             if (ControlRemoved != null)
-                ControlRemoved((String)e.Control.ToString());
+                ControlRemoved(e.Control.ToString());
         }
         private void Obj_CursorChanged(object sender, System.EventArgs e)
         {
@@ -1528,7 +1528,7 @@ namespace WELROFEN.zObjects
         private void Obj_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
         {
             if (DragDrop != null)
-                DragDrop((String)e.Data.ToString(), (int)e.KeyState, (int)e.X, (int)e.Y, (int)e.AllowedEffect, (int)e.Effect);
+                DragDrop(e.Data.ToString(), e.KeyState, e.X, e.Y, (int)e.AllowedEffect, (int)e.Effect);
         }
         /// <summary>
         /// Effect is passed by value and e.Effect is not set here, so the host's answer does not
@@ -1537,7 +1537,7 @@ namespace WELROFEN.zObjects
         private void Obj_DragEnter(object sender, System.Windows.Forms.DragEventArgs e)
         {
             if (DragEnter != null)
-                DragEnter((String)e.Data.ToString(), (int)e.KeyState, (int)e.X, (int)e.Y, (int)e.AllowedEffect, (int)e.Effect);
+                DragEnter(e.Data.ToString(), e.KeyState, e.X, e.Y, (int)e.AllowedEffect, (int)e.Effect);
         }
         private void Obj_DragLeave(object sender, System.EventArgs e)
         {
@@ -1547,7 +1547,7 @@ namespace WELROFEN.zObjects
         private void Obj_DragOver(object sender, System.Windows.Forms.DragEventArgs e)
         {
             if (DragOver != null)
-                DragOver((String)e.Data.ToString(), (int)e.KeyState, (int)e.X, (int)e.Y, (int)e.AllowedEffect, (int)e.Effect);
+                DragOver(e.Data.ToString(), e.KeyState, e.X, e.Y, (int)e.AllowedEffect, (int)e.Effect);
         }
         /// <summary>
         /// ComboBox raises DrawItem only when DrawMode is an owner-draw value. The host gets
@@ -1558,7 +1558,7 @@ namespace WELROFEN.zObjects
         private void Obj_DrawItem(object sender, System.Windows.Forms.DrawItemEventArgs e)
         {
             if (DrawItem != null)
-                DrawItem(Converters.ColorToObject(e.BackColor), Converters.RectangleToIntArray(e.Bounds), Converters.FontToObject(e.Font), Converters.ColorToObject(e.ForeColor), (String)e.Graphics.ToString(), (int)e.Index, (int)e.State);
+                DrawItem(Converters.ColorToObject(e.BackColor), Converters.RectangleToIntArray(e.Bounds), Converters.FontToObject(e.Font), Converters.ColorToObject(e.ForeColor), e.Graphics.ToString(), e.Index, (int)e.State);
         }
         private void Obj_DropDown(object sender, System.EventArgs e)
         {
@@ -1602,7 +1602,7 @@ namespace WELROFEN.zObjects
         private void Obj_Format(object sender, System.Windows.Forms.ListControlConvertEventArgs e)
         {
             if (Format != null)
-                Format(e.ListItem,e.Value,(String)e.DesiredType.ToString());
+                Format(e.ListItem,e.Value,e.DesiredType.ToString());
         }
         private void Obj_FormatInfoChanged(object sender, System.EventArgs e)
         {
@@ -1721,7 +1721,7 @@ namespace WELROFEN.zObjects
         private void Obj_MeasureItem(object sender, System.Windows.Forms.MeasureItemEventArgs e)
         {
             if (MeasureItem != null)
-                MeasureItem((String)e.Graphics.ToString(), (int)e.Index, (int)e.ItemHeight, (int)e.ItemWidth);
+                MeasureItem(e.Graphics.ToString(), e.Index, e.ItemHeight, e.ItemWidth);
         }
         private void Obj_MouseCaptureChanged(object sender, System.EventArgs e)
         {
@@ -1735,17 +1735,17 @@ namespace WELROFEN.zObjects
         private void Obj_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (MouseClick != null)
-                MouseClick((int)e.Button, (int)e.Clicks, (int)e.X, (int)e.Y, (int)e.Delta, Converters.PointToIntArray(e.Location));
+                MouseClick((int)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
         }
         private void Obj_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (MouseDoubleClick != null)
-                MouseDoubleClick((int)e.Button, (int)e.Clicks, (int)e.X, (int)e.Y, (int)e.Delta, Converters.PointToIntArray(e.Location));
+                MouseDoubleClick((int)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
         }
         private void Obj_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (MouseDown != null)
-                MouseDown((int)e.Button, (int)e.Clicks, (int)e.X, (int)e.Y, (int)e.Delta, Converters.PointToIntArray(e.Location));
+                MouseDown((int)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
         }
         private void Obj_MouseEnter(object sender, System.EventArgs e)
         {
@@ -1765,12 +1765,12 @@ namespace WELROFEN.zObjects
         private void Obj_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (MouseMove != null)
-                MouseMove((int)e.Button, (int)e.Clicks, (int)e.X, (int)e.Y, (int)e.Delta, Converters.PointToIntArray(e.Location));
+                MouseMove((int)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
         }
         private void Obj_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (MouseUp != null)
-                MouseUp((int)e.Button, (int)e.Clicks, (int)e.X, (int)e.Y, (int)e.Delta, Converters.PointToIntArray(e.Location));
+                MouseUp((int)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
         }
         /// <summary>
         /// Delta is positive when the wheel turns away from the user. It usually moves in steps of
@@ -1779,7 +1779,7 @@ namespace WELROFEN.zObjects
         private void Obj_MouseWheel(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (MouseWheel != null)
-                MouseWheel((int)e.Button, (int)e.Clicks, (int)e.X, (int)e.Y, (int)e.Delta, Converters.PointToIntArray(e.Location));
+                MouseWheel((int)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
         }
         private void Obj_Move(object sender, System.EventArgs e)
         {
@@ -1798,7 +1798,7 @@ namespace WELROFEN.zObjects
         private void Obj_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
             if (Paint != null)
-                Paint(Converters.RectangleToIntArray(e.ClipRectangle), (String)e.Graphics.ToString());
+                Paint(Converters.RectangleToIntArray(e.ClipRectangle), e.Graphics.ToString());
         }
         private void Obj_ParentChanged(object sender, System.EventArgs e)
         {
@@ -1822,7 +1822,7 @@ namespace WELROFEN.zObjects
             // Action goes out by value and is not written back to e.Action, so the host cannot
             // stop or continue the drag from here.
             if (QueryContinueDrag != null)
-                QueryContinueDrag((int)e.KeyState, (Boolean)e.EscapePressed, (int)e.Action);
+                QueryContinueDrag(e.KeyState, e.EscapePressed, (int)e.Action);
         }
         private void Obj_RegionChanged(object sender, System.EventArgs e)
         {

@@ -1767,17 +1767,17 @@ string[] props = (from x in c.Split(',').Concat(CustomProps().Select(x => x)) se
 
         private void Obj_MouseClick(object sender, MouseEventArgs e)
         {
-            if (MouseClick != null) MouseClick((int)e.Button, (int)e.Clicks, (int)e.X, (int)e.Y, (int)e.Delta, Converters.PointToIntArray(e.Location));
+            if (MouseClick != null) MouseClick((int)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
         }
 
         private void Obj_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (MouseDoubleClick != null) MouseDoubleClick((int)e.Button, (int)e.Clicks, (int)e.X, (int)e.Y, (int)e.Delta, Converters.PointToIntArray(e.Location));
+            if (MouseDoubleClick != null) MouseDoubleClick((int)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
         }
 
         private void Obj_MouseDown(object sender, MouseEventArgs e)
         {
-            if (MouseDown != null) MouseDown((int)e.Button, (int)e.Clicks, (int)e.X, (int)e.Y, (int)e.Delta, Converters.PointToIntArray(e.Location));
+            if (MouseDown != null) MouseDown((int)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
         }
 
         private void Obj_MouseEnter(object sender, System.EventArgs e)
@@ -1797,17 +1797,17 @@ string[] props = (from x in c.Split(',').Concat(CustomProps().Select(x => x)) se
 
         private void Obj_MouseMove(object sender, MouseEventArgs e)
         {
-            if (MouseMove != null) MouseMove((int)e.Button, (int)e.Clicks, (int)e.X, (int)e.Y, (int)e.Delta, Converters.PointToIntArray(e.Location));
+            if (MouseMove != null) MouseMove((int)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
         }
 
         private void Obj_MouseUp(object sender, MouseEventArgs e)
         {
-            if (MouseUp != null) MouseUp((int)e.Button, (int)e.Clicks, (int)e.X, (int)e.Y, (int)e.Delta, Converters.PointToIntArray(e.Location));
+            if (MouseUp != null) MouseUp((int)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
         }
 
         private void Obj_MouseWheel(object sender, MouseEventArgs e)
         {
-            if (MouseWheel != null) MouseWheel((int)e.Button, (int)e.Clicks, (int)e.X, (int)e.Y, (int)e.Delta, Converters.PointToIntArray(e.Location));
+            if (MouseWheel != null) MouseWheel((int)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
         }
 
         private void Obj_Move(object sender, System.EventArgs e)

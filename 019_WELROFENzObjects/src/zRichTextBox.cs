@@ -1929,12 +1929,12 @@ namespace WELROFEN.zObjects
       // Enum and flag values are cast to int. Coordinates stay in the units DragEventArgs
       // provides.
       if (DragDrop != null)
-        this.DragDrop(e.Data.ToString(), (Int32)e.KeyState, (Int32)e.X, (Int32)e.Y, (Int32)e.AllowedEffect, (Int32)e.Effect);
+        this.DragDrop(e.Data.ToString(), e.KeyState, e.X, e.Y, (Int32)e.AllowedEffect, (Int32)e.Effect);
     }
     private void Obj_DragEnter(Object sender, DragEventArgs e)
     {
       if (DragEnter != null)
-        this.DragEnter(e.Data.ToString(), (Int32)e.KeyState, (Int32)e.X, (Int32)e.Y, (Int32)e.AllowedEffect, (Int32)e.Effect);
+        this.DragEnter(e.Data.ToString(), e.KeyState, e.X, e.Y, (Int32)e.AllowedEffect, (Int32)e.Effect);
     }
     private void Obj_DragLeave(Object sender, EventArgs e)
     {
@@ -1944,7 +1944,7 @@ namespace WELROFEN.zObjects
     private void Obj_DragOver(Object sender, DragEventArgs e)
     {
       if (DragOver != null)
-        this.DragOver(e.Data.ToString(), (Int32)e.KeyState, (Int32)e.X, (Int32)e.Y, (Int32)e.AllowedEffect, (Int32)e.Effect);
+        this.DragOver(e.Data.ToString(), e.KeyState, e.X, e.Y, (Int32)e.AllowedEffect, (Int32)e.Effect);
     }
     private void Obj_EnabledChanged(Object sender, EventArgs e)
     {
@@ -2079,17 +2079,17 @@ namespace WELROFEN.zObjects
     private void Obj_MouseClick(Object sender, MouseEventArgs e)
     {
       if (MouseClick != null)
-        this.MouseClick((Int32)e.Button, (Int32)e.Clicks, (Int32)e.X, (Int32)e.Y, (Int32)e.Delta, Converters.PointToIntArray(e.Location));
+        this.MouseClick((Int32)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
     }
     private void Obj_MouseDoubleClick(Object sender, MouseEventArgs e)
     {
       if (MouseDoubleClick != null)
-        this.MouseDoubleClick((Int32)e.Button, (Int32)e.Clicks, (Int32)e.X, (Int32)e.Y, (Int32)e.Delta, Converters.PointToIntArray(e.Location));
+        this.MouseDoubleClick((Int32)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
     }
     private void Obj_MouseDown(Object sender, MouseEventArgs e)
     {
       if (MouseDown != null)
-        this.MouseDown((Int32)e.Button, (Int32)e.Clicks, (Int32)e.X, (Int32)e.Y, (Int32)e.Delta, Converters.PointToIntArray(e.Location));
+        this.MouseDown((Int32)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
     }
     private void Obj_MouseEnter(Object sender, EventArgs e)
     {
@@ -2109,17 +2109,17 @@ namespace WELROFEN.zObjects
     private void Obj_MouseMove(Object sender, MouseEventArgs e)
     {
       if (MouseMove != null)
-        this.MouseMove((Int32)e.Button, (Int32)e.Clicks, (Int32)e.X, (Int32)e.Y, (Int32)e.Delta, Converters.PointToIntArray(e.Location));
+        this.MouseMove((Int32)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
     }
     private void Obj_MouseUp(Object sender, MouseEventArgs e)
     {
       if (MouseUp != null)
-        this.MouseUp((Int32)e.Button, (Int32)e.Clicks, (Int32)e.X, (Int32)e.Y, (Int32)e.Delta, Converters.PointToIntArray(e.Location));
+        this.MouseUp((Int32)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
     }
     private void Obj_MouseWheel(Object sender, MouseEventArgs e)
     {
       if (MouseWheel != null)
-        this.MouseWheel((Int32)e.Button, (Int32)e.Clicks, (Int32)e.X, (Int32)e.Y, (Int32)e.Delta, Converters.PointToIntArray(e.Location));
+        this.MouseWheel((Int32)e.Button, e.Clicks, e.X, e.Y, e.Delta, Converters.PointToIntArray(e.Location));
     }
     private void Obj_Move(Object sender, EventArgs e)
     {
@@ -2149,7 +2149,7 @@ namespace WELROFEN.zObjects
     private void Obj_QueryContinueDrag(Object sender, QueryContinueDragEventArgs e)
     {
       if (QueryContinueDrag != null)
-        this.QueryContinueDrag((Int32)e.KeyState, e.EscapePressed, (Int32)e.Action);
+        this.QueryContinueDrag(e.KeyState, e.EscapePressed, (Int32)e.Action);
     }
     private void Obj_ReadOnlyChanged(Object sender, EventArgs e)
     {

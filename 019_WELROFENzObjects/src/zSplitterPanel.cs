@@ -1032,7 +1032,7 @@ namespace WELROFEN.zObjects
 
         public string zToString()
         {
-          return (string)obj.ToString();
+          return obj.ToString();
         }
 
         public void zUpdate()
