@@ -240,16 +240,16 @@ namespace WELROFEN.zObjects
 		protected override void WndProc(ref Message m)
 		{			
 			// Focus arriving at this window always raises Enter, even if focus was already inside.
-			if(m.Msg == 7)//WM_SETFOCUS
+			if(m.Msg == NativeConstants.WM_SETFOCUS)
 				OnEnter(EventArgs.Empty);
-			else if(m.Msg == 528 && (m.WParam.ToInt32() == 513 || m.WParam.ToInt32() == 516))//WM_PARENTNOTIFY WM_LBUTTONDOWN WM_RBUTTONDOWN
+			else if(m.Msg == NativeConstants.WM_PARENTNOTIFY && (m.WParam.ToInt32() == NativeConstants.WM_LBUTTONDOWN || m.WParam.ToInt32() == NativeConstants.WM_RBUTTONDOWN))
 			{
 				// A mouse-down reported from a child window raises Enter only when focus is not
 				// already inside. Clicking within a focused control therefore does not raise Enter
 				// a second time.
 				if(!ContainsFocus)
 					OnEnter(EventArgs.Empty);
-			} else if (m.Msg == 2 && !IsDisposed && !Disposing)//WM_DESTROY
+			} else if (m.Msg == NativeConstants.WM_DESTROY && !IsDisposed && !Disposing)
 				base.Dispose();
 			// Runs after the checks in every case, so Enter is raised before the default
 			// processing of the same message.

@@ -90,7 +90,7 @@ namespace WELROFEN.zObjects
         {
             switch (m.Msg)
             {
-                case 7:     //  WM_SETFOCUS              
+                case NativeConstants.WM_SETFOCUS:
                     // OnEnter raises the Control.Enter event of the UserControl. The Enter event
                     // declared in this class hides that one and is raised only by Obj_Enter from
                     // the inner list. The same split applies to OnLeave, OnValidating and
@@ -100,10 +100,10 @@ namespace WELROFEN.zObjects
                 // A mouse click on a child window reaches this control only as WM_PARENTNOTIFY,
                 // not as WM_SETFOCUS. Enter is raised here for a click that moves focus in from
                 // outside.
-                case 528:   //  WM_PARENTNOTIFY
+                case NativeConstants.WM_PARENTNOTIFY:
                     // Only left and right button-down notifications count; other button messages
                     // pass straight to base.WndProc.
-                    if (m.WParam.ToInt32() == 0x201 || m.WParam.ToInt32() == 0x0204) //  WM_LBUTTONDOWN || WM_RBUTTONDOWN
+                    if (m.WParam.ToInt32() == NativeConstants.WM_LBUTTONDOWN || m.WParam.ToInt32() == NativeConstants.WM_RBUTTONDOWN)
                     {
                         // Skipped when focus is already inside, so clicking between children does
                         // not raise Enter again.
@@ -111,7 +111,7 @@ namespace WELROFEN.zObjects
                             OnEnter(EventArgs.Empty);
                     }
                     break;
-                case 2:     //  WM_DESTROY
+                case NativeConstants.WM_DESTROY:
                     // The host destroying the window disposes this control. The
                     // IsDisposed/Disposing guard keeps a Dispose that is already running, and
                     // itself destroys the handle, from entering Dispose again.

@@ -139,14 +139,14 @@ namespace WELROFEN.zObjects
         [System.Security.Permissions.SecurityPermissionAttribute(System.Security.Permissions.SecurityAction.LinkDemand, Flags = System.Security.Permissions.SecurityPermissionFlag.UnmanagedCode)]
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == 0x7)
+            if (m.Msg == NativeConstants.WM_SETFOCUS)
             { // WM_SETFOCUS received
                 // OnEnter raises the Enter event inherited from Control. The COM-facing Enter
                 // declared in this class hides that event, and only obj's Enter raises it, through
                 // Obj_Enter.
                 OnEnter(EventArgs.Empty);
             }
-            else if ((m.Msg == 0x210) && (m.WParam.ToInt32() == 0x201 || m.WParam.ToInt32() == 0x204))
+            else if ((m.Msg == NativeConstants.WM_PARENTNOTIFY) && (m.WParam.ToInt32() == NativeConstants.WM_LBUTTONDOWN || m.WParam.ToInt32() == NativeConstants.WM_RBUTTONDOWN))
             { // WM_PARENTNOTIFY+WM_LBUTTONDOWN||WM_RBUTTONDOWN received
                 // A click on a child gives focus to the child's own window, so the setfocus branch
                 // above does not run for it. The ContainsFocus test keeps a click made while focus
@@ -154,7 +154,7 @@ namespace WELROFEN.zObjects
                 if (!ContainsFocus)
                     OnEnter(EventArgs.Empty);
             }
-            else if (m.Msg == 0x2 && !IsDisposed && !Disposing)
+            else if (m.Msg == NativeConstants.WM_DESTROY && !IsDisposed && !Disposing)
             { // WM_DESTROY received
                 // Dispose destroys the handle, which sends this same message again; the IsDisposed
                 // and Disposing checks stop that second pass from calling Dispose once more. When

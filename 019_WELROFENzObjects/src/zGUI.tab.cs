@@ -73,26 +73,21 @@ namespace WELROFEN.zObjects {
 
         [System.Security.Permissions.SecurityPermissionAttribute(System.Security.Permissions.SecurityAction.LinkDemand, Flags = System.Security.Permissions.SecurityPermissionFlag.UnmanagedCode)]
         protected override void WndProc(ref Message m) {
-            // The numeric values are the standard Win32 message identifiers named in the comments
-            // beside them.
             switch(m.Msg) {
                 // Raises Enter when the wrapper window itself receives focus.
-                case 0x0007:
-                    // WM_SETFOCUS
+                case NativeConstants.WM_SETFOCUS:
                     OnEnter(EventArgs.Empty);
                     break;
                 // A child button press reaches the wrapper as WM_PARENTNOTIFY. Only left and right
                 // button-down notifications count, and Enter is raised only if focus is not
                 // already inside, so repeated clicks within the control do not raise Enter again.
-                case 0x0210:
-                    // WM_PARENTNOTIFY
-                    if(m.WParam.ToInt32() == 0x0201 || m.WParam.ToInt32() == 0x0204) // wm_lbuttondown  || wm_rbuttondown
+                case NativeConstants.WM_PARENTNOTIFY:
+                    if(m.WParam.ToInt32() == NativeConstants.WM_LBUTTONDOWN || m.WParam.ToInt32() == NativeConstants.WM_RBUTTONDOWN)
 									{
                         if(!ContainsFocus) OnEnter(EventArgs.Empty);
                     }
                     break;
-                case 2:
-                    // WM_DESTROY
+                case NativeConstants.WM_DESTROY:
                     if(!IsDisposed && !Disposing) Dispose();
                     break;
             }

@@ -43,12 +43,12 @@ namespace WELROFEN.zObjects
             // WM_SETFOCUS raises Enter. WM_PARENTNOTIFY for a child's left or right button-down
             // raises Enter only when focus is outside. WM_DESTROY disposes this control unless
             // disposal has already happened. base.WndProc always runs afterwards.
-            if (m.Msg == 0x0007) OnEnter(EventArgs.Empty);
-            else if (m.Msg == 0x0210 && (m.WParam.ToInt32() == 0x201 || m.WParam.ToInt32() == 0x204))
+            if (m.Msg == NativeConstants.WM_SETFOCUS) OnEnter(EventArgs.Empty);
+            else if (m.Msg == NativeConstants.WM_PARENTNOTIFY && (m.WParam.ToInt32() == NativeConstants.WM_LBUTTONDOWN || m.WParam.ToInt32() == NativeConstants.WM_RBUTTONDOWN))
             {
                 if (!ContainsFocus) OnEnter(EventArgs.Empty);
             }
-            else if (m.Msg == 0x0002 && !IsDisposed && !Disposing) Dispose();
+            else if (m.Msg == NativeConstants.WM_DESTROY && !IsDisposed && !Disposing) Dispose();
             base.WndProc(ref m);
         }
 

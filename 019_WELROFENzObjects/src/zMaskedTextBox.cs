@@ -250,7 +250,7 @@ namespace WELROFEN.zObjects
 		{
 			switch (m.Msg)
 			{
-				case 0x7:       // A WM_SETFOCUS event
+				case NativeConstants.WM_SETFOCUS:
 					{
 						// OnEnter raises the inherited Enter event, not the Enter delegate
 						// declared in this class that forwards obj.Enter.
@@ -258,18 +258,18 @@ namespace WELROFEN.zObjects
 						break;
 					}
 
-				case 0x210:     // A WM_PARENTNOTIFY event
+				case NativeConstants.WM_PARENTNOTIFY:
 					{
-						// wParam 0x201 is WM_LBUTTONDOWN and 0x204 is WM_RBUTTONDOWN in a child
-						// window, and the whole value is compared, not just its low word. The
+						// wParam is WM_LBUTTONDOWN or WM_RBUTTONDOWN in a child window, and the
+						// whole value is compared, not just its low word. The
 						// ContainsFocus test raises Enter only when focus is not already inside,
 						// so clicks inside an active box do not repeat it.
-						if ((m.WParam.ToInt32() == 0x201 || m.WParam.ToInt32() == 0x204) && !ContainsFocus)
+						if ((m.WParam.ToInt32() == NativeConstants.WM_LBUTTONDOWN || m.WParam.ToInt32() == NativeConstants.WM_RBUTTONDOWN) && !ContainsFocus)
 							OnEnter(EventArgs.Empty);
 						break;
 					}
 
-				case 0x2:		// A WM_DESTROY event
+				case NativeConstants.WM_DESTROY:
 					{
 						// Dispose destroys the handle, which can bring WM_DESTROY back while
 						// disposal is under way. The two checks keep that message from starting a

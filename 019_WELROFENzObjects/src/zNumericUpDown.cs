@@ -869,22 +869,22 @@ documentation:  an nested vector of strings containing the element documentation
         [System.Security.Permissions.SecurityPermissionAttribute(System.Security.Permissions.SecurityAction.LinkDemand, Flags = System.Security.Permissions.SecurityPermissionFlag.UnmanagedCode)]
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == 0x0007)  // WM_SETFOCUS
+            if (m.Msg == NativeConstants.WM_SETFOCUS)
             {
                 // Enter is raised whenever this window itself receives focus, before the base
                 // procedure handles the message.
                 OnEnter(EventArgs.Empty);
             }
-            else if (m.Msg == 0x0210) // WM_PARENTNOTIFY
+            else if (m.Msg == NativeConstants.WM_PARENTNOTIFY)
             {
-                if ((m.WParam.ToInt32() == 0x0201 /*WM_LBUTTONDOWN*/) || (m.WParam.ToInt32() == 0x0204 /*WM_RBUTTONDOWN*/))
+                if ((m.WParam.ToInt32() == NativeConstants.WM_LBUTTONDOWN) || (m.WParam.ToInt32() == NativeConstants.WM_RBUTTONDOWN))
                 {
                     // When focus is already inside the control, Enter is skipped, so a click
                     // moving from one part of the control to another does not raise it again.
                     if (!ContainsFocus) OnEnter(EventArgs.Empty);
                 }
             }
-            else if (m.Msg == 0x0002) // WM_DESTROY
+            else if (m.Msg == NativeConstants.WM_DESTROY)
             {
                 // WM_DESTROY comes again while Dispose tears down the window, so the IsDisposed
                 // and Disposing checks keep Dispose from re-entering itself. When the host

@@ -236,14 +236,14 @@ namespace WELROFEN.zObjects
         protected override void WndProc(ref System.Windows.Forms.Message m)
         {
             // intercept SETFOCUS
-            if (m.Msg == 0x0007)
+            if (m.Msg == NativeConstants.WM_SETFOCUS)
             {
                 // Enter is raised for every WM_SETFOCUS this window receives, with no check of
                 // where focus came from.
                 OnEnter(System.EventArgs.Empty);
             }
             // intercept mouse clicks
-            else if (m.Msg == 0x0210 /* WM_PARENTNOTIFY */ && (m.WParam.ToInt32() == 0x0201 /* WM_LBUTTONDOWN */ || m.WParam.ToInt32() == 0x0204 /* WM_RBUTTONDOWN */))
+            else if (m.Msg == NativeConstants.WM_PARENTNOTIFY && (m.WParam.ToInt32() == NativeConstants.WM_LBUTTONDOWN || m.WParam.ToInt32() == NativeConstants.WM_RBUTTONDOWN))
             {
                 // A mouse press in a child raises Enter only when focus is not already inside this
                 // control. Clicks among the children of a focused panel therefore do not raise it
@@ -252,7 +252,7 @@ namespace WELROFEN.zObjects
                     OnEnter(System.EventArgs.Empty);
             }
             // intercept just before window handle is destroyed
-            else if (m.Msg == 0x0002 /* WM_DESTROY */ && !IsDisposed && !Disposing)
+            else if (m.Msg == NativeConstants.WM_DESTROY && !IsDisposed && !Disposing)
                 base.Dispose();
             // Every message reaches the base handler afterwards, including the ones handled above.
             // For WM_DESTROY, the branch above first disposes this control. The IsDisposed and

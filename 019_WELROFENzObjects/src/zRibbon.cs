@@ -200,21 +200,21 @@ namespace WELROFEN.zObjects
         {
             // Enter is raised from the window message when focus arrives on the control's own
             // window.
-            if (m.Msg == 7) // WM_SETFOCUS
+            if (m.Msg == NativeConstants.WM_SETFOCUS)
             {
                 OnEnter(EventArgs.Empty);
             }
-            else if (m.Msg == 0x210) //WM_PARENTNOTIFY
+            else if (m.Msg == NativeConstants.WM_PARENTNOTIFY)
             {
                 // A mouse-button press on a child window raises Enter only while focus is outside
                 // this control, so clicks inside an already focused ribbon do not raise Enter
                 // again.
-                if ((m.WParam.ToInt32() == 0x0201 || m.WParam.ToInt32() == 0x0204) && !ContainsFocus)  //WM_LBUTTONDOWN or WM_RBUTTONDOWN
+                if ((m.WParam.ToInt32() == NativeConstants.WM_LBUTTONDOWN || m.WParam.ToInt32() == NativeConstants.WM_RBUTTONDOWN) && !ContainsFocus)
                 {
                     OnEnter(EventArgs.Empty);
                 }
             }
-            else if (m.Msg == 0x02) //WM_DESTROY
+            else if (m.Msg == NativeConstants.WM_DESTROY)
             {
                 // Destroying the native window disposes the managed control. The guard keeps
                 // Dispose from being re-entered while disposal is already under way. The message

@@ -101,16 +101,16 @@ namespace WELROFEN.zObjects
 		{
       // 0x0007 is WM_SETFOCUS. Enter is raised directly from the message, so it fires even when
       // the host moves focus outside Windows Forms container logic.
-      if (m.Msg == 0x0007) // WM_SetFocus
+      if (m.Msg == NativeConstants.WM_SETFOCUS)
       {
         OnEnter(EventArgs.Empty);
       }
-      else if (m.Msg == 0x0210) // WM_ParentNotify
+      else if (m.Msg == NativeConstants.WM_PARENTNOTIFY)
       {
         // WM_PARENTNOTIFY arrives when a mouse button goes down in a child such as the editor.
         // Only left and right button-downs count. Enter is raised only when focus is not already
         // inside, so clicks within the control do not repeat it.
-        if (m.WParam.ToInt32() == 0x0201 || m.WParam.ToInt32() == 0x0204) // WM_LBUTTONDOWN or WM_RBUTTONDOWN
+        if (m.WParam.ToInt32() == NativeConstants.WM_LBUTTONDOWN || m.WParam.ToInt32() == NativeConstants.WM_RBUTTONDOWN)
         {
           if (!ContainsFocus)
           {
@@ -118,7 +118,7 @@ namespace WELROFEN.zObjects
           }
         }
       }
-      else if (m.Msg == 0x0002 && !IsDisposed && !Disposing) // WM_Destroy
+      else if (m.Msg == NativeConstants.WM_DESTROY && !IsDisposed && !Disposing)
 			{
 				Dispose();
 			}

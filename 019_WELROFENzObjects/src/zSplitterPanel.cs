@@ -78,15 +78,15 @@ namespace WELROFEN.zObjects
         {
             // 0x07 is WM_SETFOCUS. OnEnter here is the inherited one, so it raises the base Enter
             // event, not the COM Enter declared in this class.
-            if (m.Msg == 0x07) OnEnter(EventArgs.Empty); //Wm_SetFocus
-            else if (m.Msg == 0x0210 && (m.WParam.ToInt32() == 0x0201 || m.WParam.ToInt32() == 0x0204)) //if focus is set via a mouse down/up on this container
+            if (m.Msg == NativeConstants.WM_SETFOCUS) OnEnter(EventArgs.Empty);
+            else if (m.Msg == NativeConstants.WM_PARENTNOTIFY && (m.WParam.ToInt32() == NativeConstants.WM_LBUTTONDOWN || m.WParam.ToInt32() == NativeConstants.WM_RBUTTONDOWN)) //if focus is set via a mouse down/up on this container
             {
                 // The whole WParam is compared, so a left or right button-down counts only when
                 // its high word is zero. The ContainsFocus test stops Enter from being raised
                 // again while focus is already inside.
                 if (!ContainsFocus) OnEnter(EventArgs.Empty); //We can't get the Wm_SetFocus via interop, so simulate the focus change...
             }
-            else if (m.Msg == 0x02 && !(IsDisposed || Disposing)) Dispose();  //if the control is being destroyed via the exe, clean it up and release the reference to this instance                                      
+            else if (m.Msg == NativeConstants.WM_DESTROY && !(IsDisposed || Disposing)) Dispose();  //if the control is being destroyed via the exe, clean it up and release the reference to this instance                                      
             // For WM_DESTROY (0x02), Dispose has already run by the time base.WndProc gets the
             // message. The IsDisposed/Disposing test keeps a destroy message sent during disposal
             // from calling Dispose a second time.

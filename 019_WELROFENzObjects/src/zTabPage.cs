@@ -109,10 +109,10 @@ namespace WELROFEN.zObjects
                             OnEnter(EventArgs.Empty);
                     break;
                 default:
-                    // On message 2 the wrapper disposes itself before base.WndProc sees the
+                    // On WM_DESTROY the wrapper disposes itself before base.WndProc sees the
                     // message. The IsDisposed and Disposing checks stop a repeat arrival, or one
                     // during disposal, from disposing it twice.
-                    if ((m.Msg == 2) && !IsDisposed && !Disposing)
+                    if ((m.Msg == NativeConstants.WM_DESTROY) && !IsDisposed && !Disposing)
                     {
                         Dispose();
                     }

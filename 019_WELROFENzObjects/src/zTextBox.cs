@@ -249,14 +249,14 @@ namespace WELROFEN.zObjects
             // below. It is raised when this window gets the focus message, and when a left or
             // right button press reaches a child while focus is outside this control. base.WndProc
             // still runs for every message, including these.
-            if (m.Msg == 0x0007) // WM_SETFOCUS
+            if (m.Msg == NativeConstants.WM_SETFOCUS)
                 OnEnter(EventArgs.Empty);
-            else if (m.Msg == 0x0210 && (m.WParam.ToInt32() == 513 || m.WParam.ToInt32() == 516))
+            else if (m.Msg == NativeConstants.WM_PARENTNOTIFY && (m.WParam.ToInt32() == NativeConstants.WM_LBUTTONDOWN || m.WParam.ToInt32() == NativeConstants.WM_RBUTTONDOWN))
             {
                 // WM_PARENTNOTIFY for a left or right button press on a child
                 if (!ContainsFocus) OnEnter(EventArgs.Empty);
             }
-            else if (m.Msg == 0x0002) // WM_DESTROY
+            else if (m.Msg == NativeConstants.WM_DESTROY)
             {
                 // Dispose destroys the window handle itself, which can deliver WM_DESTROY again.
                 // The IsDisposed and Disposing test stops that second message from re-entering

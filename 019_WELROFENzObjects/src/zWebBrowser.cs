@@ -74,13 +74,13 @@ namespace WELROFEN.zObjects {
 				// This raises Enter on every arrival of the message, with no ContainsFocus check.
 				OnEnter(System.EventArgs.Empty);
 			}
-			else if(m.Msg == WM_PARENTNOTIFY && (m.WParam.ToInt32() == 513 || m.WParam.ToInt32() == 516)) {
+			else if(m.Msg == WM_PARENTNOTIFY && (m.WParam.ToInt32() == NativeConstants.WM_LBUTTONDOWN || m.WParam.ToInt32() == NativeConstants.WM_RBUTTONDOWN)) {
 				if(!ContainsFocus) {
 					OnEnter(EventArgs.Empty);
 				}
 			}
 			// Look for we are being disposed
-			else if(m.Msg == 0x2 && !this.IsDisposed && !this.Disposing) {
+			else if(m.Msg == NativeConstants.WM_DESTROY && !this.IsDisposed && !this.Disposing) {
 				Dispose();
 			}
 			// The base handler runs for every message, including after the Dispose call above.
