@@ -257,7 +257,7 @@ namespace WELROFEN.zObjects {
             obj.VisibleChanged += Obj_VisibleChanged;
             // This must stay after the obj.DrawItem subscription above. Handlers run in the order
             // they were added, so the DrawItem COM event is raised first and the header painting
-            // in Obj_DrawItem1 then draws over anything the COM handler painted.
+            // in DrawTabHeader then draws over anything the COM handler painted.
             zTabControlConstructor();
         }
 
@@ -1446,7 +1446,7 @@ namespace WELROFEN.zObjects {
             // it.
             obj.DrawMode=TabDrawMode.OwnerDrawFixed;
             
-            obj.DrawItem+=Obj_DrawItem1;
+            obj.DrawItem+=DrawTabHeader;
             // Resize is forwarded only from here, not in the paired list in the constructor, so
             // the Resize COM event fires when the inner TabControl resizes. Because obj is
             // anchored on all four sides, it resizes whenever the wrapper does.
@@ -1539,7 +1539,7 @@ namespace WELROFEN.zObjects {
         /// (TabDrawMode.Normal), neither this painter nor the DrawItem COM event runs, and the
         /// system draws the headers.
         /// </summary>
-        private void Obj_DrawItem1(object sender,DrawItemEventArgs e) {
+        private void DrawTabHeader(object sender,DrawItemEventArgs e) {
             // e.Index addresses TabPages directly. It must be in range 0..TabCount-1, which the
             // TabControl guarantees for the items it asks to be drawn.
             TabPage tabPage = obj.TabPages[e.Index];

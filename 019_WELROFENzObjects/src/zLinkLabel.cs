@@ -1648,8 +1648,8 @@ documentation:  an nested vector of strings containing the element documentation
 
             // Subscribed here, before the constructor adds Obj_LinkClicked, so the default open
             // action runs before the host's LinkClicked.
-            obj.LinkClicked += new LinkLabelLinkClickedEventHandler(Obj_LinkClicked1);
-            obj.TextChanged += new System.EventHandler(Obj_TextChanged1);
+            obj.LinkClicked += new LinkLabelLinkClickedEventHandler(OpenClickedLink);
+            obj.TextChanged += new System.EventHandler(ExtendLinkAreaToText);
         }
 
 
@@ -1658,7 +1658,7 @@ documentation:  an nested vector of strings containing the element documentation
         /// LinkArea(0, 4). This runs on each change, so a link area set any other way does not
         /// survive the next Text assignment.
         /// </summary>
-        private void Obj_TextChanged1(object sender, EventArgs e)
+        private void ExtendLinkAreaToText(object sender, EventArgs e)
         {
             object data = obj.Links.Count > 0 ? obj.Links[0].LinkData : null;
             obj.LinkArea = new System.Windows.Forms.LinkArea(0, obj.Text.Length);
@@ -1671,7 +1671,7 @@ documentation:  an nested vector of strings containing the element documentation
         /// Obj_LinkClicked. Setting zDisableDefault makes it return at once, so the host's own
         /// LinkClicked handler is the only reaction.
         /// </summary>
-        private void Obj_LinkClicked1(object sender, LinkLabelLinkClickedEventArgs e)
+        private void OpenClickedLink(object sender, LinkLabelLinkClickedEventArgs e)
         {
             if (zDisableDefault) return;
             // Only string link data is opened. A link whose LinkData is null or of another type

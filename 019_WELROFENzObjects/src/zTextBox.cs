@@ -2253,7 +2253,7 @@ keys:  a string such as {PGUP} or ^{HOME}
         /// <summary>
         /// Routes a key-down from the text box to the APL key mapping.
         /// </summary>
-        private void Obj_KeyDown1(object sender, KeyEventArgs e)
+        private void MapAplKeyDown(object sender, KeyEventArgs e)
         {
             HandleAplChars(e);
         }
