@@ -60,9 +60,9 @@ namespace WELROFEN.zObjects
             OnLeave(e);
             if (CausesValidation)
             {
-                CancelEventArgs temp0 = new CancelEventArgs();
-                OnValidating(temp0);
-                if (temp0.Cancel && ActiveControl != null)
+                CancelEventArgs args = new CancelEventArgs();
+                OnValidating(args);
+                if (args.Cancel && ActiveControl != null)
                     ActiveControl.Focus();
                 else
                     OnValidated(e);
@@ -1082,8 +1082,7 @@ public void zListBoxConstructor()
         {
             // The host passes the handle as a 32-bit integer, which is widened to IntPtr. The
             // control found is added inside the ListBox itself, not inside the panel.
-            global::System.Windows.Forms.Control temp=global::System.Windows.Forms.Control.FromHandle((System.IntPtr)handle);
-            obj.Controls.Add(temp);
+            obj.Controls.Add(global::System.Windows.Forms.Control.FromHandle((System.IntPtr)handle));
         }
 
         [global::System.ComponentModel.DataAnnotations.Display(Name="zCreate", Description="\r\nSyntax: \u0006'obj'?wi'*zCreate'parameters\r\nCreates a new zListBox object using its constructor using parameters\r\nparameters:  a nested vector containing the constructor parameters\r\n")] 
@@ -1097,11 +1096,11 @@ public void zListBoxConstructor()
             // Property, method and event descriptions are joined in that order. A name that is
             // both a property and an event therefore returns both texts, and a name that matches
             // nothing returns an empty array.
-            zGenerate temp0=new zGenerate();
+            zGenerate args=new zGenerate();
             List<string> temp=new List<string>() ;
-            temp.AddRange(temp0.GetPropertyDescription("ListBox", element));
-            temp.AddRange(temp0.GetMethodDescription("ListBox", element));
-            temp.AddRange(temp0.GetEventDescription("ListBox", element));
+            temp.AddRange(args.GetPropertyDescription("ListBox", element));
+            temp.AddRange(args.GetMethodDescription("ListBox", element));
+            temp.AddRange(args.GetEventDescription("ListBox", element));
             return temp.ToArray();
         }
 
