@@ -163,11 +163,11 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard.Controls
              {
                  // Removing before adding keeps at most one subscription of this panel on the new
                  // engine, even if the same handler was attached earlier.
-                 var OlapReportingOlapSummary = obj as DashboardPivotGrid;
-                 if (OlapReportingOlapSummary != null && OlapReportingOlapSummary.DataEngine != null)
+                 var pivotGrid = obj as DashboardPivotGrid;
+                 if (pivotGrid != null && pivotGrid.DataEngine != null)
                  {
-                     OlapReportingOlapSummary.DataEngine.ActiveColumnsChanged -= new RelationalDataEngine.ActiveColumnsEventHandler(OlapReportingOlapSummary.DataEngine_ActiveColumnsChanged);
-                     OlapReportingOlapSummary.DataEngine.ActiveColumnsChanged += new RelationalDataEngine.ActiveColumnsEventHandler(OlapReportingOlapSummary.DataEngine_ActiveColumnsChanged);
+                     pivotGrid.DataEngine.ActiveColumnsChanged -= new RelationalDataEngine.ActiveColumnsEventHandler(pivotGrid.DataEngine_ActiveColumnsChanged);
+                     pivotGrid.DataEngine.ActiveColumnsChanged += new RelationalDataEngine.ActiveColumnsEventHandler(pivotGrid.DataEngine_ActiveColumnsChanged);
                  }
              }));
 
