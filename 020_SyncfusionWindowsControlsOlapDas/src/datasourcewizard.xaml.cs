@@ -34,7 +34,7 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard
         private string _connectionString = null;
         private bool _connectionChoice = false;
         private bool _olapFlag = false;
-        private bool _flag = false;
+        private bool _mainPageFlag = false;
         private bool _xmlaFlag = false;
         private bool _rdbFlag = false;
         private bool _cubeSelectorFlag = false;
@@ -308,7 +308,7 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard
             {
                 // Consumed by PartWizardControl_SelectedPageChanged, which then forces the main
                 // page once and clears the flag.
-                this._flag = true;
+                this._mainPageFlag = true;
                 this.PartWizardControl.NextText = "Next";
                 this.PartWizardControl.SelectedWizardPage = this.MainWizardPage;
                 return;
@@ -351,11 +351,11 @@ namespace Syncfusion.Windows.Controls.Olap.Dashboard
         /// </summary>
         private void PartWizardControl_SelectedPageChanged(object sender, RoutedEventArgs e)
         {
-            if(this._flag)
+            if(this._mainPageFlag)
             {
                 this.PartWizardControl.SelectedWizardPage = this.MainWizardPage;
                 this.PartWizardControl.NextText = "Next";
-                this._flag = false;
+                this._mainPageFlag = false;
             }
             else if(this._cubeSelectorFlag)
             {
