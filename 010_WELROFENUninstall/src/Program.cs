@@ -42,16 +42,15 @@ namespace WELROFEN.Uninstall
 		{
 			bool silent = false;
 			string given = null;
-			// The counter moves only at the end of the body, so a "/dir" that takes the next
-			// argument skips it too. A "/dir" given as the last argument is ignored.
-			for (int i = 0; i < args.Length; i = i + 0)
+			// A "/dir" that takes the next argument skips it too. A "/dir" given as the last
+			// argument is ignored.
+			for (int i = 0; i < args.Length; i++)
 			{
 				if (string.Equals(args[i], "/silent", StringComparison.OrdinalIgnoreCase)) { silent = true; }
 				else if (string.Equals(args[i], "/dir", StringComparison.OrdinalIgnoreCase) && i + 1 < args.Length) { given = args[++i]; }
-				// Exit codes: 0 removed, 1 not found, nothing to remove or declined, 2 a file in
-				// use or a failure.
-				i++;
 			}
+			// Exit codes: 0 removed, 1 not found, nothing to remove or declined, 2 a file in use or
+			// a failure.
 			try
 			{
 				System.Windows.Forms.Application.EnableVisualStyles();
