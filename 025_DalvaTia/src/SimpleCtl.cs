@@ -12,13 +12,13 @@ public class SimpleCtl : Control {
   static ToTelsalin _D;
   int _instance;
 
-  private int __nb4e08a37812e71d5a920cacb() {
+  private int GetInstance() {
     return _instance;
     }
 
   #line 1 "Render"
   protected override void Render(HtmlTextWriter output) {
-    _D.Call("Render", default(string), _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, output, default(Type));
+    _D.Call("Render", default(string), _instance == 0 ? GetInstance() : _instance, output, default(Type));
     }
 
   /// <summary>

@@ -13,7 +13,7 @@ public class TemperatureConverterCtl1 : Control, INamingContainer {
   static ToTelsalin _D;
   int _instance;
 
-  private int __nb4e08a37812e71d5a920cacb() {
+  private int GetInstance() {
     return _instance;
     }
 
@@ -23,7 +23,7 @@ public class TemperatureConverterCtl1 : Control, INamingContainer {
   /// values.
   /// </summary>
   public void C2FConvertBtn_Click(object args , EventArgs r) {
-    _D.Call("C2FConvertBtn_Click", default(string), _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, new object[] {args, r}, default(Type));
+    _D.Call("C2FConvertBtn_Click", default(string), _instance == 0 ? GetInstance() : _instance, new object[] {args, r}, default(Type));
     }
 
   #line 1 "CreateChildControls"
@@ -31,7 +31,7 @@ public class TemperatureConverterCtl1 : Control, INamingContainer {
   /// All child controls are built by the interpreter. This class adds none itself.
   /// </summary>
   protected override void CreateChildControls() {
-    _D.Call("CreateChildControls", default(string), _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, null, default(Type));
+    _D.Call("CreateChildControls", default(string), _instance == 0 ? GetInstance() : _instance, null, default(Type));
     }
 
   /// <summary>
@@ -43,7 +43,7 @@ public class TemperatureConverterCtl1 : Control, INamingContainer {
 
   #line 1 "F2CConvertBtn_Click"
   public void F2CConvertBtn_Click(object args , EventArgs r) {
-    _D.Call("F2CConvertBtn_Click", default(string), _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, new object[] {args, r}, default(Type));
+    _D.Call("F2CConvertBtn_Click", default(string), _instance == 0 ? GetInstance() : _instance, new object[] {args, r}, default(Type));
     }
 
   #line 1 "Init"
@@ -52,7 +52,7 @@ public class TemperatureConverterCtl1 : Control, INamingContainer {
   /// calls it by name.
   /// </summary>
   public void Init() {
-    _D.Call("Init", default(string), _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, null, default(Type));
+    _D.Call("Init", default(string), _instance == 0 ? GetInstance() : _instance, null, default(Type));
     }
 
   public double CentigradeValue { 
@@ -60,11 +60,11 @@ public class TemperatureConverterCtl1 : Control, INamingContainer {
     get { 
       // The bridge result is converted to double. A null or non-numeric result makes
       // Convert.ChangeType throw, not return zero.
-      return (double)Convert.ChangeType(_D.Call("get_CentigradeValue", "CentigradeValue", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, null, typeof(double)), typeof(double));
+      return (double)Convert.ChangeType(_D.Call("get_CentigradeValue", "CentigradeValue", _instance == 0 ? GetInstance() : _instance, null, typeof(double)), typeof(double));
       }
     set { 
       // The value is stored on the interpreter side, and no field on this side keeps it.
-      _D.Call("set_CentigradeValue", "CentigradeValue", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, value, default(Type));
+      _D.Call("set_CentigradeValue", "CentigradeValue", _instance == 0 ? GetInstance() : _instance, value, default(Type));
       }
     #line 33
     }
@@ -72,10 +72,10 @@ public class TemperatureConverterCtl1 : Control, INamingContainer {
   public double FahrenheitValue { 
     #line 34 "FahrenheitValue"
     get { 
-      return (double)Convert.ChangeType(_D.Call("get_FahrenheitValue", "FahrenheitValue", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, null, typeof(double)), typeof(double));
+      return (double)Convert.ChangeType(_D.Call("get_FahrenheitValue", "FahrenheitValue", _instance == 0 ? GetInstance() : _instance, null, typeof(double)), typeof(double));
       }
     set { 
-      _D.Call("set_FahrenheitValue", "FahrenheitValue", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, value, default(Type));
+      _D.Call("set_FahrenheitValue", "FahrenheitValue", _instance == 0 ? GetInstance() : _instance, value, default(Type));
       }
     #line 34
     }

@@ -14,7 +14,7 @@ public class TemperatureConverterCtl2 : Control, IPostBackEventHandler, IPostBac
   static ToTelsalin _D;
   int _instance;
 
-  private int __nb4e08a37812e71d5a920cacb() {
+  private int GetInstance() {
     return _instance;
     }
 
@@ -22,7 +22,7 @@ public class TemperatureConverterCtl2 : Control, IPostBackEventHandler, IPostBac
   bool IPostBackDataHandler.LoadPostData(string postDataKey , NameValueCollection values) {
     // The page calls RaisePostDataChangedEvent only when this returns true. A null result from the
     // bridge throws during conversion.
-    return (bool)Convert.ChangeType(_D.Call("LoadPostData", "IPostBackDataHandler.LoadPostData", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, new object[] {postDataKey, values}, typeof(bool)), typeof(bool));
+    return (bool)Convert.ChangeType(_D.Call("LoadPostData", "IPostBackDataHandler.LoadPostData", _instance == 0 ? GetInstance() : _instance, new object[] {postDataKey, values}, typeof(bool)), typeof(bool));
     }
 
   /// <summary>
@@ -30,25 +30,25 @@ public class TemperatureConverterCtl2 : Control, IPostBackEventHandler, IPostBac
   /// call it on its own.
   /// </summary>
   public void OnPreRender() {
-    _D.Call("OnPreRender", default(string), _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, null, default(Type));
+    _D.Call("OnPreRender", default(string), _instance == 0 ? GetInstance() : _instance, null, default(Type));
     }
 
   #line 29 "IPostBackEventHandler.RaisePostBackEvent"
   void IPostBackEventHandler.RaisePostBackEvent(string eventArg) {
     // The event argument is passed as it stands and may be null or empty.
-    _D.Call("RaisePostBackEvent", "IPostBackEventHandler.RaisePostBackEvent", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, eventArg, default(Type));
+    _D.Call("RaisePostBackEvent", "IPostBackEventHandler.RaisePostBackEvent", _instance == 0 ? GetInstance() : _instance, eventArg, default(Type));
     }
 
   #line 13 "IPostBackDataHandler.RaisePostDataChangedEvent"
   void IPostBackDataHandler.RaisePostDataChangedEvent() {
     // This runs after every control has loaded its post data, so both values are already current
     // here.
-    _D.Call("RaisePostDataChangedEvent", "IPostBackDataHandler.RaisePostDataChangedEvent", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, null, default(Type));
+    _D.Call("RaisePostDataChangedEvent", "IPostBackDataHandler.RaisePostDataChangedEvent", _instance == 0 ? GetInstance() : _instance, null, default(Type));
     }
 
   #line 3 "Render"
   protected override void Render(HtmlTextWriter output) {
-    _D.Call("Render", default(string), _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, output, default(Type));
+    _D.Call("Render", default(string), _instance == 0 ? GetInstance() : _instance, output, default(Type));
     }
 
   /// <summary>
@@ -63,10 +63,10 @@ public class TemperatureConverterCtl2 : Control, IPostBackEventHandler, IPostBac
     #line 33 "CentigradeValue"
     get { 
       // A null or non-numeric bridge result throws InvalidCastException or FormatException here.
-      return (double)Convert.ChangeType(_D.Call("get_CentigradeValue", "CentigradeValue", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, null, typeof(double)), typeof(double));
+      return (double)Convert.ChangeType(_D.Call("get_CentigradeValue", "CentigradeValue", _instance == 0 ? GetInstance() : _instance, null, typeof(double)), typeof(double));
       }
     set { 
-      _D.Call("set_CentigradeValue", "CentigradeValue", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, value, default(Type));
+      _D.Call("set_CentigradeValue", "CentigradeValue", _instance == 0 ? GetInstance() : _instance, value, default(Type));
       }
     #line 33
     }
@@ -75,10 +75,10 @@ public class TemperatureConverterCtl2 : Control, IPostBackEventHandler, IPostBac
     #line 34 "FahrenheitValue"
     get { 
       // Same conversion rule as CentigradeValue.
-      return (double)Convert.ChangeType(_D.Call("get_FahrenheitValue", "FahrenheitValue", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, null, typeof(double)), typeof(double));
+      return (double)Convert.ChangeType(_D.Call("get_FahrenheitValue", "FahrenheitValue", _instance == 0 ? GetInstance() : _instance, null, typeof(double)), typeof(double));
       }
     set { 
-      _D.Call("set_FahrenheitValue", "FahrenheitValue", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, value, default(Type));
+      _D.Call("set_FahrenheitValue", "FahrenheitValue", _instance == 0 ? GetInstance() : _instance, value, default(Type));
       }
     #line 34
     }

@@ -14,7 +14,7 @@ public partial class TemperatureConverterCtl3 : Control, IPostBackEventHandler, 
   /// </summary>
   ExportDelegate _export;
 
-  private int __nb4e08a37812e71d5a920cacb() {
+  private int GetInstance() {
     return _instance;
     }
 
@@ -22,7 +22,7 @@ public partial class TemperatureConverterCtl3 : Control, IPostBackEventHandler, 
   bool IPostBackDataHandler.LoadPostData(string postDataKey , NameValueCollection values) {
     // Returning true makes the page call RaisePostDataChangedEvent later. A null result throws
     // during conversion.
-    return (bool)Convert.ChangeType(_D.Call("LoadPostData", "IPostBackDataHandler.LoadPostData", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, new object[] {postDataKey, values}, typeof(bool)), typeof(bool));
+    return (bool)Convert.ChangeType(_D.Call("LoadPostData", "IPostBackDataHandler.LoadPostData", _instance == 0 ? GetInstance() : _instance, new object[] {postDataKey, values}, typeof(bool)), typeof(bool));
     }
 
   /// <summary>
@@ -30,17 +30,17 @@ public partial class TemperatureConverterCtl3 : Control, IPostBackEventHandler, 
   /// lifecycle calls it on its own.
   /// </summary>
   public void OnPreRender() {
-    _D.Call("OnPreRender", default(string), _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, null, default(Type));
+    _D.Call("OnPreRender", default(string), _instance == 0 ? GetInstance() : _instance, null, default(Type));
     }
 
   #line 29 "IPostBackEventHandler.RaisePostBackEvent"
   void IPostBackEventHandler.RaisePostBackEvent(string eventArg) {
-    _D.Call("RaisePostBackEvent", "IPostBackEventHandler.RaisePostBackEvent", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, eventArg, default(Type));
+    _D.Call("RaisePostBackEvent", "IPostBackEventHandler.RaisePostBackEvent", _instance == 0 ? GetInstance() : _instance, eventArg, default(Type));
     }
 
   #line 13 "IPostBackDataHandler.RaisePostDataChangedEvent"
   void IPostBackDataHandler.RaisePostDataChangedEvent() {
-    _D.Call("RaisePostDataChangedEvent", "IPostBackDataHandler.RaisePostDataChangedEvent", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, null, default(Type));
+    _D.Call("RaisePostDataChangedEvent", "IPostBackDataHandler.RaisePostDataChangedEvent", _instance == 0 ? GetInstance() : _instance, null, default(Type));
     }
 
   #line 3 "Render"
@@ -48,7 +48,7 @@ public partial class TemperatureConverterCtl3 : Control, IPostBackEventHandler, 
   /// The base rendering is skipped unless the bridge calls back through the virtual method below.
   /// </summary>
   protected override void Render(HtmlTextWriter output) {
-    _D.Call("Render", default(string), _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, output, default(Type));
+    _D.Call("Render", default(string), _instance == 0 ? GetInstance() : _instance, output, default(Type));
     }
 
   public virtual void __na36643f550c126d906f87486(HtmlTextWriter r) {
@@ -59,10 +59,10 @@ public partial class TemperatureConverterCtl3 : Control, IPostBackEventHandler, 
     #line 33 "CentigradeValue"
     get { 
       // A null or non-numeric bridge result throws here and is not read as zero.
-      return (double)Convert.ChangeType(_D.Call("get_CentigradeValue", "CentigradeValue", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, null, typeof(double)), typeof(double));
+      return (double)Convert.ChangeType(_D.Call("get_CentigradeValue", "CentigradeValue", _instance == 0 ? GetInstance() : _instance, null, typeof(double)), typeof(double));
       }
     set { 
-      _D.Call("set_CentigradeValue", "CentigradeValue", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, value, default(Type));
+      _D.Call("set_CentigradeValue", "CentigradeValue", _instance == 0 ? GetInstance() : _instance, value, default(Type));
       }
     #line 33
     }
@@ -70,10 +70,10 @@ public partial class TemperatureConverterCtl3 : Control, IPostBackEventHandler, 
   public double FahrenheitValue { 
     #line 34 "FahrenheitValue"
     get { 
-      return (double)Convert.ChangeType(_D.Call("get_FahrenheitValue", "FahrenheitValue", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, null, typeof(double)), typeof(double));
+      return (double)Convert.ChangeType(_D.Call("get_FahrenheitValue", "FahrenheitValue", _instance == 0 ? GetInstance() : _instance, null, typeof(double)), typeof(double));
       }
     set { 
-      _D.Call("set_FahrenheitValue", "FahrenheitValue", _instance == 0 ? __nb4e08a37812e71d5a920cacb() : _instance, value, default(Type));
+      _D.Call("set_FahrenheitValue", "FahrenheitValue", _instance == 0 ? GetInstance() : _instance, value, default(Type));
       }
     #line 34
     }
