@@ -965,8 +965,8 @@ namespace WELROFEN.Setup
                 var start = Math.Max(1, position - Block);
                 var end = Math.Min(bounds.Width - 1, position);
                 if (end > start)
-                    using (var knight = new SolidBrush(Accent))
-                        g.FillRectangle(knight, start, 1, end - start, bounds.Height - 2);
+                    using (var blockFill = new SolidBrush(Accent))
+                        g.FillRectangle(blockFill, start, 1, end - start, bounds.Height - 2);
                 using (var line = new Pen(Border))
                     g.DrawRectangle(line, 0, 0, bounds.Width - 1, bounds.Height - 1);
             }
