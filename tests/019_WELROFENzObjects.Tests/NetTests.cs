@@ -17,20 +17,23 @@ namespace WELROFEN.zObjects.Tests
             File.WriteAllText(att, "attached");
             using (var smtp = new Host.Server(port, "aiosmtpd", "-n -l 127.0.0.1:" + port))
             {
-                string output = Host.Run("new a WELROFEN.zObjects.zMailAddress", "call a.zCreate object('bob@example.com' 'Bob')", "get a.zDisplayName", "get a.zHost",
-                    "new m WELROFEN.zObjects.zMailMessage", "call m.zCreate object('me@example.com' 'bob@example.com' 'Built' 'Body two')", "call m.zAttachmentAdd '" + att + "'",
+                string output = Host.Run("new a WELROFEN.zObjects.zMailAddress", "call a.zCreate ('bob@example.com' 'Bob')", "get a.zDisplayName", "get a.zHost",
+                    "new b WELROFEN.zObjects.zMailAddress", "call b.zCreate object('ann@example.com' 'Ann')", "get b.zDisplayName",
+                    "new m WELROFEN.zObjects.zMailMessage", "call m.zCreate ('me@example.com' 'bob@example.com' 'Built' 'Body two')", "call m.zAttachmentAdd '" + att + "'",
+                    "new n WELROFEN.zObjects.zMailMessage", "call n.zCreate object('me@example.com' 'ann@example.com' 'Nested' 'Body five')",
                     "new t WELROFEN.zObjects.zAttachment", "call t.zCreate '" + att + "'", "get t.zName",
                     "new s WELROFEN.zObjects.zSmtpClient", "set s.zHost '127.0.0.1'", "set s.zPort " + port, "on s.SendCompleted",
-                    "call s.zSend 'me@example.com' 'bob@example.com' 'Plain' 'Body one'", "call s.zSend_3 @m.zPointer",
+                    "call s.zSend 'me@example.com' 'bob@example.com' 'Plain' 'Body one'", "call s.zSend_3 @m.zPointer", "call s.zSend_3 @n.zPointer",
                     "call s.zSend (('From' 'a@example.com') ('To' 'b@example.com') ('Bcc' ('h1@example.com' 'h2@example.com')) ('ReplyToList' ('r1@example.com' 'r2@example.com')) ('Subject' 'Pairs') ('Body' 'Body three'))",
                     "call s.zSendAsync 'me@example.com' 'bob@example.com' 'Later' 'Body four' 'tok'", "wait 1500");
                 Assert.DoesNotContain("error", output);
                 Assert.Contains("a.zDisplayName = 'Bob'", output);
                 Assert.Contains("a.zHost = 'example.com'", output);
+                Assert.Contains("b.zDisplayName = 'Ann'", output);
                 Assert.Contains("t.zName = 'note.txt'", output);
                 Assert.Contains("event s.SendCompleted(false; ''; 'tok')", output);
                 string log = smtp.Text;
-                foreach (string subject in new[] { "Plain", "Built", "Pairs", "Later" }) Assert.Contains("Subject: " + subject, log);
+                foreach (string subject in new[] { "Plain", "Built", "Nested", "Pairs", "Later" }) Assert.Contains("Subject: " + subject, log);
                 Assert.Contains("note.txt", log);
                 Assert.Contains("\nTo: b@example.com\n", log);
                 Assert.Contains("\nReply-To: r1@example.com, r2@example.com\n", log);
