@@ -80,6 +80,7 @@ static class Uninstaller
         clicker.Start();
         main.Start();
         Assert.True(main.Join(30000), "a message box was left unanswered");
+        clicker.Join(2000);   // the last click closes the box before its answer leaves the queue
         Assert.Empty(pending);
         return result;
     }
