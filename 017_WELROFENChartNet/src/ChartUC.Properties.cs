@@ -430,8 +430,9 @@ namespace WELROFEN.ChartNet
                     // means bold and underline. The code replaces the earlier style, so 0 or a code
                     // outside 0 to 7 clears it.
                     // The element must be a boxed int, because unboxing a boxed double throws.
-                    if (ora.Length > 2) graphPane.Title.FontSpec.IsBold = graphPane.Title.FontSpec.IsItalic = graphPane.Title.FontSpec.IsUnderline = false;
                     if (ora.Length > 2)
+                    {
+                        graphPane.Title.FontSpec.IsBold = graphPane.Title.FontSpec.IsItalic = graphPane.Title.FontSpec.IsUnderline = false;
                         switch ((int)ora[2])
                         {
                             case 0: break;
@@ -443,6 +444,7 @@ namespace WELROFEN.ChartNet
                             case 6: graphPane.Title.FontSpec.IsItalic = true; graphPane.Title.FontSpec.IsUnderline = true; break;
                             case 7: graphPane.Title.FontSpec.IsBold = true; graphPane.Title.FontSpec.IsItalic = true; graphPane.Title.FontSpec.IsUnderline = true; break;
                         }
+                    }
                     if (ora.Length > 3)
                     {
                         int[] ca = (int[])ora[3];
