@@ -1096,11 +1096,11 @@ public void zListBoxConstructor()
             // Property, method and event descriptions are joined in that order. A name that is
             // both a property and an event therefore returns both texts, and a name that matches
             // nothing returns an empty array.
-            zGenerate args=new zGenerate();
+            zGenerate generate=new zGenerate();
             List<string> temp=new List<string>() ;
-            temp.AddRange(args.GetPropertyDescription("ListBox", element));
-            temp.AddRange(args.GetMethodDescription("ListBox", element));
-            temp.AddRange(args.GetEventDescription("ListBox", element));
+            temp.AddRange(generate.GetPropertyDescription("ListBox", element));
+            temp.AddRange(generate.GetMethodDescription("ListBox", element));
+            temp.AddRange(generate.GetEventDescription("ListBox", element));
             return temp.ToArray();
         }
 
