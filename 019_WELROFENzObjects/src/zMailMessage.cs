@@ -330,16 +330,12 @@ parameters:  a nested vector containing the constructor parameters
         public void zCreate(object parameters)
         {
             // 'obj'⎕wi'*zCreate'parameters
-            // The constructor parameters: from and to, or from, to, subject and body.
-            if (parameters is string[])
+            // The constructor parameters: from and to, or from, to, subject and body. A string
+            // vector is an object[] too; a nested vector arrives as object[].
+            if (parameters is object[])
             {
-                string[] tmp = (string[])parameters;
+                string[] tmp = Array.ConvertAll((object[])parameters, x => (string)x);
                 obj = tmp.Length == 4 ? new System.Net.Mail.MailMessage(tmp[0], tmp[1], tmp[2], tmp[3]) : new System.Net.Mail.MailMessage(tmp[0], tmp[1]);
-            }
-            else if (parameters is object[])
-            {
-                object[] tmp = (object[])parameters;
-                obj = tmp.Length == 4 ? new System.Net.Mail.MailMessage((string)tmp[0], (string)tmp[1], (string)tmp[2], (string)tmp[3]) : new System.Net.Mail.MailMessage((string)tmp[0], (string)tmp[1]);
             }
         }
 
