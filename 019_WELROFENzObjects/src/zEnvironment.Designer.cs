@@ -725,11 +725,11 @@ envVar:  an Nx2 nested string matrix
             {
                 lsVars.Add(new String[] { Convert.ToString(element.Key), Convert.ToString(element.Value) });
             }
-            string[,] vars = new String[2, lsVars.Count]; int i = 0;
+            string[,] vars = new String[lsVars.Count, 2]; int i = 0;
             while (i < lsVars.Count)
             {
-                vars[0, i] = lsVars[i][0];
-                vars[1, i] = lsVars[i][1];
+                vars[i, 0] = lsVars[i][0];
+                vars[i, 1] = lsVars[i][1];
                 i++;
             }
             return vars;

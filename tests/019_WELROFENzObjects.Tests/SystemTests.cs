@@ -9,8 +9,9 @@ namespace WELROFEN.zObjects.Tests
         [Fact]
         public void EnvironmentReadsVariables()
         {
-            string output = Host.Run("new e WELROFEN.zObjects.zEnvironment", "call e.zSetEnvironmentVariable 'ZOBJ_T' 'v1'", "call e.zGetEnvironmentVariable 'ZOBJ_T'", "get e.zNewLine");
+            string output = Host.Run("new e WELROFEN.zObjects.zEnvironment", "call e.zSetEnvironmentVariable 'ZOBJ_T' 'v1'", "call e.zGetEnvironmentVariable 'ZOBJ_T'", "get e.zNewLine", "call e.zGetEnvironmentVariables");
             Assert.Contains("e.zGetEnvironmentVariable = 'v1'", output);
+            Assert.Contains("'ZOBJ_T' 'v1'", output);
         }
 
         [Fact]
