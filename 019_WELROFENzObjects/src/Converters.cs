@@ -1937,8 +1937,7 @@ The result is a 10-elements nested vector containing:
 
         public static bool[] StringAToBoolA(this string[] values)
         {
-            // Every string except "0" is true, including "false" and "".
-            return Array.ConvertAll(values, x => x == "true" || x != "0");
+            return Array.ConvertAll(values, x => x == "true" || x == "1");
         }
 
         public static double[] StringAToDoubleA(this string[] values)
