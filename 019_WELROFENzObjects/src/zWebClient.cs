@@ -405,9 +405,9 @@ namespace WELROFEN.zObjects
             {
             if (this.DownloadDataCompleted != null)
                 {
-                // The host receives these fixed values here; nothing from e is copied into the
-                // event.
-                this.DownloadDataCompleted(new int[] { }, false, "", "");
+                // e.Result throws when the call failed or was cancelled, so the host then gets an
+                // empty result beside the error.
+                this.DownloadDataCompleted(e.Error == null && !e.Cancelled ? Converters.ByteToInt(e.Result) : new int[] { }, e.Cancelled, e.Error != null ? e.Error.Message : "", e.UserState);
                 }
             }
         //--------------------------------------------------------------
@@ -415,7 +415,7 @@ namespace WELROFEN.zObjects
             {
             if (this.DownloadFileCompleted != null)
                 {
-                this.DownloadFileCompleted(false, "", "");
+                this.DownloadFileCompleted(e.Cancelled, e.Error != null ? e.Error.Message : "", e.UserState);
                 }
             }
         //--------------------------------------------------------------
@@ -425,10 +425,8 @@ namespace WELROFEN.zObjects
                 {
                 // The counts are long in WebClient and are passed to the host as double. A double
                 // holds every integer up to 2^53 exactly, so byte counts stay exact. When the size
-                // is unknown, TotalBytesToReceive is -1. Any UserState that is not a string or
-                // null throws InvalidCastException at this cast, so userToken values should be
-                // strings.
-                this.DownloadProgressChanged(Converters.Int64ToDouble(e.BytesReceived), Converters.Int64ToDouble(e.TotalBytesToReceive), e.ProgressPercentage, (string)e.UserState);
+                // is unknown, TotalBytesToReceive is -1. UserState is the host's userToken as given.
+                this.DownloadProgressChanged(Converters.Int64ToDouble(e.BytesReceived), Converters.Int64ToDouble(e.TotalBytesToReceive), e.ProgressPercentage, e.UserState);
                 }
             }
         //--------------------------------------------------------------
@@ -436,7 +434,7 @@ namespace WELROFEN.zObjects
             {
             if (this.DownloadStringCompleted != null)
                 {
-                this.DownloadStringCompleted("", false, "", "");
+                this.DownloadStringCompleted(e.Error == null && !e.Cancelled ? e.Result : "", e.Cancelled, e.Error != null ? e.Error.Message : "", e.UserState);
                 }
             }
         //--------------------------------------------------------------
@@ -444,7 +442,7 @@ namespace WELROFEN.zObjects
             {
             if (this.OpenReadCompleted != null)
                 {
-                this.OpenReadCompleted("", false, "", "");
+                this.OpenReadCompleted("", e.Cancelled, e.Error != null ? e.Error.Message : "", e.UserState);
                 }
             }
         //--------------------------------------------------------------
@@ -452,7 +450,7 @@ namespace WELROFEN.zObjects
             {
             if (this.OpenWriteCompleted != null)
                 {
-                this.OpenWriteCompleted("", false, "", "");
+                this.OpenWriteCompleted("", e.Cancelled, e.Error != null ? e.Error.Message : "", e.UserState);
                 }
             }
         //--------------------------------------------------------------
@@ -460,7 +458,7 @@ namespace WELROFEN.zObjects
             {
             if (this.UploadDataCompleted != null)
                 {
-                this.UploadDataCompleted(new int[] { }, false, "", "");
+                this.UploadDataCompleted(e.Error == null && !e.Cancelled ? Converters.ByteToInt(e.Result) : new int[] { }, e.Cancelled, e.Error != null ? e.Error.Message : "", e.UserState);
                 }
             }
         //--------------------------------------------------------------
@@ -468,8 +466,7 @@ namespace WELROFEN.zObjects
             {
             if (this.UploadFileCompleted != null)
                 {
-                // Whatever the outcome in e, the host is sent a fixed text as UserState.
-                this.UploadFileCompleted(new int[] { }, false, "", "File upload completed ok!");
+                this.UploadFileCompleted(e.Error == null && !e.Cancelled ? Converters.ByteToInt(e.Result) : new int[] { }, e.Cancelled, e.Error != null ? e.Error.Message : "", e.UserState);
                 }
             }
         //--------------------------------------------------------------
@@ -479,9 +476,9 @@ namespace WELROFEN.zObjects
             // are dropped, while 1 through 99 are forwarded.
             if (this.UploadProgressChanged != null && e.ProgressPercentage>0 && e.ProgressPercentage < 100)
                 {
-                // Each long count becomes a double, and UserState carries the same string-or-null
-                // requirement as the download progress event.
-                this.UploadProgressChanged(Converters.Int64ToDouble(e.BytesReceived), Converters.Int64ToDouble(e.TotalBytesToReceive), Converters.Int64ToDouble(e.BytesSent), Converters.Int64ToDouble(e.TotalBytesToSend), e.ProgressPercentage, (string)e.UserState);
+                // Each long count becomes a double, and UserState is passed on as in the download
+                // progress event.
+                this.UploadProgressChanged(Converters.Int64ToDouble(e.BytesReceived), Converters.Int64ToDouble(e.TotalBytesToReceive), Converters.Int64ToDouble(e.BytesSent), Converters.Int64ToDouble(e.TotalBytesToSend), e.ProgressPercentage, e.UserState);
                 }
             }
         //--------------------------------------------------------------
@@ -489,7 +486,7 @@ namespace WELROFEN.zObjects
             {
             if (this.UploadStringCompleted != null)
                 {
-                this.UploadStringCompleted("", false, "", "");
+                this.UploadStringCompleted(e.Error == null && !e.Cancelled ? e.Result : "", e.Cancelled, e.Error != null ? e.Error.Message : "", e.UserState);
                 }
             }
         //--------------------------------------------------------------
@@ -497,7 +494,7 @@ namespace WELROFEN.zObjects
             {
             if (this.UploadValuesCompleted != null)
                 {
-                this.UploadValuesCompleted(new int[] { }, false, "", "");
+                this.UploadValuesCompleted(e.Error == null && !e.Cancelled ? Converters.ByteToInt(e.Result) : new int[] { }, e.Cancelled, e.Error != null ? e.Error.Message : "", e.UserState);
                 }
             }
         //--------------------------------------------------------------

@@ -54,18 +54,29 @@ namespace WELROFEN.zObjects.Tests
                     HttpListenerContext c;
                     try { c = listener.GetContext(); } catch (HttpListenerException) { return; }
                     byte[] body = Encoding.UTF8.GetBytes("hello " + c.Request.Url.AbsolutePath);
+                    if (c.Request.Url.AbsolutePath == "/none") c.Response.StatusCode = 404;
                     c.Response.OutputStream.Write(body, 0, body.Length);
                     c.Response.Close();
                 }
             });
+            string file = Path.Combine(Host.Folder(), "up.txt");
+            File.WriteAllText(file, "up");
             try
             {
                 string url = "http://127.0.0.1:" + port;
-                string output = Host.Run("new w WELROFEN.zObjects.zWebClient", "on w.DownloadStringCompleted", "call w.zDownloadString '" + url + "/a'",
+                string output = Host.Run("new w WELROFEN.zObjects.zWebClient", "on w *", "call w.zDownloadString '" + url + "/a'",
                     "call w.zDownloadStringAsync '" + url + "/b'", "wait 1000", "new r WELROFEN.zObjects.zWebRequest", "call r.zCreate '" + url + "/c'",
-                    "get r.zMethod", "get r.zRequestUri");
+                    "get r.zMethod", "get r.zRequestUri",
+                    "call w.zDownloadDataAsync '" + url + "/d' 7", "wait 1000", "call w.zDownloadFileAsync '" + url + "/none' '" + file + ".got' 'tok'", "wait 1000",
+                    "call w.zUploadFileAsync '" + url + "/u' 'POST' '" + file + "' 8", "wait 1000", "call w.zUploadFileAsync '" + url + "/none' 'POST' '" + file + "' 9", "wait 1000");
                 Assert.Contains("w.zDownloadString = 'hello /a'", output);
-                Assert.Contains("event w.DownloadStringCompleted(", output);
+                Assert.Contains("event w.DownloadStringCompleted('hello /b'; false; ''; null)", output);
+                Assert.Matches(@"event w\.DownloadProgressChanged\([^)]*; 7\)", output);
+                Assert.Contains("event w.DownloadDataCompleted((104 101 108 108 111 32 47 100); false; ''; 7)", output);
+                Assert.Matches(@"event w\.DownloadFileCompleted\(false; '[^']*404[^']*'; 'tok'\)", output);
+                Assert.Matches(@"event w\.UploadProgressChanged\([^)]*; 8\)", output);
+                Assert.Contains("event w.UploadFileCompleted((104 101 108 108 111 32 47 117); false; ''; 8)", output);
+                Assert.Matches(@"event w\.UploadFileCompleted\(\(\); false; '[^']*404[^']*'; 9\)", output);
                 Assert.Contains("r.zMethod = 'GET'", output);
                 Assert.Contains("r.zRequestUri = '" + url + "/c'", output);
             }
