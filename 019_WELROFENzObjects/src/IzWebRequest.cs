@@ -35,7 +35,7 @@ namespace WELROFEN.zObjects
         void zCreate(string requestUriString);
         string[] zDoc(string element);
         void zDownloadFile(string uri, string remoteFile, string localFile, string userName, string password);
-        int zGetFileSize(string uri, string userName, string password);
+        double zGetFileSize(string uri, string userName, string password);
         string[] zListDirectory(string uri, string userName, string password);
         void zUploadFile(string uri, string remoteFolder, string localFileName, string userName, string password);
     }

@@ -239,7 +239,7 @@ userName:  the FTP user name
 password:  the ftp password
 ftpSize:  size of the specified file
 ")]
-        public int zGetFileSize(string uri, string userName, string password)
+        public double zGetFileSize(string uri, string userName, string password)
             {
             //*Get the object used to communicate with the server.
             this.obj = WebRequest.Create(uri);
@@ -247,12 +247,12 @@ ftpSize:  size of the specified file
             this.obj.Credentials = new NetworkCredential(userName, password);            
             this.obj.Method = WebRequestMethods.Ftp.GetFileSize;
 
-            int ftpSize;
+            double ftpSize;
             using (WebResponse response = this.obj.GetResponse())
                 {
-                // Convert.ToInt32 throws OverflowException for files of 2,147,483,648 bytes or
-                // more, and a size the server does not report arrives as -1.
-                ftpSize = Convert.ToInt32(response.ContentLength);
+                // The long size is passed to the host as a double, which holds it exactly, and a
+                // size the server does not report arrives as -1.
+                ftpSize = Converters.Int64ToDouble(response.ContentLength);
                 }
             return ftpSize;
             }

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using Xunit;
@@ -105,6 +106,33 @@ namespace WELROFEN.zObjects.Tests
                 Assert.Equal("ftp data", File.ReadAllText(Path.Combine(local, "g.txt")));
                 Assert.Equal("ftp data", File.ReadAllText(Path.Combine(site, "up.txt")));
             }
+        }
+
+        [Fact]
+        public void WebRequestGivesTheSizeOfAFileOf3GiB()
+        {
+            // The control connection alone: pyftpdlib refuses SIZE in the ASCII mode that Mono's request keeps.
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            Task.Run(() =>
+            {
+                using (TcpClient c = listener.AcceptTcpClient())
+                using (var r = new StreamReader(c.GetStream()))
+                using (var w = new StreamWriter(c.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                {
+                    w.WriteLine("220 ready");
+                    for (string line; (line = r.ReadLine()) != null && !line.StartsWith("QUIT");)
+                        w.WriteLine(line.StartsWith("USER") ? "331 password" : line.StartsWith("PASS") ? "230 in" : line.StartsWith("PWD") ? "257 \"/\"" : line.StartsWith("SIZE") ? "213 3221225472" : "200 ok");
+                    w.WriteLine("221 bye");
+                }
+            });
+            try
+            {
+                string output = Host.Run("new w WELROFEN.zObjects.zWebRequest", "call w.zGetFileSize 'ftp://127.0.0.1:" + port + "/big.bin' 'anonymous' 'x@example.com'");
+                Assert.Contains("w.zGetFileSize = 3221225472", output);
+            }
+            finally { listener.Stop(); }
         }
     }
 }
