@@ -38,7 +38,7 @@ namespace WELROFEN.ChartNet
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message + "\nDate=\t" + fields[0] + "\nValue=\t" + fields[1]);
+                    MessageBox.Show(ex.Message + "\nDate=\t" + fields[0] + "\nValue=\t" + (fields.Length > 1 ? fields[1] : ""));
                     // The first line that fails to parse stops the loop, and the rates read before
                     // it are still returned.
                     break;
@@ -85,9 +85,9 @@ namespace WELROFEN.ChartNet
             {
                 using (HttpClientHandler httpClientHandler = new HttpClientHandler())
                 {
-                    // Sends the current Windows logon credentials to servers or proxies that ask
-                    // for them.
-                    httpClientHandler.UseDefaultCredentials = true;
+                    // Sends no logon credentials: the rate server is a third party reached over
+                    // plain HTTP.
+                    httpClientHandler.UseDefaultCredentials = false;
 
                     using (HttpClient httpClient = new HttpClient(httpClientHandler))
                     {

@@ -49,6 +49,16 @@ namespace WELROFEN.ChartNet.Tests
                 // the unparsable day ends the list (after the code's message)
                 Assert.Equal(new double[,] { { 20240102, 20240103 }, { 1.0956, 1.0919 } }, rates);
                 Assert.Contains("Value=\tbad", Ui.Dialogs[Ui.Dialogs.Count - 1]);
+
+                // a line without a space (a day with no rate) ends the list as well
+                File.WriteAllLines(file, new[] { "2024-01-02 1.0956", "2024-01-03", "2024-01-04 1.0953" });
+                rates = Ui.Run(() =>
+                {
+                    var f = new ChartNet();
+                    try { return f.EuroDollarRates(20240102, 20240105); } finally { f.Close(); }
+                });
+                Assert.Equal(new double[,] { { 20240102 }, { 1.0956 } }, rates);
+                Assert.Contains("Date=\t2024-01-03\nValue=\t", Ui.Dialogs[Ui.Dialogs.Count - 1]);
             }
             finally
             {
@@ -67,6 +77,48 @@ namespace WELROFEN.ChartNet.Tests
             }
             finally
             {
+                Environment.SetEnvironmentVariable("WELROFEN_RATES_URL", null);
+            }
+        }
+
+        [Fact]
+        public void EuroDollarRatesOffersNoLogonToARateServerThatAsksForOne()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            var server = new HttpListener();
+            server.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            server.Start();
+            var logons = new System.Collections.Generic.List<string>();
+            new Thread(() =>
+            {
+                // every request is answered with a Basic challenge; a logon sent back is kept
+                while (server.IsListening)
+                {
+                    HttpListenerContext context;
+                    try { context = server.GetContext(); } catch (Exception) { return; }
+                    if (context.Request.Headers["Authorization"] != null) lock (logons) logons.Add(context.Request.Headers["Authorization"]);
+                    context.Response.StatusCode = 401;
+                    context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"rates\"");
+                    context.Response.Close();
+                }
+            }) { IsBackground = true }.Start();
+            Environment.SetEnvironmentVariable("WELROFEN_RATES_URL", "http://127.0.0.1:" + port);
+            try
+            {
+                double[,] rates = Ui.Run(() =>
+                {
+                    var f = new ChartNet();
+                    try { return f.EuroDollarRates(20240102, 20240105); } finally { f.Close(); }
+                });
+                Assert.Equal(0, rates.GetLength(1));
+                lock (logons) Assert.Empty(logons);
+            }
+            finally
+            {
+                server.Stop();
                 Environment.SetEnvironmentVariable("WELROFEN_RATES_URL", null);
             }
         }
