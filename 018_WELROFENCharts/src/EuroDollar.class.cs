@@ -42,7 +42,7 @@ namespace WELROFEN.Charts
                 {
                     // Parsing stops at the first line that fails after showing it in a box. Rates
                     // parsed before that line are still returned.
-                    MessageBox.Show(ex.Message + "\nDate=\t" + v[0] + "\nValue=\t" + v[1]);
+                    MessageBox.Show(ex.Message + "\nDate=\t" + v[0] + "\nValue=\t" + (v.Length > 1 ? v[1] : ""));
                     break;
                 }
                 eurorates.Add(eurorate);
@@ -67,7 +67,8 @@ namespace WELROFEN.Charts
             try
             {                
                 WebRequest objRequest = System.Net.HttpWebRequest.Create(webPage);
-                objRequest.Credentials = CredentialCache.DefaultCredentials;
+                // No logon credentials go to the rate server, a third party over plain HTTP.
+                objRequest.Credentials = null;
                 WebResponse objResponse = objRequest.GetResponse();
                 string strStatus = ((HttpWebResponse)objResponse).StatusDescription;
                 Stream responseStream = objResponse.GetResponseStream();
