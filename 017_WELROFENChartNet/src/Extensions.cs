@@ -173,12 +173,11 @@ namespace WELROFEN.ChartNet
             }
             else if (data[0] is int[])
             {
-                // This cast only succeeds when the array's runtime type is int[][]. Each row is
-                // sized from the first row's length, so shorter rows end in zeros and rows must
-                // not be longer than the first.
-                int[][] data0 = (int[][])data;
+                // Each element is cast to int[] on its own, so an int[][] and an object[] of int[]
+                // rows both convert; every row keeps its own length.
+                int[][] data0 = Array.ConvertAll(data, row => (int[])row);
                 val = new double[data0.GetLength(0)][];
-                for (int k = 0; k < val.Length; k++) { val[k] = new double[data0[0].Length]; }
+                for (int k = 0; k < val.Length; k++) { val[k] = new double[data0[k].Length]; }
                 for (int i = 0; i < data0.GetLength(0); i++)
                 {
                     for (int j = 0; j < data0[i].Length; j++)
@@ -190,9 +189,9 @@ namespace WELROFEN.ChartNet
             }
             else if (data[0] is object[])
             {
-                object[][] data0 = (object[][])data;
+                object[][] data0 = Array.ConvertAll(data, row => (object[])row);
                 val = new double[data0.GetLength(0)][];
-                for (int k = 0; k < val.Length; k++) { val[k] = new double[data0[0].Length]; }
+                for (int k = 0; k < val.Length; k++) { val[k] = new double[data0[k].Length]; }
                 for (int i = 0; i < data0.GetLength(0); i++)
                 {
                     for (int j = 0; j < data0[i].Length; j++)
