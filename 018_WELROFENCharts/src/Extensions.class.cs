@@ -537,14 +537,13 @@ namespace WELROFEN.Charts
             }
             else if (data[0] is int[])
             {
-                // This cast succeeds only when the array passed in is actually an int[][] typed as
-                // object[]. A true object[] that merely holds int[] rows throws here.
-                int[][] intData = (int[][])(object)data;
+                // Each element is cast to int[] on its own, so an int[][] and an object[] of int[]
+                // rows both convert.
+                int[][] intData = Array.ConvertAll(data, row => (int[])row);
                 values = new double[intData.GetLength(0)][];
-                // Every row is allocated at the length of row 0. A shorter later row leaves
-                // trailing zeros, and a longer one throws.
+                // Every row keeps its own length.
                 for (int i = 0; i < values.Length; i++)
-                    values[i] = new double[intData[0].Length];
+                    values[i] = new double[intData[i].Length];
                 for (int i = 0; i < intData.GetLength(0); i++)
                     for (int j = 0; j < intData[i].Length; j++)
                         values[i][j] = Convert.ToDouble(intData[i][j]);
@@ -552,10 +551,10 @@ namespace WELROFEN.Charts
             }
             else if (data[0] is object[])
             {
-                object[][] objData = (object[][])(object)data;
+                object[][] objData = Array.ConvertAll(data, row => (object[])row);
                 values = new double[objData.GetLength(0)][];
                 for (int i = 0; i < values.Length; i++)
-                    values[i] = new double[objData[0].Length];
+                    values[i] = new double[objData[i].Length];
                 for (int i = 0; i < objData.GetLength(0); i++)
                     for (int j = 0; j < objData[i].Length; j++)
                         values[i][j] = Convert.ToDouble(objData[i][j]);

@@ -107,5 +107,19 @@ namespace WELROFEN.Charts.Tests
             Assert.Equal("Ça ¬ ä ú", "Ça ¬ ä ú".ANSI2AV(true).AV2ANSI(true));
             Assert.Equal("", "".AV2ANSI(true));
         }
+
+        [Fact]
+        public void ANestedVectorOfIntOrMixedRowsConvertsRowByRowInBothCopies()
+        {
+            // the host hands a nested vector as an object[] of rows, e.g. the grid of a response chart
+            object ints = new object[] { new[] { 1, 2, 3 }, new[] { 4, 5 } };
+            object mixed = new object[] { new object[] { 1, 2.5 }, new object[] { 3, 4, 5 } };
+            var intRows = new[] { new double[] { 1, 2, 3 }, new double[] { 4, 5 } };
+            var mixedRows = new[] { new double[] { 1, 2.5 }, new double[] { 3, 4, 5 } };
+            Assert.Equal(intRows, Extensions.ConvertToDoubleDoubleVec(ints));
+            Assert.Equal(mixedRows, Extensions.ConvertToDoubleDoubleVec(mixed));
+            Assert.Equal(intRows, WELROFEN.ChartNet.Extensions.ConvertToDoubleDoubleVec(ints));
+            Assert.Equal(mixedRows, WELROFEN.ChartNet.Extensions.ConvertToDoubleDoubleVec(mixed));
+        }
     }
 }
