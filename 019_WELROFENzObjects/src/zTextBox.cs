@@ -1976,8 +1976,8 @@ bool:  1 if the znetTextBox is a LearnAPL APL Session control, 0 otherwise
         public event ResizeEvent Resize;
 
         /// <summary>
-        /// Called once from the constructor. Calling it again would add the Resize handlers a
-        /// second time, so each resize would be forwarded twice.
+        /// Called once from the constructor. Calling it again would add the Resize handlers and the
+        /// APL key mapping a second time, so each resize would be forwarded twice.
         /// </summary>
         public void zTextBoxConstructor()
         {
@@ -1999,6 +1999,8 @@ bool:  1 if the znetTextBox is a LearnAPL APL Session control, 0 otherwise
             // event non-null, so Obj_Resize always raises it.
             obj.Resize += this.Obj_Resize;
             this.Resize += this.zTextBox_Resize;
+            // The APL key mapping runs after the KeyDown forwarder hooked in the constructor.
+            obj.KeyDown += this.MapAplKeyDown;
         }
 
         private System.Drawing.Font aplFont;
@@ -2171,6 +2173,9 @@ keys:  a string such as {PGUP} or ^{HOME}
                     case Keys.L: InsertText("Þ"); break;//shift+alt+l
                     case Keys.OemPipe: if (NewSessionv3) InsertText("\u0081"); else InsertText("\u0081"); break;//shift+alt+\
                 }
+                // As with the Alt-only keys below, the box adds no character of its own for these;
+                // keys outside the two branches (Return apart) type as usual.
+                e.SuppressKeyPress = true;
             }
             else if (e.Alt && !e.Shift && !e.Control)
             {
@@ -2233,8 +2238,6 @@ keys:  a string such as {PGUP} or ^{HOME}
             }
             else if (e.KeyCode == Keys.Return)
                 e.SuppressKeyPress = true;
-
-            e.SuppressKeyPress = true;
         }
 
         /// <summary>

@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using Xunit;
 
 namespace WELROFEN.zObjects.Tests
@@ -38,6 +41,26 @@ namespace WELROFEN.zObjects.Tests
             Assert.Matches("t.zFont = \\('[^']+' 12 ", output);
             Assert.Matches("t.zFont = \\('[^']+' 16 ", output);
             Assert.Contains("t.zKeyboardName = '00000409'", output);
+        }
+
+        [Fact]
+        public void AplTextBoxTypesTheAplCharacterOfAnAltKeyAndLeavesPlainKeysToTheBox()
+        {
+            // A user's key-down on the inner TextBox (obj), raised through its OnKeyDown.
+            Type type = Assembly.LoadFrom(Path.Combine(Host.Root, "019_WELROFENzObjects/bin/Debug/WELROFEN.zObjects.dll")).GetType("WELROFEN.zObjects.zTextBox");
+            object box = Activator.CreateInstance(type);
+            type.GetProperty("zAplTextBox").SetValue(box, 1);
+            object text = type.GetField("obj", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+            Func<string, object> keyDown = keys =>
+            {
+                Type args = text.GetType().Assembly.GetType("System.Windows.Forms.KeyEventArgs");
+                object e = Activator.CreateInstance(args, Enum.Parse(text.GetType().Assembly.GetType("System.Windows.Forms.Keys"), keys));
+                text.GetType().GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(text, new[] { e });
+                return args.GetProperty("SuppressKeyPress").GetValue(e);
+            };
+            Assert.Equal(false, keyDown("A"));
+            Assert.Equal(true, keyDown("Alt, D1"));
+            Assert.Equal("¨", type.GetProperty("zText").GetValue(box));
         }
 
         [Fact]
