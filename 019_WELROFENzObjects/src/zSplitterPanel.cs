@@ -1956,15 +1956,24 @@ See also:
             // any other handle, or one that is not a SplitContainer, sp is null and reading Panel1
             // or Panel2 throws NullReferenceException.
             System.Windows.Forms.SplitContainer sp = Control.FromHandle((System.IntPtr)hwnd) as SplitContainer;
+            SplitterPanel old = obj;
             
             // Only panel numbers 1 and 2 are acted on; any other number leaves obj as it was, with
-            // no error. Only the field is reassigned. The handlers the constructor attached to
-            // obj, including Resize, stay on the panel obj held at that time, and the new panel is
-            // not added to this control.
+            // no error. The new panel is not added to this control.
             if (panel == 1)
                 obj = sp.Panel1;
             else if (panel == 2)
                 obj = sp.Panel2;
+            // Each forwarder Obj_X, Resize included, moves from event X of the old panel to that
+            // of the new one, so the COM events follow the panel now wrapped.
+            foreach (System.Reflection.EventInfo ev in typeof(SplitterPanel).GetEvents())
+            {
+                System.Reflection.MethodInfo forwarder = typeof(zSplitterPanel).GetMethod("Obj_" + ev.Name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                if (forwarder == null) continue;
+                Delegate handler = Delegate.CreateDelegate(ev.EventHandlerType, this, forwarder);
+                ev.RemoveEventHandler(old, handler);
+                ev.AddEventHandler(obj, handler);
+            }
         }
 
 

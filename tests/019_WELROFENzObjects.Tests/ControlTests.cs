@@ -64,6 +64,15 @@ namespace WELROFEN.zObjects.Tests
         }
 
         [Fact]
+        public void SplitterPanelSetToAContainerPanelReportsThatPanelsEvents()
+        {
+            string output = Host.Run("new sc WELROFEN.zObjects.zSplitContainer", "show sc 10 10 200 100", "new p WELROFEN.zObjects.zSplitterPanel", "on p.BackColorChanged",
+                "on p.Resize", "call p.zSetPanel @sc.zHandle 1", "echo set", "set p.zBackColor (0 0 255)", "echo move", "set sc.zSplitterDistance 60");
+            Assert.Contains("set\nevent p.BackColorChanged()", output);
+            Assert.Contains("move\nevent p.Resize()", output);
+        }
+
+        [Fact]
         public void TabPagesJoinTheTabControlAndSelectingOneIsReported()
         {
             string output = Host.Run("new tc WELROFEN.zObjects.zTabControl", "on tc.SelectedIndexChanged", "show tc 10 10 200 100",
