@@ -1421,9 +1421,9 @@ items:  a nested vector of strings
                 if(value is string[])
                 {
                     string[] newListItems = (string[])value;
-                    // Items are appended to those already present. Nothing is cleared, and
-                    // duplicates are added again. Example: {"a","b"} set on a list holding {"a"}
-                    // leaves {"a","a","b"}.
+                    // The new items replace those already present. Example: {"a","b"} set on a
+                    // list holding {"a"} leaves {"a","b"}.
+                    obj.Items.Clear();
                     foreach (string item in newListItems)
                         obj.Items.Add(item);
                 }

@@ -63,6 +63,14 @@ namespace WELROFEN.zObjects.Tests
             Assert.Equal("¨", type.GetProperty("zText").GetValue(box));
         }
 
+        [Theory]
+        [InlineData("zDomainUpDown")]
+        public void ItemsSetASecondTimeReplaceTheFirst(string control)
+        {
+            string output = Host.Run("new x WELROFEN.zObjects." + control, "set x.zItems ('a' 'b')", "set x.zItems ('b' 'c')", "get x.zItems");
+            Assert.Contains("x.zItems = ('b' 'c')", output);
+        }
+
         [Fact]
         public void SplitterPanelSetToAContainerPanelReportsThatPanelsEvents()
         {
