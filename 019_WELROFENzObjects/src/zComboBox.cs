@@ -1933,10 +1933,10 @@ namespace WELROFEN.zObjects
         }
         /// <summary>
         /// Get returns a new array holding item.ToString() for each item, empty when the list is
-        /// empty. Set appends and never clears, so setting the same list twice doubles it. Any
+        /// empty. Set replaces the items, so setting the same list twice leaves it as it is. Any
         /// value that is not a string[], an object[] included, is ignored without error. A null
         /// entry makes Items.Add throw ArgumentNullException partway through, leaving the earlier
-        /// entries added. While zDataSource is set, Items cannot be modified and Add throws. When
+        /// entries added. While zDataSource is set, Items cannot be modified and Clear throws. When
         /// zSorted is on, added items are inserted in sorted order.
         /// </summary>
         [Display(Name = "zItems", Description = @"
@@ -1944,7 +1944,7 @@ Syntax:  {items←}'obj'⎕wi'*zItems'{items}
 Get or set the list of items displayed in the zCheckedListBox
 items:  a nested vector of strings
 ")]
-        public object zItems { get { List<string> items = new List<string>(); for (int i = 0; i < obj.Items.Count; i++) items.Add(obj.Items[i].ToString()); return items.ToArray(); } set { if (value is string[]) { var items = (string[])value; foreach (string item in items) obj.Items.Add(item); } } }
+        public object zItems { get { List<string> items = new List<string>(); for (int i = 0; i < obj.Items.Count; i++) items.Add(obj.Items[i].ToString()); return items.ToArray(); } set { if (value is string[]) { var items = (string[])value; obj.Items.Clear(); foreach (string item in items) obj.Items.Add(item); } } }
 
         /// <summary>
         /// Get returns a fresh array {Top, Left, Height, Width} for obj. Set takes {top, left} or
