@@ -2280,13 +2280,14 @@ namespace WELROFEN.zObjects
             }
             set
             {
-                // Appends to the existing items and never clears them first. A value that is not a
-                // string[] is ignored without error. A null element makes Items.Add throw, leaving
-                // the earlier elements already added. While a DataSource is set, WinForms refuses
-                // changes to Items and Add throws.
+                // Replaces the existing items. A value that is not a string[] is ignored without
+                // error. A null element makes Items.Add throw, leaving the earlier elements already
+                // added. While a DataSource is set, WinForms refuses changes to Items and Clear
+                // throws.
                 if(value is string[])
                 {
                     string[] items = (string[])value;
+                    obj.Items.Clear();
                     foreach(string item in items)
                     {
                         obj.Items.Add(item);

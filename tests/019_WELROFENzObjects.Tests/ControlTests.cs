@@ -64,6 +64,7 @@ namespace WELROFEN.zObjects.Tests
         }
 
         [Theory]
+        [InlineData("zCheckedListBox")]
         [InlineData("zComboBox")]
         [InlineData("zDomainUpDown")]
         public void ItemsSetASecondTimeReplaceTheFirst(string control)
