@@ -1762,10 +1762,10 @@ namespace WELROFEN.zObjects
 
             if (makeTransparent)
             {
-                // GetPixel is zero-based, so this samples column 1, row 1. An image less than 2
-                // pixels wide or high throws ArgumentOutOfRangeException here. Every pixel of the
-                // sampled colour becomes transparent, not only pixels connected to it.
-                var c = b.GetPixel(1, 1);
+                // GetPixel is zero-based, so (0, 0) is the top-left pixel, the host's pixel 1;1.
+                // Every pixel of the sampled colour becomes transparent, not only pixels connected
+                // to it.
+                var c = b.GetPixel(0, 0);
                 b.MakeTransparent(c);
             }
 

@@ -83,6 +83,19 @@ namespace WELROFEN.zObjects.Tests
         }
 
         [Fact]
+        public void PictureColorsMakeTheTopLeftPixelsColourTransparent()
+        {
+            string dir = Host.Folder();
+            // 1×1: red; 2×2: red at the top left, blue elsewhere.
+            File.WriteAllBytes(Path.Combine(dir, "one.bmp"), Convert.FromBase64String("Qk06AAAAAAAAADYAAAAoAAAAAQAAAAEAAAABABgAAAAAAAQAAAATCwAAEwsAAAAAAAAAAAAAAAD/AA=="));
+            File.WriteAllBytes(Path.Combine(dir, "four.bmp"), Convert.FromBase64String("Qk1GAAAAAAAAADYAAAAoAAAAAgAAAAIAAAABABgAAAAAABAAAAATCwAAEwsAAAAAAAAAAAAA/wAA/wAAAAAAAP//AAAAAA=="));
+            string output = Host.Run("new pb WELROFEN.zObjects.zPictureBox", "call pb.zGetColors '" + dir + "/one.bmp' true", "call pb.zGetColors '" + dir + "/four.bmp' true");
+            Assert.DoesNotContain("error", output);
+            Assert.Contains("pb.zGetColors = [16777215]", output);
+            Assert.Contains("pb.zGetColors = [16777215 16711680;\n 16711680 16711680]", output);
+        }
+
+        [Fact]
         public void TabPagesJoinTheTabControlAndSelectingOneIsReported()
         {
             string output = Host.Run("new tc WELROFEN.zObjects.zTabControl", "on tc.SelectedIndexChanged", "show tc 10 10 200 100",
