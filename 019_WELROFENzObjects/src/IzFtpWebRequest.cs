@@ -48,7 +48,7 @@ namespace WELROFEN.zObjects
         bool zDeleteFile(string remoteFile);
         bool zDownloadFile(string remoteFile, string localFile);
         string zGetFileCreatedTime(string remoteFile);
-        int zGetFileSize(string remoteFile);
+        double zGetFileSize(string remoteFile);
         /// <summary>
         /// Listing results come back as string arrays, one entry per element, for script hosts that
         /// cannot consume streams.

@@ -551,7 +551,7 @@ Example:
        fileSize←'obj'⎕wi'*zGetFileSize' 'myFile.txt'   ⍝ get file size of:  ftp://ftp.files-demo.example/myFile.txt
        fileSize←'obj'⎕wi'*zGetFileSize' 'myFolder/myFile.txt'   ⍝ get file size of:  ftp://ftp.files-demo.example/myFolder/myFile.txt
 ")]
-        public int zGetFileSize(string remoteFile)
+        public double zGetFileSize(string remoteFile)
         {
             try
             {
@@ -559,13 +559,12 @@ Example:
                 obj = (FtpWebRequest)WebRequest.Create(FtpSite + "/" + remoteFile);
                 obj.Credentials = new NetworkCredential(UserName, Password);
                 obj.Method = WebRequestMethods.Ftp.GetFileSize;
-                int dataLength;
+                double dataLength;
                 using (WebResponse response = obj.GetResponse())
                 {
-                    // For GetFileSize, the size comes back in ContentLength. Convert.ToInt32
-                    // throws OverflowException above 2,147,483,647 bytes, and the catch turns that
-                    // into 0.
-                    dataLength = Convert.ToInt32(response.ContentLength);
+                    // For GetFileSize, the size comes back in ContentLength, a long passed to the
+                    // host as a double, which holds it exactly.
+                    dataLength = Converters.Int64ToDouble(response.ContentLength);
                 }
                 return dataLength;
             }

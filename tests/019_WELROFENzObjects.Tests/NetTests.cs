@@ -109,7 +109,7 @@ namespace WELROFEN.zObjects.Tests
         }
 
         [Fact]
-        public void WebRequestGivesTheSizeOfAFileOf3GiB()
+        public void WebAndFtpRequestsGiveTheSizeOfAFileOf3GiB()
         {
             // The control connection alone: pyftpdlib refuses SIZE in the ASCII mode that Mono's request keeps.
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -117,20 +117,23 @@ namespace WELROFEN.zObjects.Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             Task.Run(() =>
             {
-                using (TcpClient c = listener.AcceptTcpClient())
-                using (var r = new StreamReader(c.GetStream()))
-                using (var w = new StreamWriter(c.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
-                {
-                    w.WriteLine("220 ready");
-                    for (string line; (line = r.ReadLine()) != null && !line.StartsWith("QUIT");)
-                        w.WriteLine(line.StartsWith("USER") ? "331 password" : line.StartsWith("PASS") ? "230 in" : line.StartsWith("PWD") ? "257 \"/\"" : line.StartsWith("SIZE") ? "213 3221225472" : "200 ok");
-                    w.WriteLine("221 bye");
-                }
+                for (int n = 0; n < 2; n++)
+                    using (TcpClient c = listener.AcceptTcpClient())
+                    using (var r = new StreamReader(c.GetStream()))
+                    using (var w = new StreamWriter(c.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+                    {
+                        w.WriteLine("220 ready");
+                        for (string line; (line = r.ReadLine()) != null && !line.StartsWith("QUIT");)
+                            w.WriteLine(line.StartsWith("USER") ? "331 password" : line.StartsWith("PASS") ? "230 in" : line.StartsWith("PWD") ? "257 \"/\"" : line.StartsWith("SIZE") ? "213 3221225472" : "200 ok");
+                        w.WriteLine("221 bye");
+                    }
             });
             try
             {
-                string output = Host.Run("new w WELROFEN.zObjects.zWebRequest", "call w.zGetFileSize 'ftp://127.0.0.1:" + port + "/big.bin' 'anonymous' 'x@example.com'");
+                string output = Host.Run("new w WELROFEN.zObjects.zWebRequest", "call w.zGetFileSize 'ftp://127.0.0.1:" + port + "/big.bin' 'anonymous' 'x@example.com'",
+                    "new f WELROFEN.zObjects.zFtpWebRequest", "call f.zCreate 'ftp://127.0.0.1:" + port + "' 'anonymous' 'x@example.com'", "call f.zGetFileSize 'big.bin'");
                 Assert.Contains("w.zGetFileSize = 3221225472", output);
+                Assert.Contains("f.zGetFileSize = 3221225472", output);
             }
             finally { listener.Stop(); }
         }
