@@ -31,32 +31,21 @@ namespace WELROFEN.ChartNet.Tests
         [Fact]
         public void EuroDollarRatesReadsTheRangeFromTheRateServerUpToABadLine()
         {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            int port = FreePort();
             string file = Path.GetTempFileName();
             File.WriteAllLines(file, new[] { "2024-01-02 1.0956", "2024-01-03 1.0919", "2024-01-04 bad", "2024-01-05 1.0921" });
             HttpListener server = RateServer.Program.Start(port, file);
             Environment.SetEnvironmentVariable("WELROFEN_RATES_URL", "http://127.0.0.1:" + port);
             try
             {
-                double[,] rates = Ui.Run(() =>
-                {
-                    var f = new ChartNet();
-                    try { return f.EuroDollarRates(20240102, 20240105); } finally { f.Close(); }
-                });
+                double[,] rates = EuroDollarRates();
                 // the unparsable day ends the list (after the code's message)
                 Assert.Equal(new double[,] { { 20240102, 20240103 }, { 1.0956, 1.0919 } }, rates);
                 Assert.Contains("Value=\tbad", Ui.Dialogs[Ui.Dialogs.Count - 1]);
 
                 // a line without a space (a day with no rate) ends the list as well
                 File.WriteAllLines(file, new[] { "2024-01-02 1.0956", "2024-01-03", "2024-01-04 1.0953" });
-                rates = Ui.Run(() =>
-                {
-                    var f = new ChartNet();
-                    try { return f.EuroDollarRates(20240102, 20240105); } finally { f.Close(); }
-                });
+                rates = EuroDollarRates();
                 Assert.Equal(new double[,] { { 20240102 }, { 1.0956 } }, rates);
                 Assert.Contains("Date=\t2024-01-03\nValue=\t", Ui.Dialogs[Ui.Dialogs.Count - 1]);
             }
@@ -68,11 +57,7 @@ namespace WELROFEN.ChartNet.Tests
             try
             {
                 // with the server gone the range is empty
-                double[,] none = Ui.Run(() =>
-                {
-                    var f = new ChartNet();
-                    try { return f.EuroDollarRates(20240102, 20240105); } finally { f.Close(); }
-                });
+                double[,] none = EuroDollarRates();
                 Assert.Equal(0, none.GetLength(1));
             }
             finally
@@ -84,10 +69,7 @@ namespace WELROFEN.ChartNet.Tests
         [Fact]
         public void EuroDollarRatesOffersNoLogonToARateServerThatAsksForOne()
         {
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            int port = FreePort();
             var server = new HttpListener();
             server.Prefixes.Add("http://127.0.0.1:" + port + "/");
             server.Start();
@@ -108,11 +90,7 @@ namespace WELROFEN.ChartNet.Tests
             Environment.SetEnvironmentVariable("WELROFEN_RATES_URL", "http://127.0.0.1:" + port);
             try
             {
-                double[,] rates = Ui.Run(() =>
-                {
-                    var f = new ChartNet();
-                    try { return f.EuroDollarRates(20240102, 20240105); } finally { f.Close(); }
-                });
+                double[,] rates = EuroDollarRates();
                 Assert.Equal(0, rates.GetLength(1));
                 lock (logons) Assert.Empty(logons);
             }
@@ -121,6 +99,25 @@ namespace WELROFEN.ChartNet.Tests
                 server.Stop();
                 Environment.SetEnvironmentVariable("WELROFEN_RATES_URL", null);
             }
+        }
+
+        /// <summary>The rates of 2024-01-02 to 2024-01-05 as the host gets them, from a ChartNet window on the UI thread.</summary>
+        static double[,] EuroDollarRates()
+        {
+            return Ui.Run(() =>
+            {
+                var f = new ChartNet();
+                try { return f.EuroDollarRates(20240102, 20240105); } finally { f.Close(); }
+            });
+        }
+
+        static int FreePort()
+        {
+            var free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            return port;
         }
     }
 }
